@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using PsCommon;
+using PsCommon.Enum;
+using PsCpUtility;
+using SymeTix.Parser.MacroModuleSkel;
+using SymeTix.Parser.PsCCSFunctionModule.Attribute_NVA;
+using SymeTix.Parser.PsCCSParsing;
+using SymeTix.Parser.PsCCSParsing.Constants;
+using SymeTix.Parser.PsCCSParsing.FunBrac;
+using SymeTix.Parser.PsCCSParsing.PsCCSBlock;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Module
+{
+    public class PsCCSStdFnModuleR_DATATABLE : PsCCSStdFnModuleBase
+    {
+        #region Parameter
+        public String PRUEFSCHRITT { get; set; }
+        public String POSITION { get; set; }
+        public String ACTION { get; set; }
+        public String EXECUTION { get; set; }
+        public String INPUTFILE { get; set; }
+        public String SEPARATOR { get; set; }
+        public String INPUTKEY { get; set; }
+        public String KEYFORMAT { get; set; }
+        public String FIRST_COLUMN { get; set; }
+        public String LAST_COLUMN { get; set; }
+        public String COLUMN_A { get; set; }
+        public String COLUMN_B { get; set; }
+        public String COLUMN_C { get; set; }
+        public String COLUMN_D { get; set; }
+        public String COLUMN_E { get; set; }
+        public String COLUMN_F { get; set; }
+        public String COLUMN_G { get; set; }
+        public String ERRORFLAG { get; set; }
+        public PsCommon.Enum.eVALUE_CASE VALUE_CASE { get; set; }
+        #endregion
+        #region Constructor
+
+        public PsCCSStdFnModuleR_DATATABLE(int nStepNum, int nPosition, String strParmActivate, String strParm_L, String strParm_B, String strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue)
+            : base("R_DATATABLE", "R_DATATABLE", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_DATATABLE'.", ConsoleColor.Red);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+        }
+        public PsCCSStdFnModuleR_DATATABLE(PsCCSStdFnModuleBase stdFuncBase)
+            : base("R_DATATABLE", "R_DATATABLE", stdFuncBase.StepNum, stdFuncBase.Position, stdFuncBase.ParmActivate, stdFuncBase.Parm_L, stdFuncBase.Parm_B, stdFuncBase.Parm_A, stdFuncBase.Activate, stdFuncBase.LstWiring, stdFuncBase.LstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = stdFuncBase.Module_Definition;
+                InsertParameterValues();
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_DATATABLE'.", ConsoleColor.Red);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+        }
+        public PsCCSStdFnModuleR_DATATABLE(PsCCSStdFnBase stdFuncBase, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue, PsCCSSkelModuleDef module_Definition)
+            : base("R_DATATABLE", "R_DATATABLE", stdFuncBase, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = module_Definition;
+                InsertParameterValues();
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_DATATABLE'.", ConsoleColor.Red);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+        }
+
+        public static PsCCSStdFnModuleR_DATATABLE Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnModuleBase baseParam = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_DATATABLE(baseParam);
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_DATATABLE'.", ConsoleColor.Red);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+            return null;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,87 @@
+using PsCommon;
+
+using SymeTix.Parser.PsCCSSTDFn.SharedData;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+using PsCpUtility;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    public class PsCCSStdFnMacroSPLITSTR : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroSPLITSTR
+            (
+                int nStepNum,
+                int nPosition,
+
+                string strParmActivate,
+                string strParm_L,
+                string strParm_B,
+                string strParm_A,
+
+                PsCCSDefineEnumActivate eParmActivate,
+
+                System.Collections.Generic.List<PsCCSStdWiring> lstWiring,
+
+                string strM0,
+                PsCCSParamsSerialArray arstdSerialParmsMP,
+                PsCCSParamsSerialArray arstdSerialParmsP,
+
+                PsCCSParamsPairMinMax arstdPairedParmsMinMax,
+
+                CpSpecDimension eUnit,
+                string strReturnValue
+            )
+            : base("SPLITSTR", "SPLITSTR", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0, arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+
+            }
+            catch (System.Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'SPLITSTR'.", System.ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumDebugPrintLogLevelSimple);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), System.ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumDebugPrintLogLevelSimple);
+            }
+            finally
+            {
+            }
+        }
+
+        public PsCCSStdFnMacroSPLITSTR(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("SPLITSTR", "SPLITSTR", stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (System.Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'SPLITSTR'.", System.ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumDebugPrintLogLevelSimple);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), System.ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumDebugPrintLogLevelSimple);
+            }
+            finally
+            {
+            }
+        }
+
+        //---------------------------------------------------------------
+        // Construct Method
+        public static PsCCSStdFnMacroSPLITSTR Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                //--- These methods are not modification. ---
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroSPLITSTR stdFact = new PsCCSStdFnMacroSPLITSTR(stdFuncMsBase);
+
+                return stdFact;
+            }
+            catch (System.Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'SPLITSTR'.", System.ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumDebugPrintLogLevelSimple);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), System.ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumDebugPrintLogLevelSimple);
+                return null;
+            }
+        }
+    }
+}

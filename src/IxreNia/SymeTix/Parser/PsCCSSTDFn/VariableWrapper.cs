@@ -1,0 +1,11 @@
+namespace SymeTix.Parser.PsCCSSTDFn
+{
+    public class VariableWrapper<T>
+    {
+        public string VariableName { get; }
+        public VariableWrapper(string var)
+        {
+            VariableName = var;
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+
+using PsCpUtility;
+using PsCommon.Enum;
+using PsCommon.PsCmDefineEnum;
+using SymeTix.Parser.MacroModuleSkel;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Module
+{
+    public class PsCCSStdFnModuleM_SERCOM : PsCCSStdFnModuleBase
+    {
+        #region  Constructor & Destructor
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PsCCSStdFnModuleM_SERCOM"/> class.
+        /// </summary>
+        public PsCCSStdFnModuleM_SERCOM(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A,
+                                        PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue)
+            : base("M_SERCOM", "M_SERCOM", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+            }
+            catch(Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'M_SERCOM'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.Sub);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.Sub);
+            }
+        }
+
+        public PsCCSStdFnModuleM_SERCOM(PsCCSStdFnModuleBase stdFuncBase)
+            : base("M_SERCOM", "M_SERCOM", stdFuncBase.StepNum, stdFuncBase.Position, stdFuncBase.ParmActivate, stdFuncBase.Parm_L, stdFuncBase.Parm_B, stdFuncBase.Parm_A, stdFuncBase.Activate, stdFuncBase.LstWiring, stdFuncBase.LstParameterWithValue)
+        {
+            try
+            {
+                this.Module_Definition = stdFuncBase.Module_Definition;
+                InsertParameterValues();
+            }
+            catch(Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'M_SERCOM'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.Sub);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.Sub);
+            }
+        }
+
+        public PsCCSStdFnModuleM_SERCOM(PsCCSStdFnBase stdFuncBase, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue, SymeTix.Parser.MacroModuleSkel.PsCCSSkelModuleDef module_Definition)
+            : base("M_SERCOM", "M_SERCOM", stdFuncBase, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+                this.Module_Definition = module_Definition;
+                InsertParameterValues();
+            }
+            catch(Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'M_SERCOM'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.Sub);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.Sub);
+            }
+        }
+
+        #endregion
+
+        #region  Construct
+
+        /// <summary>
+        /// Constructs the specified psccsContinueBlock.
+        /// </summary>
+        /// <param name="psccsContinueBlock">The psccsContinueBlock.</param>
+        /// <param name="objParm">The object parm.</param>
+        /// <returns>PsCCSStdFnModuleM_SERCOM.</returns>
+        public static PsCCSStdFnModuleM_SERCOM Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+
+                PsCCSStdFnModuleM_SERCOM m_SERCOM = new PsCCSStdFnModuleM_SERCOM(stdFuncBase);
+
+                return m_SERCOM;
+            }
+            catch(Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'M_SERCOM'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.Sub);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.Sub);
+            }
+
+            return null;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,87 @@
+using PsCommon;
+using PsCommon.PsCmDefineEnum;
+using PsCpUtility;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+using System;
+using System.Collections.Generic;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+	public class PsCCSStdFnMacroK2000INI : PsCCSStdFnMacroMsBase
+	{
+		#region constructor
+		public PsCCSStdFnMacroK2000INI(
+				int nStepNum, int nPosition
+			,	string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate
+			,	List<PsCCSStdWiring> lstWiring
+			,	string strM0
+			,	PsCCSParamsSerialArray arstdSerialParmsMP
+			,	PsCCSParamsSerialArray arstdSerialParmsP
+			,	PsCCSParamsPairMinMax arstdPairedParmsMinMax
+			,	CpSpecDimension eUnit
+			,	string strReturnValue
+		) : base("K2000INI", "K2000INI", nStepNum, nPosition
+				, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate
+				, lstWiring
+				, strM0
+				, arstdSerialParmsMP
+				, arstdSerialParmsP
+				, arstdPairedParmsMinMax
+				, eUnit
+				, strReturnValue
+		)
+		{
+
+#pragma warning disable 0168
+			try
+			{
+			}
+			catch ( Exception exception )
+			{
+				CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'K2000INI'."							, ConsoleColor.Red		, PsCmDefineEnumDebugPrintLogLevel.DEBUGPRINTLOGLEVEL_MINIMAL);
+				CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + exception.ToString()											, ConsoleColor.Black	, PsCmDefineEnumDebugPrintLogLevel.DEBUGPRINTLOGLEVEL_MINIMAL);
+			}
+#pragma warning restore 0168
+		}
+
+		public PsCCSStdFnMacroK2000INI( PsCCSStdFnMacroMsBase stdFuncMsBase
+		) : base( "K2000INI", "K2000INI", stdFuncMsBase
+		)
+		{
+
+#pragma warning disable 0168
+			try
+			{
+			}
+			catch ( Exception exception )
+			{
+				CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'K2000INI'."							, ConsoleColor.Red		,PsCmDefineEnumDebugPrintLogLevel.DEBUGPRINTLOGLEVEL_MINIMAL);
+				CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + exception.ToString()											, ConsoleColor.Black	,PsCmDefineEnumDebugPrintLogLevel.DEBUGPRINTLOGLEVEL_MINIMAL);
+			}
+#pragma warning restore 0168
+		}
+
+
+		public static PsCCSStdFnMacroK2000INI Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+		{
+			try
+			{
+				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+
+				PsCCSStdFnMacroK2000INI psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroK2000INI(stdFuncMsBase);
+
+				return psccsStdFnMacroUserFnLABLDown;
+
+
+			}
+			catch ( Exception exception )
+			{
+				CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'K2000INI'."							, ConsoleColor.Red		,PsCmDefineEnumDebugPrintLogLevel.DEBUGPRINTLOGLEVEL_MINIMAL);
+				CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + exception.ToString()											, ConsoleColor.Black	,PsCmDefineEnumDebugPrintLogLevel.DEBUGPRINTLOGLEVEL_MINIMAL);
+			}
+
+			return null;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Module
+{
+    /// <summary>
+    /// Module name : F_6051_ZUSATZ
+    /// </summary>
+    public class PsCCSStdFnModuleF_6051_ZUSATZ : PsCCSStdFnModuleBase
+    {
+        public String PRUEFSCHRITT { get; set; }
+        public String POSITION { get; set; }
+        public String ANSTEUER_UNIT { get; set; }
+        public String SPANNUNG { get; set; }
+        public String REFERENZ { get; set; }
+        public String MAX_U_REF { get; set; }
+        public String OUTPUT_MODE { get; set; }
+        
+        public PsCCSStdFnModuleF_6051_ZUSATZ(int nStepNum, int nPosition, String strParmActivate, String strParm_L, String strParm_B, String strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue) : base("F_6051_ZUSATZ", "F_6051_ZUSATZ", nStepNum , nPosition , strParmActivate , strParm_L , strParm_B , strParm_A , eParmActivate, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'F_6051_ZUSATZ'.", ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+            }
+        }
+
+        public PsCCSStdFnModuleF_6051_ZUSATZ(PsCCSStdFnModuleBase stdFuncBase) : base("F_6051_ZUSATZ", "F_6051_ZUSATZ", stdFuncBase.StepNum , stdFuncBase.Position , stdFuncBase.ParmActivate , stdFuncBase.Parm_L , stdFuncBase.Parm_B , stdFuncBase.Parm_A , stdFuncBase.Activate, stdFuncBase.LstWiring, stdFuncBase.LstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = stdFuncBase.Module_Definition;
+                InsertParameterValues();
+            }
+            catch (Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'F_6051_ZUSATZ'.", ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+            }
+        }
+
+        public PsCCSStdFnModuleF_6051_ZUSATZ(PsCCSStdFnBase stdFuncBase, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue, Parser.MacroModuleSkel.PsCCSSkelModuleDef module_Definition) : base("F_6051_ZUSATZ", "F_6051_ZUSATZ", stdFuncBase , lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = module_Definition;
+                InsertParameterValues();
+            }
+            catch (Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'F_6051_ZUSATZ'.", ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+            }
+        }
+
+        public static PsCCSStdFnModuleF_6051_ZUSATZ Construct( PsCCSContinueBlock psccsContinueBlock , Object objParm = null )
+        {
+            try
+            {             
+                PsCCSStdFnModuleBase psccsStdFnModuleBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+
+                return new PsCCSStdFnModuleF_6051_ZUSATZ( psccsStdFnModuleBase );
+            }
+            catch( Exception e )
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'F_6051_ZUSATZ'.", ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString() , ConsoleColor.Black , PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LV3);
+            }
+            
+            return null;
+        }
+    }    
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+
+using PsCommon;
+using PsCpUtility;
+
+using SymeTix.Parser;
+using SymeTix.Parser.PsCCSSTDFn;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    public class PsCCSStdFnMacroSTRCOPY : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroSTRCOPY(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, PsCommon.CpSpecDimension eUnit, string strReturnValue)
+            :base("STRCOPY", "STRCOPY", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0, arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'STRCOPY'."
+                                                        , ConsoleColor.Red
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString()
+                                                        , ConsoleColor.Black
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+            }
+        }
+
+
+        public PsCCSStdFnMacroSTRCOPY(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("STRCOPY", "STRCOPY", stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'STRCOPY'."
+                                                        , ConsoleColor.Red
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString()
+                                                        , ConsoleColor.Black
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+            }
+        }
+
+
+        public static PsCCSStdFnMacroSTRCOPY Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+
+                PsCCSStdFnMacroSTRCOPY stdFuncSTRCOPY = new PsCCSStdFnMacroSTRCOPY(stdFuncMsBase);
+
+                return stdFuncSTRCOPY;
+            }
+            catch (Exception e)
+            {
+
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'STRCOPY'."
+                                                        , ConsoleColor.Red
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString()
+                                                        , ConsoleColor.Black
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+
+using PsCommon;
+using PsCpUtility;
+
+using SymeTix.Parser;
+using SymeTix.Parser.PsCCSSTDFn;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    public class PsCCSStdFnMacroWAITUNTIL : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroWAITUNTIL(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, PsCommon.CpSpecDimension eUnit, string strReturnValue)
+            :base("WAITUNTIL", "WAITUNTIL", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0, arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WAITUNTIL'."
+                                                        , ConsoleColor.Red
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString()
+                                                        , ConsoleColor.Black
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+            }
+        }
+
+
+        public PsCCSStdFnMacroWAITUNTIL(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("WAITUNTIL", "WAITUNTIL", stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WAITUNTIL'."
+                                                        , ConsoleColor.Red
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString()
+                                                        , ConsoleColor.Black
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+            }
+        }
+
+
+        public static PsCCSStdFnMacroWAITUNTIL Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+
+                PsCCSStdFnMacroWAITUNTIL stdFuncWAITUNTIL = new PsCCSStdFnMacroWAITUNTIL(stdFuncMsBase);
+
+                return stdFuncWAITUNTIL;
+            }
+            catch (Exception e)
+            {
+
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WAITUNTIL'."
+                                                        , ConsoleColor.Red
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString()
+                                                        , ConsoleColor.Black
+                                                        , PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ProgLogLevelERROR);
+
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+
+using PsCpUtility;
+using PsCommon;
+using SymeTix.Parser.PsCCSSTDFn.Analyzer;
+using SymeTix.Parser.PsCCSSTDFn.Unit;
+using SymeTix.Parser.PsCCSSTDFn.Items;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    // ========================================================================
+    // ========================================================================
+    // ========================================================================
+    /// <summary>
+    /// "CANRECEIVE"에 대한 'std function macro' class 입니다.
+    /// </summary>
+    public class PsCCSStdFnMacroCANRECEIVE : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroCANRECEIVE(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, System.Collections.Generic.List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, CpSpecDimension eUnit, string strReturnValue)
+        : base("CANRECEIVE", "CANRECEIVE", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0, arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+                
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Failed to construct the standard function 'CANRECEIVE'."), ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("\t- Reason : {0}", ex.ToString()), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+            }
+        }
+
+        public PsCCSStdFnMacroCANRECEIVE(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("CANRECEIVE", "CANRECEIVE", stdFuncMsBase)
+        {
+            try
+            {
+
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Failed to construct the standard function 'CANRECEIVE'."), ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("\t- Reason : {0}", ex.ToString()), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+            }
+        }
+
+        public static PsCCSStdFnMacroCANRECEIVE Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnMacroMsBase psccsStdFnMacroMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroCANRECEIVE psccsStdFnMacroCANRECEIVE = new PsCCSStdFnMacroCANRECEIVE(psccsStdFnMacroMsBase);
+
+                return psccsStdFnMacroCANRECEIVE;
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Failed to construct the standard function 'CANRECEIVE'."), ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("\t- Reason : {0}", ex.ToString()), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+
+                return null;
+            }
+        }
+    }
+}

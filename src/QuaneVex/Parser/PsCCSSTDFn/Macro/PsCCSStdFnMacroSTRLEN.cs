@@ -1,0 +1,66 @@
+using System;
+
+using PsCpUtility;
+using PsCommon;
+using SymeTix.Parser.PsCCSSTDFn.Analyzer;
+using SymeTix.Parser.PsCCSSTDFn.Unit;
+using SymeTix.Parser.PsCCSSTDFn.Items;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    // ========================================================================
+    // ========================================================================
+    // ========================================================================
+    /// <summary>
+    /// "STRLEN"에 대한 'std function macro' class 입니다.
+    /// </summary>
+    public class PsCCSStdFnMacroSTRLEN : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroSTRLEN(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, System.Collections.Generic.List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, CpSpecDimension eUnit, string strReturnValue)
+        : base("STRLEN", "STRLEN", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0, arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+                
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Failed to construct the standard function 'STRLEN'."), ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("\t- Reason : {0}", ex.ToString()), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+            }
+        }
+
+        public PsCCSStdFnMacroSTRLEN(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("STRLEN", "STRLEN", stdFuncMsBase)
+        {
+            try
+            {
+
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Failed to construct the standard function 'STRLEN'."), ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("\t- Reason : {0}", ex.ToString()), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+            }
+        }
+
+        public static PsCCSStdFnMacroSTRLEN Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnMacroMsBase psccsStdFnMacroMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroSTRLEN psccsStdFnMacroSTRLEN = new PsCCSStdFnMacroSTRLEN(psccsStdFnMacroMsBase);
+
+                return psccsStdFnMacroSTRLEN;
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Failed to construct the standard function 'STRLEN'."), ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("\t- Reason : {0}", ex.ToString()), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.CM_DEF_DEBUG_LOG_ERROR);
+
+                return null;
+            }
+        }
+    }
+}

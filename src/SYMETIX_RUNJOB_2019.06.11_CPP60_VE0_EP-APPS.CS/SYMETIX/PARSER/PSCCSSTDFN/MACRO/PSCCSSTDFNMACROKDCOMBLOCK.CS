@@ -1,0 +1,59 @@
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    public class PsCCSStdFnMacroCOMBLOCK : PsCCSStdFnMacroMsBase
+    {
+        public enum FuncParms
+        {
+            DATA = 0,
+            FLAG_LC = 3,
+        }
+
+        public PsCCSStdFnMacroCOMBLOCK(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, System.Collections.Generic.List<PsCCSStdWiring> lstWiring, string strM0, SymeTix.Parser.PsCCSSTDFn.Parameters.PsCCSParamsSerialArray arstdSerialParmsMP, SymeTix.Parser.PsCCSSTDFn.Parameters.PsCCSParamsSerialArray arstdSerialParmsP, SymeTix.Parser.PsCCSSTDFn.Parameters.PsCCSParamsPairMinMax arstdPairedParmsMinMax, PsCommon.CpSpecDimension eUnit, string strReturnValue)
+            : base("COMBLOCK", "COMBLOCK", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0, arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+            }
+            catch (System.Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'COMBLOCK'.",
+                    System.ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsPrintLog1);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(),
+                    System.ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsPrintLog1);
+            }
+        }
+
+        public PsCCSStdFnMacroCOMBLOCK(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("COMBLOCK", "COMBLOCK", stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (System.Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'COMBLOCK'.",
+                    System.ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsPrintLog1);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(),
+                    System.ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsPrintLog1);
+            }
+        }
+
+        public static PsCCSStdFnMacroCOMBLOCK Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroCOMBLOCK ao_stdFuncCOMBLOCK = new PsCCSStdFnMacroCOMBLOCK(ao_stdFuncMsBase);
+                return ao_stdFuncCOMBLOCK;
+            }
+            catch (System.Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'COMBLOCK'.",
+                    System.ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsPrintLog1);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(),
+                    System.ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsPrintLog1);
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using PsCommon.Enum;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Module
+{
+    public class PsCCSStdFnModuleE_TSVP : PsCCSStdFnModuleBase
+    {
+        #region [Define the standard function parameters.] 
+
+        public string PRUEFSCHRITT { get; set; }
+        public string POSITION { get; set; }
+        public eFUNCTION FUNCTION { get; set; }
+        public string PARA1 { get; set; }
+        public string PARA2 { get; set; }
+        public string PARA3 { get; set; }
+        public string PARA4 { get; set; }
+        public string PARA5 { get; set; }
+        public string PARA6 { get; set; }
+        public string PARA7 { get; set; }
+        public string PARA8 { get; set; }
+        public string PARA9 { get; set; }
+        public string PARA10 { get; set; }
+        public string PARA11 { get; set; }
+        public string PARA12 { get; set; }
+        public string PARA13 { get; set; }
+        public string PARA14 { get; set; }
+        public string PARA15 { get; set; }
+        public string RETURN_1 { get; set; }
+        public string RETURN_2 { get; set; }
+        public string RETURN_3 { get; set; }
+        public string ERRORFLAG { get; set; }
+        #endregion;
+
+        #region [The constructor for initializing the class with given input.]
+
+        public PsCCSStdFnModuleE_TSVP(
+            int nStepNum, int nPosition,
+            string strParmActivate, string strParm_L, string strParm_B, string strParm_A,
+            PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring,
+            List<PsCCSStdParmValue> lstParameterWithValue)
+            : base("E_TSVP", "E_TSVP",
+                nStepNum, nPosition, 
+                strParmActivate, strParm_L, strParm_B, strParm_A,
+                eParmActivate, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+
+            }
+            catch (Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_TSVP'.", ConsoleColor.Red);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+        }
+
+        #endregion
+
+        #region [The constructor for initializing the class with a STD function base & given parameters.]
+        public PsCCSStdFnModuleE_TSVP(PsCCSStdFnModuleBase stdFuncBase)
+            : base("E_TSVP", "E_TSVP", 
+                  stdFuncBase.StepNum, stdFuncBase.Position,
+                  stdFuncBase.ParmActivate, stdFuncBase.Parm_L, stdFuncBase.Parm_B, stdFuncBase.Parm_A, 
+                  stdFuncBase.Activate, stdFuncBase.LstWiring, stdFuncBase.LstParameterWithValue)
+        {
+            try
+            {
+                this.Module_Definition = stdFuncBase.Module_Definition;
+                // Insert the parameter & value related with the standard function.
+                this.InsertParameterValues();
+            }
+            catch (Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_TSVP'.", ConsoleColor.Red);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+        }
+
+        /// <summary>
+        /// The method is responsible for receving a 'PsCCSStdFnBase' & given values & module definition to initial the call of parent constructor('PsCCSStdFnBase').
+        /// </summary>
+        /// <param name="stdFuncBase"></param>
+        /// <param name="lstWiring"></param>
+        /// <param name="lstParameterWithValue"></param>
+        /// <param name="module_Definition"></param>
+        public PsCCSStdFnModuleE_TSVP(PsCCSStdFnBase stdFuncBase,
+            List<PsCCSStdWiring> lstWiring, 
+            List<PsCCSStdParmValue> lstParameterWithValue,
+            MacroModuleSkel.PsCCSSkelModuleDef module_Definition)
+            : base("E_TSVP", "E_TSVP", 
+                  stdFuncBase, 
+                  lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+                this.Module_Definition = module_Definition;
+                // Insert the parameter & value related with the standard function.
+                this.InsertParameterValues();
+            }
+            catch (Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_TSVP'.", ConsoleColor.Red);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+        }
+
+        #endregion
+
+        #region [Construct the standard function module object by the psccsContinueBlock] 
+
+        /// <summary>
+        /// Construct a standard function module.
+        /// </summary>
+        /// <param name="psccsContinueBlock"></param>
+        /// <param name="objParm"></param>
+        /// <returns></returns>
+        public static PsCCSStdFnModuleE_TSVP Construct(PsCCS.PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+
+                var e_TSVP = new PsCCSStdFnModuleE_TSVP(stdFuncBase);
+
+                return e_TSVP;
+            }
+            catch (Exception e)
+            {
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_TSVP'.", ConsoleColor.Red);
+                PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black);
+            }
+
+            return null;
+        }
+
+        #endregion
+    }
+}

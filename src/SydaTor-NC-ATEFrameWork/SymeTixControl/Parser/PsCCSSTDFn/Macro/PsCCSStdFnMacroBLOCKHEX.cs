@@ -1,0 +1,80 @@
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    using System;
+    using System.Collections.Generic;
+
+    using PsCpUtility;
+
+    using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+    using PsCommon;
+
+    /// <summary>
+    /// PsCCSStdFnMacroBLOCKHEX 
+    /// </summary>
+    public class PsCCSStdFnMacroBLOCKHEX : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroBLOCKHEX(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, CpSpecDimension eUnit, string strReturnValue)
+            : base("BLOCKHEX"
+                 , "BLOCKHEX"
+                 , nStepNum
+                 , nPosition
+                 , strParmActivate
+                 , strParm_L
+                 , strParm_B
+                 , strParm_A
+                 , eParmActivate
+                 , lstWiring
+                 , strM0
+                 , arstdSerialParmsMP
+                 , arstdSerialParmsP
+                 , arstdPairedParmsMinMax
+                 , eUnit
+                 , strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'BLOCKHEX'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                
+            }
+        }
+
+        public PsCCSStdFnMacroBLOCKHEX(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("BLOCKHEX"
+                 , "BLOCKHEX"
+                 , stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'BLOCKHEX'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+
+            }
+        }
+
+        public static PsCCSStdFnMacroBLOCKHEX Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroBLOCKHEX stdFunc = new PsCCSStdFnMacroBLOCKHEX(stdFuncMsBase);
+
+                return stdFunc;
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'BLOCKHEX'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+            }
+
+            return null;
+        }
+    }
+}

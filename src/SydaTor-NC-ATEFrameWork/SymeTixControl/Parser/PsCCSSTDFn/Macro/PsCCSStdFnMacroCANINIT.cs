@@ -1,0 +1,80 @@
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    using System;
+    using System.Collections.Generic;
+
+    using PsCpUtility;
+
+    using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+    using PsCommon;
+
+    /// <summary>
+    /// PsCCSStdFnMacroCANINIT 
+    /// </summary>
+    public class PsCCSStdFnMacroCANINIT : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroCANINIT(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, CpSpecDimension eUnit, string strReturnValue)
+            : base("CANINIT"
+                 , "CANINIT"
+                 , nStepNum
+                 , nPosition
+                 , strParmActivate
+                 , strParm_L
+                 , strParm_B
+                 , strParm_A
+                 , eParmActivate
+                 , lstWiring
+                 , strM0
+                 , arstdSerialParmsMP
+                 , arstdSerialParmsP
+                 , arstdPairedParmsMinMax
+                 , eUnit
+                 , strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'CANINIT'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                
+            }
+        }
+
+        public PsCCSStdFnMacroCANINIT(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("CANINIT"
+                 , "CANINIT"
+                 , stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'CANINIT'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+
+            }
+        }
+
+        public static PsCCSStdFnMacroCANINIT Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroCANINIT stdFunc = new PsCCSStdFnMacroCANINIT(stdFuncMsBase);
+
+                return stdFunc;
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'CANINIT'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+            }
+
+            return null;
+        }
+    }
+}

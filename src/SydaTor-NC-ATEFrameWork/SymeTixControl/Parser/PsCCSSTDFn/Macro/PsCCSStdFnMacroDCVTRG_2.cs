@@ -1,0 +1,80 @@
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    using System;
+    using System.Collections.Generic;
+
+    using PsCpUtility;
+
+    using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+    using PsCommon;
+
+    /// <summary>
+    /// PsCCSStdFnMacroDCVTRG_2 
+    /// </summary>
+    public class PsCCSStdFnMacroDCVTRG_2 : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroDCVTRG_2(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, CpSpecDimension eUnit, string strReturnValue)
+            : base("DCVTRG_2"
+                 , "DCVTRG_2"
+                 , nStepNum
+                 , nPosition
+                 , strParmActivate
+                 , strParm_L
+                 , strParm_B
+                 , strParm_A
+                 , eParmActivate
+                 , lstWiring
+                 , strM0
+                 , arstdSerialParmsMP
+                 , arstdSerialParmsP
+                 , arstdPairedParmsMinMax
+                 , eUnit
+                 , strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'DCVTRG_2'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                
+            }
+        }
+
+        public PsCCSStdFnMacroDCVTRG_2(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("DCVTRG_2"
+                 , "DCVTRG_2"
+                 , stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'DCVTRG_2'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+
+            }
+        }
+
+        public static PsCCSStdFnMacroDCVTRG_2 Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroDCVTRG_2 stdFunc = new PsCCSStdFnMacroDCVTRG_2(stdFuncMsBase);
+
+                return stdFunc;
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'DCVTRG_2'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+            }
+
+            return null;
+        }
+    }
+}

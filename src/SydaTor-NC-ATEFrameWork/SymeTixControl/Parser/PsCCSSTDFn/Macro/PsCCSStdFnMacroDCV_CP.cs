@@ -1,0 +1,80 @@
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    using System;
+    using System.Collections.Generic;
+
+    using PsCpUtility;
+
+    using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+    using PsCommon;
+
+    /// <summary>
+    /// PsCCSStdFnMacroDCV_CP 
+    /// </summary>
+    public class PsCCSStdFnMacroDCV_CP : PsCCSStdFnMacroMsBase
+    {
+        public PsCCSStdFnMacroDCV_CP(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0, PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax, CpSpecDimension eUnit, string strReturnValue)
+            : base("DCV_CP"
+                 , "DCV_CP"
+                 , nStepNum
+                 , nPosition
+                 , strParmActivate
+                 , strParm_L
+                 , strParm_B
+                 , strParm_A
+                 , eParmActivate
+                 , lstWiring
+                 , strM0
+                 , arstdSerialParmsMP
+                 , arstdSerialParmsP
+                 , arstdPairedParmsMinMax
+                 , eUnit
+                 , strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'DCV_CP'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                
+            }
+        }
+
+        public PsCCSStdFnMacroDCV_CP(PsCCSStdFnMacroMsBase stdFuncMsBase)
+            : base("DCV_CP"
+                 , "DCV_CP"
+                 , stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'DCV_CP'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+
+            }
+        }
+
+        public static PsCCSStdFnMacroDCV_CP Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroDCV_CP stdFunc = new PsCCSStdFnMacroDCV_CP(stdFuncMsBase);
+
+                return stdFunc;
+            }
+            catch (Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'DCV_CP'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.Log_L2);
+            }
+
+            return null;
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+
+using PsCommon.PsCmDefineEnum;
+
+using PsCpUtility;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Module
+{
+
+    public class PsCCSStdFnModuleR_PARSEMESSAGE : PsCCSStdFnModuleBase
+    {
+        /// <summary>   Gets the prüfschritt. </summary>
+        /// <value> The prüfschritt. </value>
+        public string PRUEFSCHRITT { get; set; }
+
+        /// <summary>   Gets the position. </summary>
+        /// <value> The position. </value>
+        public string POSITION { get; set; }
+
+        /// <summary>   Gets the input. </summary>
+        /// <value> The input. </value>
+        public string INPUT { get; set; }
+
+        /// <summary>   Gets the type of the message. </summary>
+        /// <value> The type of the message. </value>
+        public string MessageType { get; set; }
+
+        /// <summary>   Gets the address. </summary>
+        /// <value> The address. </value>
+        public string FieldAddress { get; set; }
+
+        /// <summary>   Gets the value. </summary>
+        /// <value> The value. </value>
+        public string FieldValue { get; set; }
+
+        /// <summary>   Gets the dimension. </summary>
+        /// <value> The dimension. </value>
+        public string DIMENSION { get; set; }
+
+        /// <summary>   Gets the measured value. </summary>
+        /// <value> The measured value. </value>
+        public string R_MESSWERT { get; set; }
+
+        /// <summary>   Initializes a new instance of the <see cref="PsCCSStdFnModuleR_PARSEMESSAGE" /> class. </summary>
+        /// <param name="nStepNum">         Number of steps. </param>
+        /// <param name="nPosition">        The position. </param>
+        /// <param name="strParmActivate">  The parm activate. </param>
+        /// <param name="strParm_L">        The parm l. </param>
+        /// <param name="strParm_B">        The parm b. </param>
+        /// <param name="strParm_A">        The parm a. </param>
+        /// <param name="eParmActivate">    The parm activate. </param>
+        /// <param name="lstWiring">        The lst wiring. </param>
+        /// <param name="lstParameterWithValue">    (Immutable) the list parameter with value. </param>
+        public PsCCSStdFnModuleR_PARSEMESSAGE(int nStepNum, int nPosition, string strParmActivate, string strParm_L, string strParm_B, string strParm_A, PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring,
+                                              List<PsCCSStdParmValue> lstParameterWithValue)
+            : base("R_PARSEMESSAGE", "R_PARSEMESSAGE", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+                // This module is constructed by total value setting.
+                ;
+            }
+            catch(Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARSEMESSAGE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+            }
+        }
+
+        /// <summary>   Initializes a new instance of the <see cref="PsCCSStdFnModuleR_PARSEMESSAGE" /> class. </summary>
+        /// <param name="stdFuncBase"> The STD function base. </param>
+        public PsCCSStdFnModuleR_PARSEMESSAGE(PsCCSStdFnModuleBase stdFuncBase)
+            : base("R_PARSEMESSAGE", "R_PARSEMESSAGE", stdFuncBase.StepNum, stdFuncBase.Position, stdFuncBase.ParmActivate, stdFuncBase.Parm_L, stdFuncBase.Parm_B, stdFuncBase.Parm_A, stdFuncBase.Activate, stdFuncBase.LstWiring,
+                   stdFuncBase.LstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = stdFuncBase.Module_Definition;
+
+                this.InsertParameterValues();
+            }
+            catch(Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARSEMESSAGE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+            }
+        }
+
+        /// <summary>   Initializes a new instance of the <see cref="PsCCSStdFnModuleR_PARSEMESSAGE" /> class. </summary>
+        /// <param name="stdFuncBase">      The STD function base. </param>
+        /// <param name="lstWiring">        The lst wiring. </param>
+        /// <param name="lstParameterWithValue">    (Immutable) the list parameter with value. </param>
+        public PsCCSStdFnModuleR_PARSEMESSAGE(PsCCSStdFnBase stdFuncBase, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue,
+                                              MacroModuleSkel.PsCCSSkelModuleDef module_Definition)
+            : base("R_PARSEMESSAGE", "R_PARSEMESSAGE", stdFuncBase, lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = module_Definition;
+
+                this.InsertParameterValues();
+            }
+            catch(Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARSEMESSAGE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+            }
+        }
+
+        /// <summary>   Constructs. </summary>
+        /// <param name="psccsContinueBlock">   The psccs continue block. </param>
+        /// <param name="objParm">              The object parm. </param>
+        public static new PsCCSStdFnModuleR_PARSEMESSAGE Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnModuleBase stdFuncBase            = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                PsCCSStdFnModuleR_PARSEMESSAGE buildTest    = new PsCCSStdFnModuleR_PARSEMESSAGE(stdFuncBase);
+
+                return buildTest;
+            }
+            catch(Exception e)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARSEMESSAGE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.DP_NORMAL);
+            }
+
+            return null;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Linq;
+
+
+using PsCommon.Utility;
+using PsCommon;
+using PsCommon.PsCmDefineEnum;
+
+using PsCpUtility;
+
+using SymeTix.Parser.PsCCSSTDFn;
+
+using SymeTix.Parser.PsCCS;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+using SymeTix.Parser.PsCCSUI.PsCCSLvl;
+using SymeTix.Parser.PsCCSUI.PsCCSMode;
+
+
+namespace SymeTix.Parser.PsCCSArea
+{
+  public class PsCCSAreaNGRepeatCfg : PsCCSBase
+  {
+    private XElement RootElem { get; set; }
+
+
+    /// <summary>
+    /// 先載入 TestStepList 再加以轉換
+    /// </summary>
+    public List<PsCCSStdFnBase> TestStepList { get; set; }
+
+    public PsCCSRepetitiveStepCfg DataResult { get; private set; }
+
+    public override void Construct()
+    {
+      DataResult = PsCCSRepetitiveStepCfg.LoadXmlData(RootElem);
+      DataResult.ConstructSteps(TestStepList);
+    }
+
+    public static PsCCSAreaNGRepeatCfg LoadXmlData(XElement xRoot)
+    {
+      try
+      {
+        return (
+                          new PsCCSAreaNGRepeatCfg()
+                          {
+                            RootElem                    = xRoot,                            
+                          }
+                        );
+      }
+      catch (Exception ex)
+      {
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed load xml struct.", ConsoleColor.Red, (PsCmDefineEnumDebugPrintLogLevel)1);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, (PsCmDefineEnumDebugPrintLogLevel)1);
+
+        return (null);
+      }
+    }
+
+  }
+}

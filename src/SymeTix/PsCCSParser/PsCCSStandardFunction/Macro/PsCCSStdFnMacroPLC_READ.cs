@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+
+using PsCommon;
+using PsCpUtility;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    /// <summary>Constrcut the 'PLC_READ' standard function object.</summary>
+    public class PsCCSStdFnMacroPLC_READ : PsCCSStdFnMacroMsBase
+    {
+        #region Constructors
+        /// <summary>Construct the elements only using the parameter of PsCCSStdFnMacroPLC_READ class type.</summary>
+        public PsCCSStdFnMacroPLC_READ(int nStepNum, int nPosition,
+                                       string strParmActivate, string strParm_L, string strParm_B, string strParm_A,
+                                       PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0,
+                                       PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax,
+                                       CpSpecDimension eUnit, string strReturnValue)
+        : base("PLC_READ", "PLC_READ", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0,
+        arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PLC_READ'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+        }
+
+        /// <summary>Construct the elements using the parameter of PsCCSStdFnMacroMsBase class type.</summary>
+        public PsCCSStdFnMacroPLC_READ(PsCCSStdFnMacroMsBase stdFuncMsBase) : base("PLC_READ", "PLC_READ", stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PLC_READ'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+        }
+        #endregion //Constructors
+
+
+        // Define the static methods.
+        /// <summary>Construct the standard function using the parameters of PsCCSContinueBlock class type.</summary>
+        public static PsCCSStdFnMacroPLC_READ Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                // 1. To begin with
+                PsCCSStdFnMacroMsBase stdFnMacro_MsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroPLC_READ stdFuncMacro_PLC_READ = new PsCCSStdFnMacroPLC_READ(stdFnMacro_MsBase);
+
+                return stdFuncMacro_PLC_READ;
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PLC_READ'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+
+            return null;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+
+using PsCommon;
+using PsCpUtility;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    /// <summary>Constrcut the 'PULSE_EDGEINDEX' standard function object.</summary>
+    public class PsCCSStdFnMacroPULSE_EDGEINDEX : PsCCSStdFnMacroMsBase
+    {
+        #region Constructors
+        /// <summary>Construct the elements only using the parameter of PsCCSStdFnMacroPULSE_EDGEINDEX class type.</summary>
+        public PsCCSStdFnMacroPULSE_EDGEINDEX(int nStepNum, int nPosition,
+                                              string strParmActivate, string strParm_L, string strParm_B, string strParm_A,
+                                              PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0,
+                                              PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax,
+                                              CpSpecDimension eUnit, string strReturnValue)
+        : base("PULSE_EDGEINDEX", "PULSE_EDGEINDEX", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0,
+        arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PULSE_EDGEINDEX'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+        }
+
+        /// <summary>Construct the elements using the parameter of PsCCSStdFnMacroMsBase class type.</summary>
+        public PsCCSStdFnMacroPULSE_EDGEINDEX(PsCCSStdFnMacroMsBase stdFuncMsBase) : base("PULSE_EDGEINDEX", "PULSE_EDGEINDEX", stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PULSE_EDGEINDEX'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+        }
+        #endregion //Constructors
+
+
+        // Define the static methods.
+        /// <summary>Construct the standard function using the parameters of PsCCSContinueBlock class type.</summary>
+        public static PsCCSStdFnMacroPULSE_EDGEINDEX Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                // 1. To begin with
+                PsCCSStdFnMacroMsBase stdFnMacro_MsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroPULSE_EDGEINDEX stdFuncMacro_PULSE_EDGEINDEX = new PsCCSStdFnMacroPULSE_EDGEINDEX(stdFnMacro_MsBase);
+
+                return stdFuncMacro_PULSE_EDGEINDEX;
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PULSE_EDGEINDEX'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+
+            return null;
+        }
+    }
+}

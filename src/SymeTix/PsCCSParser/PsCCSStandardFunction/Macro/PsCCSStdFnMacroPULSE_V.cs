@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+
+using PsCommon;
+using PsCpUtility;
+using SymeTix.Parser.PsCCSSTDFn.Parameters;
+
+
+namespace SymeTix.Parser.PsCCSSTDFn.Macro
+{
+    /// <summary>Constrcut the 'PULSE_V' standard function object.</summary>
+    public class PsCCSStdFnMacroPULSE_V : PsCCSStdFnMacroMsBase
+    {
+        #region Constructors
+        /// <summary>Construct the elements only using the parameter of PsCCSStdFnMacroPULSE_V class type.</summary>
+        public PsCCSStdFnMacroPULSE_V(int nStepNum, int nPosition,
+                                      string strParmActivate, string strParm_L, string strParm_B, string strParm_A,
+                                      PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, string strM0,
+                                      PsCCSParamsSerialArray arstdSerialParmsMP, PsCCSParamsSerialArray arstdSerialParmsP, PsCCSParamsPairMinMax arstdPairedParmsMinMax,
+                                      CpSpecDimension eUnit, string strReturnValue)
+        : base("PULSE_V", "PULSE_V", nStepNum, nPosition, strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate, lstWiring, strM0,
+        arstdSerialParmsMP, arstdSerialParmsP, arstdPairedParmsMinMax, eUnit, strReturnValue)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PULSE_V'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+        }
+
+        /// <summary>Construct the elements using the parameter of PsCCSStdFnMacroMsBase class type.</summary>
+        public PsCCSStdFnMacroPULSE_V(PsCCSStdFnMacroMsBase stdFuncMsBase) : base("PULSE_V", "PULSE_V", stdFuncMsBase)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PULSE_V'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+        }
+        #endregion //Constructors
+
+
+        // Define the static methods.
+        /// <summary>Construct the standard function using the parameters of PsCCSContinueBlock class type.</summary>
+        public static PsCCSStdFnMacroPULSE_V Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                // 1. To begin with
+                PsCCSStdFnMacroMsBase stdFnMacro_MsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroPULSE_V stdFuncMacro_PULSE_V = new PsCCSStdFnMacroPULSE_V(stdFnMacro_MsBase);
+
+                return stdFuncMacro_PULSE_V;
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'PULSE_V'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.ERROR);
+            }
+
+            return null;
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+
+using PsCommon.PsCmDefineEnum;
+using PsCpUtility;
+
+using SymeTix.Parser.PsCCSStdFunc;
+
+namespace SymeTix.Parser.PsCCSSTDFn.Module
+{
+    /// <summary>
+    /// Standard Function Class of 'P_SET_TORQUE'.
+    /// </summary>
+    public class PsCCSStdFnModuleP_SET_TORQUE : PsCCSStdFnModuleBase
+    {
+        #region ### Properties ###
+
+        /// <summary>
+        /// The Member Property of 'PRUEFSCHRITT'.
+        /// </summary>
+        public string PRUEFSCHRITT { get; set; }
+        /// <summary>
+        /// The Member Property of 'POSITION'.
+        /// </summary>
+        public string POSITION { get; set; }
+        /// <summary>
+        /// The Member Property of 'DeviceID'.
+        /// </summary>
+        public string DeviceID { get; set; }
+        /// <summary>
+        /// The Member Property of 'INPUT_TORQUE'.
+        /// </summary>
+        public string INPUT_TORQUE { get; set; }
+        /// <summary>
+        /// The Member Property of 'HOLD_MODE'.
+        /// </summary>
+        public PsCommon.Enum.eHOLD_MODE HOLD_MODE { get; set; }
+        /// <summary>
+        /// The Member Property of 'TIMEOUT'.
+        /// </summary>
+        public string TIMEOUT { get; set; }
+        /// <summary>
+        /// The Member Property of 'R_MESSWERT'.
+        /// </summary>
+        public string R_MESSWERT { get; set; }
+        /// <summary>
+        /// The Member Property of 'DIMENSION'.
+        /// </summary>
+        public string DIMENSION { get; set; }
+
+        #endregion ### Properties ###
+
+        #region ### Constructors ###
+        /// <summary>
+        /// CCS-CommandParser의 표준함수 구문분석 capability 인터페이스 함수.
+        /// </summary>
+        /// <param name="nStepNum"></param>
+        /// <param name="strParmActivate"></param>
+        /// <param name="strParm_L"></param>
+        /// <param name="strParm_B"></param>
+        /// <param name="strParm_A"></param>
+        /// <param name="eParmActivate"></param>
+        /// <param name="lstWiring"></param>
+        /// <param name="lstParameterWithValue"></param>
+        public PsCCSStdFnModuleP_SET_TORQUE(int nStepNum, int nPosition,
+            string strParmActivate, string strParm_L, string strParm_B, string strParm_A,
+            PsCCSDefineEnumActivate eParmActivate, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue)
+            : base("P_SET_TORQUE", "P_SET_TORQUE",
+                  nStepNum, nPosition,
+                  strParmActivate, strParm_L, strParm_B, strParm_A, eParmActivate,
+                  lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(
+                    "Failed to construct the standard function 'P_SET_TORQUE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+            }
+        }
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        /// <param name="stdFuncBase">Base Class.</param>
+        public PsCCSStdFnModuleP_SET_TORQUE(PsCCSStdFnModuleBase stdFuncBase)
+            : base("P_SET_TORQUE", "P_SET_TORQUE",
+                  stdFuncBase.StepNum, stdFuncBase.Position,
+                  stdFuncBase.ParmActivate, stdFuncBase.Parm_L, stdFuncBase.Parm_B, stdFuncBase.Parm_A, stdFuncBase.Activate,
+                  stdFuncBase.LstWiring, stdFuncBase.LstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = stdFuncBase.Module_Definition;
+
+                InsertParameterValues();
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(
+                    "Failed to construct the standard function 'P_SET_TORQUE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+            }
+        }
+        public PsCCSStdFnModuleP_SET_TORQUE(PsCCSStdFnBase stdFuncBase, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue, MacroModuleSkel.PsCCSSkelModuleDef module_Definition)
+            : base("P_SET_TORQUE", "P_SET_TORQUE",
+                  stdFuncBase,
+                  lstWiring, lstParameterWithValue)
+        {
+            try
+            {
+                Module_Definition = module_Definition;
+
+                InsertParameterValues();
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(
+                    "Failed to construct the standard function 'P_SET_TORQUE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+            }
+        }
+        #endregion ### Constructors ###
+
+        /// <summary>
+        /// 표준함수 'PsCCSStdFnModuleP_SET_TORQUE' 객체 생성
+        /// </summary>
+        /// <param name="psccsContinueBlock"></param>
+        /// <param name="objParm"></param>
+        /// <returns>return 'PsCCSStdFnModuleP_SET_TORQUE' instance</returns>
+        public static PsCCSStdFnModuleP_SET_TORQUE Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        {
+            try
+            {
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+
+                PsCCSStdFnModuleP_SET_TORQUE psCCSStdFn_Module_Extended = new PsCCSStdFnModuleP_SET_TORQUE(stdFuncBase);
+
+                return psCCSStdFn_Module_Extended;
+            }
+            catch (Exception ex)
+            {
+                CpUtilTextMessageEdit.UtilTextMsgToConsole(
+                    "Failed to construct the standard function 'P_SET_TORQUE'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsStandardMessage);
+            }
+
+            return null;
+        }
+    }
+}
