@@ -12,6 +12,7 @@ using System.Xml.Linq;
 
 using PsCpUtility;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using SymeTix.Parser.MacroModuleSkel;
 using SymeTix.Util;
 using SymeTix.Parser.PsCCSArea;

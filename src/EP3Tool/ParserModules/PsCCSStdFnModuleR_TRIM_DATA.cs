@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using PsCpUtility;
 using SymeTix.Parser.MacroModuleSkel;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using PsCommon.Enum;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module

@@ -9,6 +9,7 @@ namespace SymeTix.Parser.PsCCSArea
     using Reflection = System.Reflection;
 
     using PsCommon;
+    using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
     using PsCpUtility;
     using SymeTix.Parser.MacroModuleSkel;
 

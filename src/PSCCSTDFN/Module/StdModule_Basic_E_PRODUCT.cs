@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using PsCommon.Enum;
 
 using SymeTix.Parser;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Unit.View.DravatixCanvas.Module;
-using SymeTix.Definition.PsCCSDefinition;
-using SymeTix.Parser.PsCCSCanvas;
 
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module

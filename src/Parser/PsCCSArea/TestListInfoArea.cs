@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Xml.Linq;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 #if DEBUG
@@ -66,7 +67,7 @@ namespace SymeTix.Parser.PsCCSArea
                 string strAll = string.Empty;
 
                 long lAllV = 0;
-                foreach (var v in GetStrVariantTable)
+                foreach (KeyValuePair<string, string> v in GetStrVariantTable)
                 {
                     long lTemp = Convert.ToInt64(v.Value, 16);
                     lAllV = lAllV | lTemp;
@@ -93,7 +94,7 @@ namespace SymeTix.Parser.PsCCSArea
         {
             try
             {
-                foreach (var iter in m_arVariantTable)
+                foreach (KeyValuePair<string, string> iter in m_arVariantTable)
                 {
                     if (iter.Key == strTestListNum)
                         return iter.Value;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using PsCommon;
 using PsCommon.PsCmDefineEnum;
-using SymeTix.Parser.EditUtil.PsCCSEditUtil;
+using static SymeTix.Parser.EditUtil.PsCCSEditUtil;
 
 namespace SymeTix.Parser.PsCCSSTDFn
 {
@@ -83,7 +83,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
 
         }
 
-        public PsCCSStdWiring(string strPinAlias, string strPinPositive, string strPinNegative, CpSpecDimension eValueType)
+        public PsCCSStdWiring(string strPinAlias, string strPinPositive, string strPinNegative, CpSpecDimension eValueType = CpSpecDimension.VALUE)
         {
             m_strPinAlias    = strPinAlias.ToUpper();
             m_strPinPositive = strPinPositive.ToUpper();
@@ -225,9 +225,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             string[] arrstrWiring = new string[Enum.GetValues(typeof(PsCCSDefineEnumWiring)).Length];
 
-            arrstrWiring[(int)PsCCSDefineEnumWiring.PinAlias]    = m_strPinAlias;
-            arrstrWiring[(int)PsCCSDefineEnumWiring.PinPositive] = m_strPinPositive;
-            arrstrWiring[(int)PsCCSDefineEnumWiring.PinNegative] = m_strPinNegative;
+            arrstrWiring[(int)PsCCSDefineEnumWiring.ALIAS]    = m_strPinAlias;
+            arrstrWiring[(int)PsCCSDefineEnumWiring.POSITIVE] = m_strPinPositive;
+            arrstrWiring[(int)PsCCSDefineEnumWiring.NEGATIVE] = m_strPinNegative;
 
             return arrstrWiring;
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PsCommon.Enum;
 using PsCpUtility;
 using SymeTix.Parser.MacroModuleSkel;
-using static SymeTix.Parser.PsCCSMacroModuleDefinition;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

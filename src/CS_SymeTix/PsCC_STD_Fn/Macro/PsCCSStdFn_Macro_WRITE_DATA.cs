@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using PsCommon;
-using PsCommon.Utility;
 using PsCommon.PsCmDefineEnum;
 
 using SymeTix.Parser.PsCCSSTDFn.Parameters;

@@ -528,7 +528,8 @@ namespace SymeTix.Parser
     public enum PsCCSDefineFileType
     {
         e = 0,
-        s = 1
+        s = 1,
+        CORE = 2
     }
 
 

@@ -5,7 +5,6 @@ using System.Linq;
 
 using PsCpUtility;
 using PsCommon.Enum;
-using PsCpUtility.Enum;
 using UiKMSDefineEnumGridViewMacro = PsCommon.PsCmDefineEnumUi.UiKMSDefineEnumGridViewMacro;
 
 namespace SymeTix.Parser.MacroModuleSkel

@@ -6,8 +6,6 @@ using PsCpUtility;
 using PsCommon.PsCmDefineEnum;
 using PsCommon.Enum;
 
-using SymeTix.Parser.PsCCSDefine.PsCCSDefineEnum;
-using SymeTix.Parser.PsCCSDefine.PsCCSDefineStruct;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Macro

@@ -5,6 +5,7 @@ using System.Diagnostics;
 
 using PsCpUtility;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 
 namespace SymeTix.Parser.MacroModuleSkel
 {

@@ -6,16 +6,13 @@ using System.Data;
 using System.Xml.Linq;
 using System.Collections.Concurrent;
 
-using SymeTix.Parser.PsCCSSTDFn.MacroMs;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.Modules;
 using SymeTix.Parser.PsConstructor;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using PsCommon;
 using System.Windows.Forms;
-using SymeTix.Parser.PsAnalyser;
 using PsCommon.PsCmDefineEnumUi;
 
 namespace SymeTix.Parser.PsCCSSTDFn

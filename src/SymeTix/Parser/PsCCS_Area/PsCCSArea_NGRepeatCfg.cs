@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 
 
-using PsCommon.Utility;
 using PsCommon;
 using PsCommon.PsCmDefineEnum;
 
@@ -11,11 +10,8 @@ using PsCpUtility;
 
 using SymeTix.Parser.PsCCSSTDFn;
 
-using SymeTix.Parser.PsCCS;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 
-using SymeTix.Parser.PsCCSUI.PsCCSLvl;
-using SymeTix.Parser.PsCCSUI.PsCCSMode;
 
 
 namespace SymeTix.Parser.PsCCSArea

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 
-using SymeTix.Parser.PsCCSStdFunc;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

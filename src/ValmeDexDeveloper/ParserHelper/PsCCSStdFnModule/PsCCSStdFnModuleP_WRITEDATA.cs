@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.FileParserDef;
 using SymeTix.Parser;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
-using SymeTix.Parser.Vbt;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

@@ -1,10 +1,8 @@
 using PsCommon.Enum;
 using System;
 using System.Collections.Generic;
-using PsCCSSTDFnBody = PsCommon.PsCCSSTDFunction;
-using PsCCSStdFnBase = SymeTix.Parser.PsCCSSTDFn.PsCCSSTDFnBase;
-using PsCCSMessageBase = SymeTix.Parser.PsCCSSTDFn.PsCCSMessageBase;
-using PsCCSContinueBlock = SymeTix.Parser.PsCCSContinueBlockInterpreter.PsCCSContinueBlock;
+using PsCCSStdFnBase = SymeTix.Parser.PsCCSSTDFn.PsCCSStdFnBase;
+using PsCCSContinueBlock = SymeTix.Parser.PsCCSSTDFn.PsCCSContinueBlock;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

@@ -3,7 +3,6 @@ using PsCpUtility;
 using SymeTix.Parser.MacroModuleSkel;
 using System;
 using System.Collections.Generic;
-using static SymeTix.Parser.PsCCSMacroModuleDefinition;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

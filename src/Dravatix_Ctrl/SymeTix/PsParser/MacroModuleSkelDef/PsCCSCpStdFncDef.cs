@@ -1,4 +1,4 @@
-using PsCCS;
+using static SymeTix.Parser.PsCCS;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,8 +4,9 @@ using System.IO;
 using System.Diagnostics;
 using System.Xml.Linq;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using PsCpUtility;
-using PsCCS;
+using static SymeTix.Parser.PsCCS;
 using SymeTix.Parser.PsCCSArea;
 using SymeTix.Parser.PsCCSSTDFn;
 

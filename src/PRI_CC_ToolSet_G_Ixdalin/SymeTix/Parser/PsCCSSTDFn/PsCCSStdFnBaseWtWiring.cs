@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using PsCommon;
 using PsCpUtility;
-using SymeTix.Parser.EditUtil.PsCCSEditUtil;
+using static SymeTix.Parser.EditUtil.PsCCSEditUtil;
 using SymeTix.Parser.PsConstructor;
 using IMMCPWIRING = SymeTix.Parser.PsCCSSTDFn.PsCCSStdWiring;
 
@@ -185,12 +185,12 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 foreach (PsCCSStdWiring wire in m_lstWiring)
                 {
                     string[] _sarrCB = new string[System.Enum.GetValues(typeof(PsCCSDefineEnumControlBlock)).Length];
-                    _sarrCB[(int)PsCCSDefineEnumControlBlock.ePin] = wire.PinAlias;
-                    _sarrCB[(int)PsCCSDefineEnumControlBlock.eValue] = wire.ValueType.ToString();
-                    _sarrCB[(int)PsCCSDefineEnumControlBlock.eVariant] = string.Empty; // variant
-                    _sarrCB[(int)PsCCSDefineEnumControlBlock.eGate] = string.Empty; // gate
-                    _sarrCB[(int)PsCCSDefineEnumControlBlock.ePinP] = wire.PinPositive;
-                    _sarrCB[(int)PsCCSDefineEnumControlBlock.ePinN] = wire.PinNegative;
+                    _sarrCB[(int)PsCCSDefineEnumControlBlock.VARIABLE] = wire.PinAlias;
+                    _sarrCB[(int)PsCCSDefineEnumControlBlock.DIM] = wire.ValueType.ToString();
+                    _sarrCB[(int)PsCCSDefineEnumControlBlock.PREVIOUS] = string.Empty; // variant
+                    _sarrCB[(int)PsCCSDefineEnumControlBlock.PRE_REF_PIN] = string.Empty; // gate
+                    _sarrCB[(int)PsCCSDefineEnumControlBlock.CURRENT] = wire.PinPositive;
+                    _sarrCB[(int)PsCCSDefineEnumControlBlock.CRT_REF_PIN] = wire.PinNegative;
                     _lstControlBlock.Add(_sarrCB);
                 }
                 return _lstControlBlock;

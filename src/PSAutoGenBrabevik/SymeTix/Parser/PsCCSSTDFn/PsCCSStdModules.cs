@@ -1,12 +1,10 @@
 using PsCommon.PsCmDefineEnum;
 using PsCommon.PsCmDefineEnumUi;
 using PsCpUtility;
-using SymeTix.Communication.CcsMsEdit;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.EditUtil.PsCCSEditUtil;
+using static SymeTix.Parser.EditUtil.PsCCSEditUtil;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 using SymeTix.Parser.PsConstructor;
-using SymeTix.PsWinDefine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -235,14 +233,14 @@ namespace SymeTix.Parser.PsCCSSTDFn {
                 foreach (PsCCSStdWiring ccsStdWiring in m_lstWiring) {
                     string[] wiringString = new string[Enum.GetValues(typeof(PsCCSDefineEnumControlBlock)).Length];
 
-                    wiringString[(int)PsCCSDefineEnumControlBlock.SgAlias] = ccsStdWiring.PinAlias;
-                    wiringString[(int)PsCCSDefineEnumControlBlock.SgBAND] = ccsStdWiring.ValueType.ToString();
+                    wiringString[(int)PsCCSDefineEnumControlBlock.VARIABLE] = ccsStdWiring.PinAlias;
+                    wiringString[(int)PsCCSDefineEnumControlBlock.DIM] = ccsStdWiring.ValueType.ToString();
 
-                    wiringString[(int)PsCCSDefineEnumControlBlock.SgAlias] = ccsStdWiring.PinAlias;
-                    wiringString[(int)PsCCSDefineEnumControlBlock.SgBopt] = string.Empty;
-                    wiringString[(int)PsCCSDefineEnumControlBlock.SgBnot] = string.Empty;
-                    wiringString[(int)PsCCSDefineEnumControlBlock.SgPin_Hi] = ccsStdWiring.PinPositive;
-                    wiringString[(int)PsCCSDefineEnumControlBlock.SgPin_Lo] = ccsStdWiring.PinNegative;
+                    wiringString[(int)PsCCSDefineEnumControlBlock.VARIABLE] = ccsStdWiring.PinAlias;
+                    wiringString[(int)PsCCSDefineEnumControlBlock.PREVIOUS] = string.Empty;
+                    wiringString[(int)PsCCSDefineEnumControlBlock.PRE_REF_PIN] = string.Empty;
+                    wiringString[(int)PsCCSDefineEnumControlBlock.CURRENT] = ccsStdWiring.PinPositive;
+                    wiringString[(int)PsCCSDefineEnumControlBlock.CRT_REF_PIN] = ccsStdWiring.PinNegative;
 
                     lstWiringInfoForCB.Add(wiringString);
                 }
@@ -359,14 +357,14 @@ namespace SymeTix.Parser.PsCCSSTDFn {
                 base.GetTestStepSummary();
 
                 if (PsCmGlobalVariable.gLanguag == PsCmDefineEnumLanguage.GERMAN)
-                    m_arstrSummaryTestStep[(int)PsCCSDefineEnumNameColumnCaption.DE_SpecialData] = Module_Definition.NAME_DE;
+                    m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.FUNCTION] = Module_Definition.NAME_DE;
                 else
-                    m_arstrSummaryTestStep[(int)PsCCSDefineEnumNameColumnCaption.DE_SpecialData] = Module_Definition.NAME_EN;
+                    m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.FUNCTION] = Module_Definition.NAME_EN;
 
-                m_arstrSummaryTestStep[(int)PsCCSDefineEnumNameColumnCaption.SgReturnValue] = ReturnValue;
-                m_arstrSummaryTestStep[(int)PsCCSDefineEnumNameColumnCaption.SgTug] = PairedParmsMinMax.Min;
-                m_arstrSummaryTestStep[(int)PsCCSDefineEnumNameColumnCaption.SgTog] = PairedParmsMinMax.Max;
-                m_arstrSummaryTestStep[(int)PsCCSDefineEnumNameColumnCaption.SgDimType] = Module_Dimension.ToString();
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.RETURN] = ReturnValue;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.MIN] = PairedParmsMinMax.Min;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.MAX] = PairedParmsMinMax.Max;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.DIMENSION] = Module_Dimension.ToString();
 
                 return m_arstrSummaryTestStep;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PsCpUtility;
 using PsCommon.PsCmDefineEnum;
-using SymeTix.Doc;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module {
 	/// <summary>

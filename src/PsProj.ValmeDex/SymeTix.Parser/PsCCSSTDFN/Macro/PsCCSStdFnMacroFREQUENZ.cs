@@ -1,9 +1,7 @@
 using PsCommon;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
-using SymeTix.Engine;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
-using PsT1240.Logics;
 using System;
 using System.Collections.Generic;
 

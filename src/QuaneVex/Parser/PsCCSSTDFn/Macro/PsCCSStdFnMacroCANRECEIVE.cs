@@ -2,9 +2,7 @@ using System;
 
 using PsCpUtility;
 using PsCommon;
-using SymeTix.Parser.PsCCSSTDFn.Analyzer;
-using SymeTix.Parser.PsCCSSTDFn.Unit;
-using SymeTix.Parser.PsCCSSTDFn.Items;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Macro

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PsCommon.Enum;
-using static PsCommon.PsCmDefineEnum;
+using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using SymeTix.Parser.MacroModuleSkel;
 

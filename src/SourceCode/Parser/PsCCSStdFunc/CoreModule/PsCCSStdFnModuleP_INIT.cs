@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PsCommon.Enum;
-using static PsCommon.PsCmDefineEnum;
+using PsCommon.PsCmDefineEnum;
 using SymeTix.Parser.MacroModuleSkel;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PsCommon.BaseManager;
 using PsCommon.PsCmDefineEnum;
-using SymeTix.MethodDLL;
-using SymeTix.Define;
 using SymeTix.Parser.MacroModuleSkel;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module

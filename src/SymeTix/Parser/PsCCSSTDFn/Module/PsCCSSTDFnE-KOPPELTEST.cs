@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SymeTix.Define;
-using PsCommon.BaseManager;
 using PsCommon.PsCmDefineEnum;
 using SymeTix.Parser.MacroModuleSkel;
 using PsCommon.Enum;

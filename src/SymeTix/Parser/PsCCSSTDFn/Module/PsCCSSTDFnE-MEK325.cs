@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using SymeTix.Define;
-using PsCommon.BaseManager;
 using PsCommon.PsCmDefineEnum;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.MethodDLL;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 

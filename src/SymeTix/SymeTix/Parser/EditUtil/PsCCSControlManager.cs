@@ -5,7 +5,7 @@ using System.Linq;
 using PsCommon.Enum;
 
 using System.Diagnostics;
-using PsCCS;
+using static SymeTix.Parser.PsCCS;
 using SymeTix.Parser;
 using SymeTix.Parser.PsCCSSTDFn;
 using SymeTix.Parser.PsCCSSTDFn.Macro;

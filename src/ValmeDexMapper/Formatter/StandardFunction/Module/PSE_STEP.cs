@@ -1,19 +1,12 @@
 using System;
 using System.Collections.Generic;
 using PsCommon.Enum;
-using PsCommon.PsCmDefineConst;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using SymeTix;
-using SymeTix.Parser.BlockPointerJump;
-using SymeTix.Parser.CcsData;
-using SymeTix.Parser.CcsParser;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.Modal;
 using SymeTix.Parser.PsCCSSTDFn;
 using SymeTix.Parser.PsCCSSTDFn.Module;
-using SymeTix.PsCCSWriteEtc;
-using SymeTix.Util.CcpDataConstructor;
 
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module

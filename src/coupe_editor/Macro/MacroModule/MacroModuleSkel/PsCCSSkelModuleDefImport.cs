@@ -6,6 +6,7 @@ using System.IO;
 using System.Xml.Linq;
 using PsCpUtility;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 
 namespace SymeTix.Parser.MacroModuleSkel
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using PsCpUtility;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 
 namespace SymeTix.Parser.MacroModuleSkel
 {

@@ -4,8 +4,6 @@ using PsCpUtility;
 using PsCommon.PsCmDefineEnum;
 using PsCommon.Enum;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.PsCCSEnum;
-using SymeTix.Parser.PsCCSStmtModule;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

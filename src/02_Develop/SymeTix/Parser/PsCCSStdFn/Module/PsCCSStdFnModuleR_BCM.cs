@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using PsCpUtility;
 using PsCommon.PsCmDefineEnum;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.PsCCSEnum;
-using SymeTix.Parser.PsCCSStmtModule;
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {
     /// <summary>

@@ -4,11 +4,6 @@ using PsCommon;
 using PsCommon.Enum;
 using PsCpUtility;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.PsCCSFunctionModule.Attribute_NVA;
-using SymeTix.Parser.PsCCSParsing;
-using SymeTix.Parser.PsCCSParsing.Constants;
-using SymeTix.Parser.PsCCSParsing.FunBrac;
-using SymeTix.Parser.PsCCSParsing.PsCCSBlock;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using PsCommon;
 using PsCpUtility;
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.PsCCSFunctionModule.Attribute_NVA;
-using SymeTix.Parser.PsCCSParsing;
-using SymeTix.Parser.PsCCSParsing.Constants;
-using SymeTix.Parser.PsCCSParsing.FunBrac;
-using SymeTix.Parser.PsCCSParsing.PsCCSBlock;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

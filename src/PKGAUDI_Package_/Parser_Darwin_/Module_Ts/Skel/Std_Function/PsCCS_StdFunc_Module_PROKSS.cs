@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PsCommon;
 using PsCommon.PsCmDefineEnum;
-using PsCommon.Function;
 using PsCommon.Enum;
 using SymeTix.Parser.MacroModuleSkel;
 using PsCpUtility;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 using PsCpUtility;
 

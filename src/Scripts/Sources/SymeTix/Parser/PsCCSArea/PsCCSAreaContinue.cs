@@ -7,6 +7,7 @@ using System.Reflection;
 
 using PsCpUtility;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 
 using SymeTix.Parser.PsCCSSTDFn;
 

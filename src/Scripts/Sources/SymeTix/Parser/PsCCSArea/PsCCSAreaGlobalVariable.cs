@@ -8,6 +8,7 @@ using System.Xml.Linq;
 
 using PsCpUtility;
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 
 namespace SymeTix.Parser.PsCCSArea
 {

@@ -8,6 +8,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
     using SymeTix.Parser.PsCCSSTDFn.Parameters;
 
     using PsCommon;
+    using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 
     /// <summary>
     /// PsCCSStdFnMacroDCV_CP 

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-using PsCommon.PsCmMessage;
-using PsCpUtility.PsPersistenceMgr;
 
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.MacroModuleParsingMgr;
 
 using PsCommon.Enum;
 using PsCommon.PsCmDefineEnum;
-using PsCommon.PsCmUtility;
 
 //  -> Module ID : E_OPEN
 //  -> Module Name : Open Dialog anfordern

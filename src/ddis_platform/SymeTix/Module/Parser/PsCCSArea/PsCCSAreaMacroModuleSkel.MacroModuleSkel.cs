@@ -8,7 +8,6 @@ using System.Xml.Linq;
 
 using PsCpUtility;
 using PsCommon.Enum;
-using PsCpUtility.Enum;
 using UiKMSDefineEnumGridViewMacro = PsCommon.PsCmDefineEnumUi.UiKMSDefineEnumGridViewMacro;
 
 using SymeTix.Parser.PsCCSSTDFn;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using SymeTix.Parser.PsCCSSTDFn;
-using SymeTix.CNCSKTCTParser;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using PsCommon;

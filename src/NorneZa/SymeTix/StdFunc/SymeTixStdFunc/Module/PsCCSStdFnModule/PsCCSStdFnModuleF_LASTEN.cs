@@ -1,7 +1,6 @@
 using PsCommon;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
-using SymeTix.CNCSKTCTParser;
 using SymeTix.Parser.MacroModuleSkel;
 using System;
 using System.Collections.Generic;

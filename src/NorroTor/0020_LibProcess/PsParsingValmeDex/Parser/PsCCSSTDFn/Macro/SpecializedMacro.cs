@@ -3,6 +3,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
     using System;
 
     using PsCommon;
+    using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
     using PsCpUtility;
 
     using SymeTix.Parser.PsCCSSTDFn.Parameters;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.PsCCSCtrlBlock;
-using SymeTix.Parser.PsCCSXlXMLConvert.Support;
 
 using PsCommon.PsCmDefineEnum;
 using PsCommon.Enum;

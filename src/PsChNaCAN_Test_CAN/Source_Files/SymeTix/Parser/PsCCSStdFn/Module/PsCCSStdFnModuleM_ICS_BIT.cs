@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using SymeTix.Parser.MacroModuleSkel;
-using SymeTix.Parser.PsCCSCtrlBlock;
-using SymeTix.Parser.PsCCSXlXMLConvert.Support;
 
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using PsCommon.Source;
 
-using PsCommon.Source.Frame;
-using PsCommon.PsCS;
 
+using PsCommon;
 using PsCpUtility;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 using SymeTix.Parser.MacroModuleSkel;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using PsCommon.Source;
 
-using PsCommon.Source.Frame;
-using PsCommon.PsCS;
 
 using PsCpUtility;
 using SymeTix.Parser.MacroModuleSkel;

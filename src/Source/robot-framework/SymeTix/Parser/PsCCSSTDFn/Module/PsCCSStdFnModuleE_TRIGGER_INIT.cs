@@ -124,7 +124,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         /// <param name="psccsContinueBlock"></param>
         /// <param name="objParm"></param>
         /// <returns></returns>
-        public static PsCCSStdFnModuleE_TRIGGER_INIT Construct(PsCCS.PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        public static PsCCSStdFnModuleE_TRIGGER_INIT Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
             try
             {

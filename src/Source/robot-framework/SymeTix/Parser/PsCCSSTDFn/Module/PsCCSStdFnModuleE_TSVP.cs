@@ -115,7 +115,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         /// <param name="psccsContinueBlock"></param>
         /// <param name="objParm"></param>
         /// <returns></returns>
-        public static PsCCSStdFnModuleE_TSVP Construct(PsCCS.PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        public static PsCCSStdFnModuleE_TSVP Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
             try
             {

@@ -98,7 +98,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         /// <param name="psccsContinueBlock"></param>
         /// <param name="objParm"></param>
         /// <returns></returns>
-        public static PsCCSStdFnModuleE_ULBC_COM Construct(PsCCS.PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+        public static PsCCSStdFnModuleE_ULBC_COM Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
             try
             {

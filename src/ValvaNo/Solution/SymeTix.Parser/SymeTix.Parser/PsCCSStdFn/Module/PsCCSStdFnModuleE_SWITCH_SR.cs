@@ -1,5 +1,3 @@
-using PsCommon.PsCmCommon;
-using PsCommon.PsCmDefine;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using System;

@@ -1,6 +1,4 @@
 using PsCommon.Enum;
-using PsCommon.PsCmCommon;
-using PsCommon.PsCmDefine;
 using PsCommon.PsCmDefineEnum;
 using PsCpUtility;
 using System;

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PsCommon.Util;
 using PsCpUtility;
-using PsCommon.Parser;
-using SymeTix.Parser.PsCCSStdFn.Declaration;
-using SymeTix.PsCCSStdFn;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {

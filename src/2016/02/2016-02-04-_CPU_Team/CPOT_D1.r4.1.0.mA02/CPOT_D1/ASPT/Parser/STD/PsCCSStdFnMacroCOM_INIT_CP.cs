@@ -1,6 +1,6 @@
 using PsCommon;
+using PsCmDefineEnum = PsCommon.PsCmDefineEnum;
 
-using SymeTix.Parser.PsCCSSTDFn.SharedData;
 using SymeTix.Parser.PsCCSSTDFn.Parameters;
 
 using PsCpUtility;

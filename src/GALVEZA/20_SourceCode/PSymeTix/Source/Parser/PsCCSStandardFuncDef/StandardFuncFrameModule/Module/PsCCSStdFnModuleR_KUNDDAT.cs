@@ -1,8 +1,7 @@
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {
-    using PsCCS;
+    using static SymeTix.Parser.PsCCS;
     using SymeTix.Parser.MacroModuleSkel;
-    using SymeTix.Parser.Util;
     using PsCommon.PsCmDefineEnum;
     using PsCpUtility;
     using System;

@@ -12,7 +12,7 @@ using SymeTix.Parser.MacroModuleSkel;
 
 namespace SymeTix.Parser.PsCCSSTDFn.Module
 {
-   public class PsCCSStdFnModuleE_BOSCHK_OUt : PsCCSStdFnModuleBase
+   public class PsCCSStdFnModuleE_BOSCHK_OUT : PsCCSStdFnModuleBase
    {
 
       public string PRUEFSCHRITT { get; set; }
@@ -32,11 +32,11 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
       public string PARA8 { get; set; }
       public string FEHLERFLAG { get; set; }
 
-      public PsCCSStdFnModuleE_BOSCHK_OUt(int nStepNum, int nPosition, string strParmActivate, string strParm_L
+      public PsCCSStdFnModuleE_BOSCHK_OUT(int nStepNum, int nPosition, string strParmActivate, string strParm_L
          , string strParm_B, string strParm_A
          , PsCCSDefineEnumActivate eParmActivate
          , List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue) :
-         base("E_BOSCHK_OUt", "E_BOSCHK_OUt", nStepNum, nPosition, strParmActivate, strParm_L
+         base("E_BOSCHK_OUT", "E_BOSCHK_OUT", nStepNum, nPosition, strParmActivate, strParm_L
             , strParm_B, strParm_A, eParmActivate
             , lstWiring, lstParameterWithValue)
       {
@@ -46,12 +46,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
          }
          catch (Exception ex)
          {
-            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUt'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
+            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
             CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
          }
       }
-      public PsCCSStdFnModuleE_BOSCHK_OUt(PsCCSStdFnModuleBase stdFuncBase) : base(
-         "E_BOSCHK_OUt", "E_BOSCHK_OUt", stdFuncBase.StepNum, stdFuncBase.Position
+      public PsCCSStdFnModuleE_BOSCHK_OUT(PsCCSStdFnModuleBase stdFuncBase) : base(
+         "E_BOSCHK_OUT", "E_BOSCHK_OUT", stdFuncBase.StepNum, stdFuncBase.Position
          , stdFuncBase.ParmActivate, stdFuncBase.Parm_L, stdFuncBase.Parm_B, stdFuncBase.Parm_A
          , stdFuncBase.Activate
          , stdFuncBase.LstWiring, stdFuncBase.LstParameterWithValue)
@@ -64,7 +64,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
          }
          catch (Exception ex)
          {
-            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUt'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
+            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
             CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
          }
       }
@@ -73,8 +73,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
       /// Construct the standard function
       /// if you want to use your own PsCCSSkelModuleDef, you can construct it by calling this method
       /// </summary>
-      public PsCCSStdFnModuleE_BOSCHK_OUt(PsCCSStdFnBase stdFuncBase, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue, PsCCSSkelModuleDef module_Definition)
-         : base("E_BOSCHK_OUt", "E_BOSCHK_OUt", stdFuncBase, lstWiring, lstParameterWithValue)
+      public PsCCSStdFnModuleE_BOSCHK_OUT(PsCCSStdFnBase stdFuncBase, List<PsCCSStdWiring> lstWiring, List<PsCCSStdParmValue> lstParameterWithValue, PsCCSSkelModuleDef module_Definition)
+         : base("E_BOSCHK_OUT", "E_BOSCHK_OUT", stdFuncBase, lstWiring, lstParameterWithValue)
       {
          try
          {
@@ -84,25 +84,25 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
          }
          catch (Exception ex)
          {
-            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUt'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
+            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
             CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
          }
       }
 
-      public static PsCCSStdFnModuleE_BOSCHK_OUt Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
+      public static PsCCSStdFnModuleE_BOSCHK_OUT Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
       {
          try
          {
             /* Construct the base of the standard function */
             PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
             /* real construct the standard function */
-            PsCCSStdFnModuleE_BOSCHK_OUt retObj = new PsCCSStdFnModuleE_BOSCHK_OUt(stdFuncBase);
+            PsCCSStdFnModuleE_BOSCHK_OUT retObj = new PsCCSStdFnModuleE_BOSCHK_OUT(stdFuncBase);
 
             return retObj;
          }
          catch (Exception ex)
          {
-            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUt'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
+            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'E_BOSCHK_OUT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
             CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PRINT_LOG_LEVEL_PREDEF);
 
             return null;
