@@ -127,7 +127,7 @@ namespace SymeTix.Parser.PsCCSArea
 
                 Debug.Assert(nBingo_Start != -1 || nBingo_Finish != -1);
 
-                string[] arstrGlobalVariable = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nBingo_Start, nBingo_Finish, "**");
+                string[] arstrGlobalVariable = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nBingo_Start + 1, nBingo_Finish - 1, "**");
                 if (arstrGlobalVariable != null)
                 {
                     PsCCSAreaGlobalVariable cRet = new PsCCSAreaGlobalVariable(arstrGlobalVariable.ToList());
