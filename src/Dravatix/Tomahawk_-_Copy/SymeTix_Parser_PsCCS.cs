@@ -306,6 +306,7 @@ namespace SymeTix.Parser
                     taskVariant.Wait();
                     taskAlias.Wait();
 
+                    SettingVariant = new KeyValuePair<string, string>(SettingVariant.Key, GetVariantInTTNR(SettingVariant.Key)); // the table is filled only now
                     m_listTestStep = UtilConstrctStruct.ContinueBlockParse(m_psContinueArea.ContinueBlocks, SettingVariant.Value, SettingGate1, SettingGate2, UnidentifiedData, skelDefMgr);
 
                     #region TTNR 정보 갱신
@@ -971,15 +972,7 @@ namespace SymeTix.Parser
                     taskMacroArea.Wait();
                     taskContinueArea.Wait();
                     
-                    string strTargetVariant = string.Empty;
-                    foreach (KeyValuePair<string, string> element in psVariantTable.GetStrVariantTable)
-                    {
-                        if (element.Key == strProductTTNR)
-                        {
-                            strTargetVariant = element.Value;
-                        }
-                    }
-                    PsCCSDravatixFile psFile = new PsCCSDravatixFile(strFileName, psBasicInfo, psTestListInfo, psPavData, psVariantTable, psGlobalVariable, psAliases, psMacroArea, psContinueArea, new KeyValuePair<string, string>(strTargetVariant, strTargetVariant), lststrSelectedGate1, lststrSelectedGate2);
+                    PsCCSDravatixFile psFile = new PsCCSDravatixFile(strFileName, psBasicInfo, psTestListInfo, psPavData, psVariantTable, psGlobalVariable, psAliases, psMacroArea, psContinueArea, new KeyValuePair<string, string>(strProductTTNR, string.Empty), lststrSelectedGate1, lststrSelectedGate2);
 
                     string strDebugString = string.Format("Complete to parse data. Time = {0}",
                            sw.ElapsedMilliseconds, ConsoleColor.Blue

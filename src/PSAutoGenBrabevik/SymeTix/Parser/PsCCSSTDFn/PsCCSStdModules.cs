@@ -439,8 +439,9 @@ namespace SymeTix.Parser.PsCCSSTDFn {
 
                 List<PsCCSStdParmValue> lstParameterWithValue = new List<PsCCSStdParmValue>();
 
-                for (int i = (nOffsetAfterWiring + 1); i < (psccsContinueBlock.LststrContinueBlock.Count - 1); i++) {
+                for (int i = (nOffsetAfterWiring + 1); i < psccsContinueBlock.LststrContinueBlock.Count; i++) {
                     string strParameter = psccsContinueBlock.LststrContinueBlock[i];
+                    if (!strParameter.Contains("=")) continue; // a blank line or the area's end line ('FINAL  Continue')
                     PsCCSStdParmValue psccsStdParmValue = UtilTextSearh.GetPairOfParmValueFrStringWithDelimiter(strParameter, "=", true);
 
                     if (psccsStdParmValue.Parameter == "PRUEFSCHRITT") {

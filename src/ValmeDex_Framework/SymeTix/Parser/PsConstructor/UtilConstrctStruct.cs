@@ -436,6 +436,7 @@ namespace SymeTix.Parser.PsConstructor
                     MethodInfo methodInfo = typeOfClassPsccsStdFnMacroXX.GetMethod("Construct", BindingFlags.Static | BindingFlags.Public);
                     object objInstance = methodInfo.Invoke(null, new object[] { psccsContinueBlock, null });
                     returnPsccsStdFn = objInstance as PsCCSStdFnModuleBase;
+                    PsCCSStdFnModuleBase.SetParmsConstData(objInstance as PsCCSStdFnModuleBase); // TUG/TOG/DIMENSION/RETURN_WERT, as for the modules of a macro
 
                 }
                 catch (Exception e)
