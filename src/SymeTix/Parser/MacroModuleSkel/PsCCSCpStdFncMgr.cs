@@ -185,7 +185,6 @@ namespace SymeTix.Parser.MacroModuleSkel
             //  value 이전에 미리 '-' wildcard 형식 문자열인지 체크원한다.
             string unitType = FindMainUnitWithDim(selUnit);       // 맨처음 unit 이 속하는 dim이 무엇인지 확인
             string convertedUnit = selUnit;
-            selUnit = selUnit.ToUpper();
 
             string convertedValue = value;
 
@@ -374,7 +373,6 @@ namespace SymeTix.Parser.MacroModuleSkel
 
             // CpSorfware에서 Excel 처럼 숫자 자릿수가 길어지는 문제를 방지하기위해서 double 형으로 내부에서 처리,
             //  value 이전에 미리 '-' wildcard 형식 문자열인지 체크한다.
-            selUnit = selUnit.ToUpper();
             string unitType = FindMainUnitWithDim(selUnit);       // 맨처음 unit 이 속하는 dim이 무엇인지 확인
 
             string convertedValue = value;
