@@ -288,7 +288,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                                     break;
                                 }
                             case CpSpecDimResistance.KOhm:
-                                convertedValue = (Convert.ToDouble(value) * 0.001).ToString();
+                                convertedValue = (Convert.ToDouble(value) * 1000.0).ToString();
                                 break;
                             default:
                                 Debug.Assert(false);
@@ -477,7 +477,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                                     break;
                                 }
                             case CpSpecDimResistance.KOhm:
-                                convertedValue = (Convert.ToDouble(value) * 1000.0).ToString();
+                                convertedValue = (Convert.ToDouble(value) * 0.001).ToString();
                                 break;
                             default:
                                 Debug.Assert(false);
