@@ -981,7 +981,8 @@ namespace SymeTix.Parser
 
 
 
-                    psFile.PsCCSConstruct(skeldefmgr, bConvertOnly);
+                    if (!psFile.PsCCSConstruct(skeldefmgr, bConvertOnly))
+                        return null;
                     sw.Stop();
 
                     strDebugString = string.Format("Complete to construct data. Time = {0}", sw.ElapsedMilliseconds);
