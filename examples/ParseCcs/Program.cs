@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SymeTix.Parser;
@@ -34,8 +35,11 @@ namespace ParseCcs
             foreach (PsCCSStdFnBase step in psFile.ListTestStep)
             {
                 bool bActive = step.VariantActivate == PsCCSDefineEnumVariantAcrivate.ACTIVATE && step.Activate == PsCCSDefineEnumActivate.ACTIVATE;
-                string[] arstrSummary = step.GetTestStepSummary();
-                string strParms = arstrSummary == null ? string.Empty : arstrSummary[(int)PsCCSDefineEnumSTDFunctionSummary.PARAMETER];
+                string strParms = string.Empty;
+                if (step is PsCCSStdFnMacroMsBase macro)
+                    strParms = string.Join(" ", macro.ArstdSerialParmsMP.Cast<KeyValuePair<string, string>>().Concat(macro.ArstdSerialParmsP.Cast<KeyValuePair<string, string>>()).Select(x => x.Key + "=" + x.Value));
+                else if (step is PsCCSStdFnModuleBase module)
+                    strParms = string.Join(" ", module.LstParameterWithValue.Select(x => x.Parameter + "=" + x.Value));
                 Console.WriteLine("{0,6} {1,-16} {2,-8} {3}", step.StepNum, step.STDIxdalinName, bActive ? "active" : "inactive", strParms);
             }
             Console.WriteLine("Aliases: " + string.Join(", ", psFile.Aliases.ListAliases.Select(x => x.AliasName + " (" + x.PinAssigned + ")")));
