@@ -271,7 +271,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                 List<PsCCSStdParmValue> lstParameterWithValue = new List<PsCCSStdParmValue>();
                 foreach (PsCCSSkelParmDef defParmBase in defParmList)
                 {
-                    string parmCCSName = defParmBase.NAME_CCS;
+                    string parmCCSName = defParmBase.ID;
                     string parmValue = defParmBase.GetIndicatedValue(defParmBase.DEFAULT);
                     PsCCSStdParmValue stdParameterWithValue = new PsCCSStdParmValue(parmCCSName, parmValue);
                     lstParameterWithValue.Add(stdParameterWithValue);
