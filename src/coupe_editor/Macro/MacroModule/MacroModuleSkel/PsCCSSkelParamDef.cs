@@ -212,6 +212,7 @@ namespace SymeTix.Parser.MacroModuleSkel
 
                 XElement xelemParmDefault = new XElement("default", DEFAULT);
 
+                XElement xelemParmValue_CS = new XElement("cs", CS_Value);
                 XElement xelemParmValue_S = new XElement("s", S_Value);
                 XElement xelemParmValue_T = new XElement("t", T_Value);
 
@@ -222,7 +223,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                 
                 xelemParmDef.Add(xelemParmName_Ccs, xelemParmName_De, xelemParmName_En, xelemParmDim_De, xelemParmDim_En, xelemParmType, 
                     xelemParmConstraint_CCs, xelemParmConstraint_De, xelemParmConstraint_En,
-                    xelemParmDefault, xelemParmValue_S, xelemParmValue_T, xelemParmnote_De, xelemParmnote_En);
+                    xelemParmDefault, xelemParmValue_CS, xelemParmValue_S, xelemParmValue_T, xelemParmnote_De, xelemParmnote_En);
                 return xelemParmDef;
             }
             catch (Exception e)
