@@ -91,7 +91,7 @@ namespace SymeTix.Parser.MacroModuleSkel
 
                 XDocument saved = new XDocument(lstmodules);
 
-                File.Copy(m_strModCtrlPath, string.Format("{0}\\{1}_{2}.xml", Path.GetDirectoryName(m_strModCtrlPath), Path.GetFileNameWithoutExtension(m_strModCtrlPath), DateTime.Now.ToString("yyyyMMddHHmmss")));
+                File.Copy(m_strModCtrlPath, Path.Combine(Path.GetDirectoryName(m_strModCtrlPath), string.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strModCtrlPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
                 saved.Save(m_strModCtrlPath);
 
                 watch.Stop();
