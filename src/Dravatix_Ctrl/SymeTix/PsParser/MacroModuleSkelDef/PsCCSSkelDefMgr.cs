@@ -307,7 +307,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
 
-                File.Copy(m_strModCtrlPath, Path.Combine(Path.GetDirectoryName(m_strMacStdPath), String.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strMacStdPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
+                File.Copy(m_strMacStdPath, Path.Combine(Path.GetDirectoryName(m_strMacStdPath), String.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strMacStdPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
 
                 MacroTemplate.MacroModuleCoreArea = m_stdMacroSkel;
 
