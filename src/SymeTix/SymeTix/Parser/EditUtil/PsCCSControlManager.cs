@@ -115,6 +115,7 @@ namespace SymeTix.Parser.CtrlMgr
                                 clCondition.LinkedCondition = null;
                                 CurrentCondition = clCondition;
                                 clCondition.Parent_Link.Children_Links.Add(clCondition);
+                                StartMarco.Add(nItem as PsCCSStdFnMacroCONTROL);
                                 break;
                             case eVERZWEIGUNG.ELSE_CONTINUE_IF_TRUE:
                                 {
@@ -150,6 +151,7 @@ namespace SymeTix.Parser.CtrlMgr
 
                                     ParentCondition.Children_Links.Add(clCondition);
                                     CurrentCondition = ParentCondition.Parent_Link;
+                                    EndMarco.Add(nItem as PsCCSStdFnMacroCONTROL);
                                 }
                                 break;
 
@@ -169,7 +171,7 @@ namespace SymeTix.Parser.CtrlMgr
                 for (int nIndex = 0; nIndex < StartMarco.Count; nIndex++)
                 {
                     PsCCSStdFnMacroCONTROL mStart = StartMarco[nIndex];
-                    PsCCSStdFnMacroCONTROL mEnd = EndMarco[nIndex];
+                    PsCCSStdFnMacroCONTROL mEnd = EndMarco.Find(x => FindCondition(x.StepNum).StartCondition.StepNum == mStart.StepNum); // the end of the same block
 
                     mStart.PairControlFnStepNum = mEnd.StepNum;
                     mEnd.PairControlFnStepNum = mStart.StepNum;
