@@ -233,16 +233,16 @@ namespace SymeTix.Parser.CtrlMgr
 
         public CONDITION_LINK FindChildCondition(CONDITION_LINK CurrentCondition, eVERZWEIGUNG command)
         {
-            CONDITION_LINK tmpLink = CurrentCondition;
+            CONDITION_LINK tmpLink = CurrentCondition.Children_Links.Find(x => x.eCommand == command);
 
-            while (tmpLink.eCommand != command)
+            //Walk down: own children first, then theirs
+            foreach (CONDITION_LINK item in CurrentCondition.Children_Links)
             {
-                tmpLink = tmpLink.Parent_Link;
-                if (tmpLink.Parent_Link == null)
+                if (tmpLink != null)
                 {
-                    //Root node
                     break;
                 }
+                tmpLink = FindChildCondition(item, command);
             }
 
             return tmpLink;
