@@ -308,7 +308,7 @@ namespace SymeTix.Parser.CtrlMgr
 
                 foreach (CONDITION_LINK link in CurrentCondition.Children_Links)
                 {
-                    int nTempDepth = nDepth;
+                    int nTempDepth = nDepth + 1; // a child is one level down
 
                     GetDepth(link, ref nTempDepth);
 
