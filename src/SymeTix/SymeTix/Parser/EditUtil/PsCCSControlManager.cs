@@ -321,7 +321,7 @@ namespace SymeTix.Parser.CtrlMgr
 
         public bool IsRootItem(CONDITION_LINK cond)
         {
-            if (cond.Parent_Link.Parent_Link == null)
+            if (cond.Parent_Link?.Parent_Link == null) // the root itself has no parent
                 return true;
             return false;
         }
