@@ -51,7 +51,7 @@ namespace SymeTix.Parser.Tests
                 .Concat(mgr.STD_MACRO_SKEL.LstMacroSkel.Select(s => s.STDFunc + " " + s.FunctionType + " " + s.Variant + " " + string.Join(",", s.LstMacroParams)
                     + string.Concat(s.LstModuleChildren.Select(m => " " + m.StepNum + m.STDIxdalinName + string.Join(",", m.PairParmValuesList)))
                     + string.Concat(mgr.GetMacroParmDef(s.STDFunc.ToString()).Dimension.Select(d => " " + d.Key + "=" + Fields(d.Value)))))
-                .ToArray();
+                .OrderBy(x => x, StringComparer.Ordinal).ToArray(); // SaveMacroSkel writes the macros by name
         }
 
         [Fact]
@@ -60,7 +60,7 @@ namespace SymeTix.Parser.Tests
             InCfgCopy("modglobal.xml", cfg =>
             {
                 var mgr = new PsCCSSkelDefMgr();
-                Assert.Equal(new[] { "R_CURRENT_DATE", "M_DATE_FMT" }, mgr.GetlstModuleDef().Select(m => m.ID));
+                Assert.Equal(new[] { "R_CURRENT_DATE", "M_DATE_FMT", "M_CONTROL" }, mgr.GetlstModuleDef().Select(m => m.ID));
                 Assert.Equal(new[] { "PRUEFSCHRITT", "POSITION", "DATE_VAR", "DATEFORMAT", "PARAMETER1" },
                              mgr.GetModuleDef("R_CURRENT_DATE").PARAMETER_DEF.Select(p => p.ID));
                 Assert.Equal("M_DATE_FMT", mgr.GetModuleDef("DATUM_FORMAT").ID);              // by ccs name
@@ -72,7 +72,7 @@ namespace SymeTix.Parser.Tests
                 Assert.Equal("-", mgr.GetDimValue("NO_SUCH"));
 
                 // A macro parameter's definition: the en dim, the id of the module parameter it feeds, its default.
-                var skel = mgr.STD_MACRO_SKEL.LstMacroSkel.Single();
+                var skel = mgr.STD_MACRO_SKEL.LstMacroSkel.First(x => x.STDFunc == PsCCSDefineEnumSTDFunction.GETDATE);
                 Assert.Equal("GETDATE", skel.STDFunc.ToString());
                 var dim = mgr.GetMacroParmDef("GETDATE").Dimension;
                 Assert.Equal(new[] { "$POSITION", "$MP_0", "$P_0" }, dim.Keys);
