@@ -1175,7 +1175,7 @@ namespace SymeTix.Parser
                     PsCCSStdFnBase fnDeactiveStepFrom = null;
                     PsCCSStdFnBase fnDeactiveStepTo = null;
 
-                    for (int i = 1; i < ListTestStep.Count - 2; i++)
+                    for (int i = 1; i < ListTestStep.Count - 1; i++) // up to the last step that has a next one
                     {
                         PsCCSStdFnBase fnStepUnit = ListTestStep[i - 1];
                         PsCCSStdFnBase fnCurrentStep = ListTestStep[i];
