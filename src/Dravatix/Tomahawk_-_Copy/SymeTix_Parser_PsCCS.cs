@@ -1971,7 +1971,7 @@ namespace SymeTix.Parser
 
                         List<PsCCSStdWiring> curTempWiring = curStep.TemporaryWiringSet.Where(x => x.PinAlias == currentAliasCtr).ToList();
                         List<PsCCSStdWiring> curTTNRWiring = curStep.GetWiringForTTNR().Where(x => x.PinAlias == currentAliasCtr).ToList();
-                        List<PsCCSStdWiring> curVarWiring = curTTNRWiring.Where(wiring => PsCCSVariant.IsInclude(wiring.Variant, variant)).ToList();
+                        List<PsCCSStdWiring> curVarWiring = curTTNRWiring.Where(wiring => PsCCSVariant.IsInclude(variant, wiring.Variant)).ToList();
                         if (curVarWiring.Count > 0)
                             curTTNRWiring = curVarWiring;
 
