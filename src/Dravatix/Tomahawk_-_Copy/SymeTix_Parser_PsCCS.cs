@@ -1732,6 +1732,7 @@ namespace SymeTix.Parser
 
                     #region PARALLEL
                     MakeWiringInStepByRange(sgAlias, ListTestStep, strStdVariant, vstrStdGate1, vstrStdGate2);
+                    m_listTestStep.ForEach(x => x.ClearTemporaryWiringList());
                     #endregion
 
                     Dictionary<PsCCSStdFnBase, PsCCSStdFnBase> pairDeactiveRanges = GetDeactivationStepRanges(iMaxStepNum);
@@ -2130,6 +2131,7 @@ namespace SymeTix.Parser
                             if (curStep.Activate == PsCCSDefineEnumActivate.ACTIVATE && curStep.VariantActivate == PsCCSDefineEnumVariantAcrivate.ACTIVATE)
                             {
                                 curStep.GetWiringForControlBlock().Add(renew);
+                                curStep.TemporaryWiringSet.Add(renew); // GetWiringInfo reads the earlier decisions from here
                                 vFnStepActiveWiring.Add(curStep);
 
                             }
