@@ -1596,7 +1596,8 @@ namespace SymeTix.Parser
                     if (current_current.Count > 1)  // Check if there are several same SG informatiion.
                     {
                         for (int x = 1; x < current_current.Count; x++)
-                            currentTestSteps[i].GetWiringForTTNR().Remove(current_current[x]);
+                            if (current_current[x].Variant == current_current[0].Variant && current_current[x].Gate == current_current[0].Gate) // other variants/gates are no duplicates
+                                currentTestSteps[i].GetWiringForTTNR().Remove(current_current[x]);
                     }
 
                     if (priorWiring != null)
