@@ -1621,7 +1621,7 @@ namespace SymeTix.Parser
                     }
                 }
 
-                BuildSingleControlBlock(aliasBase.AliasName, TestListInfo.Variant, SettingGate1, SettingGate2);
+                BuildSingleControlBlock(aliasBase.AliasName, SettingVariant.Value, SettingGate1, SettingGate2); // TestListInfo.Variant holds the file's code until a TTNR is applied
             }
 
             public bool BuildControlBlocks(string strStdVariant, List<string> strStdGate1, List<string> strStdGate2)
