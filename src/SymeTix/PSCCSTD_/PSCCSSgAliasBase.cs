@@ -43,7 +43,6 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 m_ePinAssigned = ePinAssigned;
                 m_arstrControlBlock[0] = strAlias;
                 m_arstrControlBlock[1] = "-";
-                m_arstrControlBlock[0] = "-";
                 m_arstrControlBlock[2] = string.Empty;
                 m_arstrControlBlock[3] = string.Empty;
                 m_arstrControlBlock[4] = string.Empty;
