@@ -535,7 +535,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
 
                                 if (strNameValue == str)
                                 {
-                                    if (PsCmGlobalVariable.gLanguag == PsCmDefineEnumLanguage.ENGLISH)
+                                    if (PsCmGlobalVariable.gLanguag == PsCmDefineEnumLanguage.GERMAN)
                                     {
                                         MacroParm = ms.Module_Definition.PARAMETER_DEF.Find(x => x.ID == vparmsrc[j].Key).NAME_DE;
                                     }
