@@ -848,11 +848,11 @@ namespace SymeTix.Parser.EditUtil
                     else
                     {
                         // Hex 를 binary 로 변환 
-                        long testListVariant = long.Parse(strTestListVariant, NumberStyles.HexNumber);
-                        long stdTsVariant = 0;
+                        ulong testListVariant = ulong.Parse(strTestListVariant, NumberStyles.HexNumber);
+                        ulong stdTsVariant = 0; // unsigned: masks with the top bit set compare by their bits
                         if (strStdTsVariant != string.Empty)
                         {
-                            stdTsVariant = long.Parse(strStdTsVariant, NumberStyles.HexNumber);
+                            stdTsVariant = ulong.Parse(strStdTsVariant, NumberStyles.HexNumber);
                         }
 
                         if (testListVariant == stdTsVariant)
@@ -863,7 +863,7 @@ namespace SymeTix.Parser.EditUtil
                         if (testListVariant > stdTsVariant)
                         {
                             // Type 03. testlist 가 1이 있다는 것은 표현해야할 Variant 가 많다는 뜻이기 때문에 testlist & stdts 가 같으면 
-                            long operation = stdTsVariant & testListVariant;
+                            ulong operation = stdTsVariant & testListVariant;
                             if (operation == stdTsVariant) rst = PsCCSDefineEnumVariantAcrivate.ACTIVATE;
                             else rst = PsCCSDefineEnumVariantAcrivate.DEACTIVATE;
                         }
