@@ -545,7 +545,7 @@ namespace SymeTix.Parser
                     
                     string sampleString = strFileName.Substring(strFileName.Length - 8, 8);
                     string changString = sampleString.Replace('e', 'f');
-                    string strmChangeSaveAddress = FileInfo.FileDirectory + "\\" + FileInfo.FileName + changString;
+                    string strmChangeSaveAddress = Path.Combine(FileInfo.FileDirectory, FileInfo.FileName + changString);
 
                     xDoc.Save(strmChangeSaveAddress);
                     sw.Stop();
@@ -983,6 +983,7 @@ namespace SymeTix.Parser
 
                     if (!psFile.PsCCSConstruct(skeldefmgr, bConvertOnly))
                         return null;
+                    psFile.FileInfo.ChangeFileNameDravatixToCpFormat(psFile.SettingVariant.Value); // SaveXmlDocument() must not write over the CCS source
                     sw.Stop();
 
                     strDebugString = string.Format("Complete to construct data. Time = {0}", sw.ElapsedMilliseconds);
