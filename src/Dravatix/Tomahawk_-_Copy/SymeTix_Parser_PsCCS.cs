@@ -528,7 +528,7 @@ namespace SymeTix.Parser
                     VerifyControlBlockIntegrity();
                     List<string> lststrGlobalVar = GlobalVarAtStep(ListTestStep).Distinct().ToList();
                     sw.Start();
-                    GlobalVariable.ArstrGlobalVariable = GlobalVariable.ArstrGlobalVariable.Union(lststrGlobalVar).ToList();
+                    GlobalVariable.ArstrGlobalVariable = GlobalVariable.ArstrGlobalVariable.Where(strVar => !lststrGlobalVar.Contains(strVar.Trim())).Union(lststrGlobalVar).ToList(); // as in SaveXmlDocument(): no " &X" beside "&X"
 
                     XDocument xDoc = new XDocument(
                                 new XDeclaration("1.0", "utf-8", null)
@@ -573,7 +573,7 @@ namespace SymeTix.Parser
 
                     sw.Start();
 
-                    GlobalVariable.ArstrGlobalVariable = GlobalVariable.ArstrGlobalVariable.Union(lststrGlobalVar).ToList();
+                    GlobalVariable.ArstrGlobalVariable = GlobalVariable.ArstrGlobalVariable.Where(strVar => !lststrGlobalVar.Contains(strVar.Trim())).Union(lststrGlobalVar).ToList(); // as in SaveXmlDocument(): no " &X" beside "&X"
 
                     XDocument xDoc = new XDocument(
                                 new XDeclaration("1.0", "utf-8", null)
