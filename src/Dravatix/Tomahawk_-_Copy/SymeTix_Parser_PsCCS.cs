@@ -470,6 +470,7 @@ namespace SymeTix.Parser
                 {
                     CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to save file for this document.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
                     CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
+                    throw; // the SaveXmlDocument callers must not write an empty TestList and report success
                 }
             }
             public bool SaveXmlDocument()
