@@ -624,7 +624,7 @@ namespace SymeTix.Parser
                 DeleteOverlapSkel();
 
             }
-            public static List<PsCCSStdFnBase> LoadXmlData(XElement xRoot)
+            public static List<PsCCSStdFnBase> LoadXmlData(XElement xRoot, PsCCSSkelDefMgr skelDefMgr)
             {
                 try
                 {
@@ -633,14 +633,14 @@ namespace SymeTix.Parser
 
                     foreach (var eData in xStep.Elements())
                     {
-                        PsCCSStdFnBase crtStep = PsCCSStdFnBase.LoadXmlData(eData, m_skelDef);
-                        UtilConstrctStruct.GenerateWiringTTNR(crtStep);
+                        PsCCSStdFnBase crtStep = PsCCSStdFnBase.LoadXmlData(eData, skelDefMgr);
 
                         if (crtStep == null)
                         {
                             CpUtilTextMessageEdit.UtilTextMsgToConsole("Null Pointer Detected During Generation of Standard Function", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
                             continue;
                         }
+                        UtilConstrctStruct.GenerateWiringTTNR(crtStep);
                         XElement xTraceability = eData.Element("FunctionBase");
                         XElement xOn = xTraceability.Element("O");
                         if (xOn != null)
@@ -740,6 +740,8 @@ namespace SymeTix.Parser
                     {
                         return null;
                     }
+                    if (lststrSelGate1 == null) lststrSelGate1 = Enum.GetNames(typeof(PsCCSDefineEnumGate1)).ToList();
+                    if (lststrSelGate2 == null) lststrSelGate2 = Enum.GetNames(typeof(PsCCSDefineEnumGate2)).ToList();
                     string exCpSkel = "";
                     if (skelDefMgr.STD_MACRO_SKEL == null)
                         exCpSkel = " standard macro definition";
@@ -760,7 +762,7 @@ namespace SymeTix.Parser
                     PsCCSAreaMacroModuleSkel psMacroArea = PsCCSAreaMacroModuleSkel.LoadXmlData(xDoc.Root);
                     PsCCSAreaNGRepeatCfg psFailRepeat = PsCCSAreaNGRepeatCfg.LoadXmlData(xDoc.Root);
 
-                    List<PsCCSStdFnBase> listTestStep = LoadXmlData(xDoc.Root);
+                    List<PsCCSStdFnBase> listTestStep = LoadXmlData(xDoc.Root, skelDefMgr);
 
                     // 완제품 레벨 업데이트
                     {
