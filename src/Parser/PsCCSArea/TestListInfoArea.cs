@@ -54,7 +54,7 @@ namespace SymeTix.Parser.PsCCSArea
                 m_strCtrListFile = string.IsNullOrEmpty( strCtrListFile ) ? "Empty" : strCtrListFile;
                 m_strCtrListTime = string.IsNullOrEmpty( strCtrListTime ) ? "Empty" : strCtrListTime;
                 m_strInterpreter = string.IsNullOrEmpty( strInterpreter ) ? "Empty" : strInterpreter;
-                m_strCPEditorVer = string.IsNullOrEmpty( strCPEditorVer ) ? "Empty" : strCPEditorVer;
+                m_strCPEditorVer = strCPEditorVer; // optional: a file converted from CCS has none, keep it so
                 PrintParseResult( System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType.Name, true );
             }
             catch ( Exception except )

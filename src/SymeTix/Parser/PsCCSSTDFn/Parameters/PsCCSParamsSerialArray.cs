@@ -103,7 +103,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Parameters
                 int nCount = 0;
                 foreach (KeyValuePair<string, string> pair in this)
                 {
-                    XElement oXElemParm = new XElement(strName + "_" + nCount, pair.Value);
+                    XElement oXElemParm = new XElement(pair.Key.Replace("$", ""), pair.Value); // the key as read ($P_1 -> P_1), not the running index
                     oXElemContinueBlock.Add(oXElemParm);
                     nCount++;
                 }

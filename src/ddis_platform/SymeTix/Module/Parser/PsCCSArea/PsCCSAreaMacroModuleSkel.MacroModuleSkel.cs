@@ -147,7 +147,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                     lstModules.Add(moduleSkel);
                 }
 
-                PsCCSMacroSkel retMacroSkel = new PsCCSMacroSkel(strType, (long)Convert.ToInt32(strVariant), eSTDFunc, lstMacroParams, lstGlobalVariables.ToArray());
+                PsCCSMacroSkel retMacroSkel = new PsCCSMacroSkel(strType, Convert.ToInt64(strVariant), eSTDFunc, lstMacroParams, lstGlobalVariables.ToArray());
                 retMacroSkel.LstModuleChildren = lstModules;
                 return retMacroSkel;
             }
