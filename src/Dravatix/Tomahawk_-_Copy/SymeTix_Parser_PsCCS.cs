@@ -1067,6 +1067,9 @@ namespace SymeTix.Parser
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(strDebugString, ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_0);
 
                     psFile.PsCCSConstruct(skeldefmgr);
+                    psFile.TestListInfo.Type = strType;
+                    psFile.TestListInfo.PartNum = strTestNo;
+                    psFile.TestListInfo.Variant = strVariant;
                     sw.Stop();
 
                     strDebugString = string.Format("Complete to construct data. Time = {0}", sw.ElapsedMilliseconds);
