@@ -1417,11 +1417,11 @@ namespace SymeTix.Parser.EditUtil
             {
                 try
                 {
-                    int vnCrtIndex = nCrtStepIndex;
-                    PsCCSStdFnBase crt = listTestSteps.Count <= nCrtStepIndex || nCrtStepIndex <= -1 ? null : listTestSteps[nCrtStepIndex];
+                    int vnCrtIndex = nCrtStepIndex - 1; // start at the step before the current one
+                    PsCCSStdFnBase crt = listTestSteps.Count <= nCrtStepIndex || vnCrtIndex <= -1 ? null : listTestSteps[vnCrtIndex];
 
                     // 이전 index 중 active 이고 variant 조건에 맞는 Step 의 index 를 찾는다. 
-                    while (vnCrtIndex != 0)
+                    while (vnCrtIndex > 0)
                     {
                         if (crt.Activate == PsCCSDefineEnumActivate.ACTIVATE && crt.VariantActivate == PsCCSDefineEnumVariantAcrivate.ACTIVATE)
                         {
