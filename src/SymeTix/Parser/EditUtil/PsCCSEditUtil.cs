@@ -470,7 +470,7 @@ namespace SymeTix.Parser.EditUtil
                     RemoveWiring(wiringTarget, fnNextStep);
                 }
 
-                return false;
+                return true;
             }
 
             public static bool RemoveWiring(PsCCSStdWiring wiring, PsCCSStdFnBase fnCurStep)
