@@ -435,7 +435,7 @@ namespace SymeTix.Parser.EditUtil
                 wiringTarget.Variant = curWiring.Variant;
                 wiringTarget = SetWiringInfo(wiringTarget);
 
-                if (nFormerStepNum > 0)
+                if (nFormerStepNum >= 0) // index 0 is the first step
                 {
                     fnFormerStep = dravatixData.ListTestStep[nFormerStepNum];
                     wiringFormerStep = (PsCCSStdWiring)dravatixData.Aliases.ListAliases[Index].GetWiring(fnFormerStep.StepNum, true);
