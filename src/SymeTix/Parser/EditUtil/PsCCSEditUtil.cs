@@ -108,20 +108,20 @@ namespace SymeTix.Parser.EditUtil
 
                     // 2. Before Step 에 사용된 Wiring TTNR 및 Range Norm 가져오기 
                     List<PsCCSStdWiring> fnFormerWiringBases = fnFormer != null ? fnFormer.GetWiringForControlBlockInRange(true) : new List<PsCCSStdWiring>();
-                    List<PsCCSStdWiring> fnLatterWiringBase = fnFormer != null ? fnFormer.GetWiringForControlBlockInRange(true) : new List<PsCCSStdWiring>();
+                    List<PsCCSStdWiring> fnLatterWiringBase = fnLatter != null ? fnLatter.GetWiringForControlBlockInRange(true) : new List<PsCCSStdWiring>();
 
                     // Delete StdStep -> Before Step 
                     foreach (PsCCSStdWiring fnDelWiringBase in fnDelWiringBases)
                     {
                         PsCCSStdWiring wiringFormer = fnFormerWiringBases.Where(x => x.PinAlias == fnDelWiringBase.PinAlias).ToList().FirstOrDefault();
-                        PsCCSStdWiring wiringLatter = fnFormerWiringBases.Where(x => x.PinAlias == fnDelWiringBase.PinAlias).ToList().FirstOrDefault();
+                        PsCCSStdWiring wiringLatter = fnLatterWiringBase.Where(x => x.PinAlias == fnDelWiringBase.PinAlias).ToList().FirstOrDefault();
                         ProcessWiringDeleteRule(fnLatter, wiringLatter, fnDelWiringBase);
                     }
 
                     // Delete StdStep -> After Step 
                     foreach (PsCCSStdWiring fnFormerWiringBase in fnFormerWiringBases)
                     {
-                        PsCCSStdWiring wiringLatter = fnFormerWiringBases.Where(x => x.PinAlias == fnFormerWiringBase.PinAlias).ToList().FirstOrDefault();
+                        PsCCSStdWiring wiringLatter = fnLatterWiringBase.Where(x => x.PinAlias == fnFormerWiringBase.PinAlias).ToList().FirstOrDefault();
                         ProcessWiringAfterDeleteRule(fnLatter, wiringLatter, fnFormerWiringBase);
                     }
                 }
