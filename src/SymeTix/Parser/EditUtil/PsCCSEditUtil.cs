@@ -76,7 +76,7 @@ namespace SymeTix.Parser.EditUtil
                     PsCCSStdFnBase fnFormer = null;
                     PsCCSStdFnBase fnLatter = null;
                     IEnumerable<PsCCSStdFnBase> TempFormer = DravatixFile.ListTestStep.Where(x => x.StepNum < fnDelStart.StepNum);
-                    nNearTestStepIndexStart = TempFormer.Count() > 0 ? TempFormer.Max(x => (x.StepNum)) : fnDelStart.StepNum;
+                    nNearTestStepIndexStart = TempFormer.Count() > 0 ? TempFormer.Max(x => (x.StepNum)) : -1; // no step before: no former step
                     DravatixFile.GetTestStepData(nNearTestStepIndexStart, out fnFormer);
                     IEnumerable<PsCCSStdFnBase> TempLatter = DravatixFile.ListTestStep.Where(x => x.StepNum > fnDelEnd.StepNum);
                     nNearTestStepIndexEnd = TempLatter.Count() > 0 ? TempLatter.Min(x => (x.StepNum)) : fnDelEnd.StepNum;
