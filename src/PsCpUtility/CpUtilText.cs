@@ -167,18 +167,7 @@ namespace PsCpUtility
         {
             try
             {
-                if (strLine == null || string.IsNullOrEmpty(strFrom))
-                    return string.Empty;
-
-                int nFrom = strLine.IndexOf(strFrom, StringComparison.Ordinal);
-                if (nFrom < 0)
-                    return string.Empty;
-
-                int nStart = nFrom + strFrom.Length;
-                int nTo = string.IsNullOrEmpty(strTo) ? -1 : strLine.IndexOf(strTo, nStart, StringComparison.Ordinal);
-                string strValue = nTo < 0 ? strLine.Substring(nStart) : strLine.Substring(nStart, nTo - nStart);
-
-                return strValue.Trim();
+                return (GetTextBetween(strLine, strFrom, strTo) ?? string.Empty).Trim();
             }
             catch (Exception exc)
             {
@@ -187,6 +176,25 @@ namespace PsCpUtility
             }
 
             return string.Empty;
+        }
+        #endregion
+
+        #region internal static string GetTextBetween(string strLine, string strFrom, string strTo)
+        /// <summary>
+        /// Text after the start marker up to the end marker (or the line's end), as it stands; null when the start marker is absent.
+        /// </summary>
+        internal static string GetTextBetween(string strLine, string strFrom, string strTo)
+        {
+            if (strLine == null || string.IsNullOrEmpty(strFrom))
+                return null;
+
+            int nFrom = strLine.IndexOf(strFrom, StringComparison.Ordinal);
+            if (nFrom < 0)
+                return null;
+
+            int nStart = nFrom + strFrom.Length;
+            int nTo = string.IsNullOrEmpty(strTo) ? -1 : strLine.IndexOf(strTo, nStart, StringComparison.Ordinal);
+            return nTo < 0 ? strLine.Substring(nStart) : strLine.Substring(nStart, nTo - nStart);
         }
         #endregion
 

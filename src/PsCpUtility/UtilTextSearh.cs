@@ -107,16 +107,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             try
             {
-                if (string.IsNullOrEmpty(strLine) || string.IsNullOrEmpty(strOpen))
+                string strUnit = CpUtilText.GetTextBetween(strLine, strOpen, strClose);
+                if (strUnit == null)
                     return CpSpecDimension.VALUE;
-
-                int nOpen = strLine.IndexOf(strOpen, StringComparison.Ordinal);
-                if (nOpen < 0)
-                    return CpSpecDimension.VALUE;
-
-                int nStart = nOpen + strOpen.Length;
-                int nClose = string.IsNullOrEmpty(strClose) ? -1 : strLine.IndexOf(strClose, nStart, StringComparison.Ordinal);
-                string strUnit = nClose < 0 ? strLine.Substring(nStart) : strLine.Substring(nStart, nClose - nStart);
                 if (bTrim)
                     strUnit = strUnit.Trim();
 
@@ -225,16 +218,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             try
             {
-                if (strLine == null || string.IsNullOrEmpty(strBegin))
-                    return string.Empty;
-
-                int nBegin = strLine.IndexOf(strBegin, StringComparison.Ordinal);
-                if (nBegin < 0)
-                    return string.Empty;
-
-                int nStart = nBegin + strBegin.Length;
-                int nEnd = string.IsNullOrEmpty(strEnd) ? -1 : strLine.IndexOf(strEnd, nStart, StringComparison.Ordinal);
-                string strValue = nEnd < 0 ? strLine.Substring(nStart) : strLine.Substring(nStart, nEnd - nStart);
+                string strValue = CpUtilText.GetTextBetween(strLine, strBegin, strEnd) ?? string.Empty;
 
                 return bTrim ? strValue.Trim().Trim(';').Trim() : strValue;
             }
