@@ -57,6 +57,8 @@ namespace SymeTix.Parser.Tests
             Assert.Same(inner, manager.FindChildCondition(outer, eVERZWEIGUNG.BEGIN));
             Assert.Equal(50, manager.FindChildCondition(outer, eVERZWEIGUNG.EXIT).StepNum);
             Assert.Equal(80, manager.FindCondition(70).EscapeCondition.StepNum);
+            // Each loop escapes at its own EXIT, the inner one too.
+            Assert.Equal(new[] { 50, 40 }, new[] { outer.EscapeCondition.StepNum, inner.EscapeCondition.StepNum });
 
             // Root, outer loop, inner loop, inner EXIT.
             Assert.Equal(4, manager.GetDepth());

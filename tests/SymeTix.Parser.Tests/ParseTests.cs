@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using PsCommon;
 using PsCommon.Enum;
+using PsCommon.PsCmDefineEnumUi;
 using SymeTix.Parser;
 using SymeTix.Parser.MacroModuleSkel;
 using SymeTix.Parser.PsCCSArea;
@@ -123,6 +125,37 @@ namespace SymeTix.Parser.Tests
             PsCCSModuleSkel module = getdate.LstModuleChildren.Single();
             Assert.Equal("R_CURRENT_DATE", module.STDIxdalinName);
             Assert.Contains(new System.Collections.Generic.KeyValuePair<string, string>("DATE_VAR", "$MP_0"), module.PairParmValuesList);
+        }
+
+        [Fact]
+        public void ModulesOutsideTheSampleParseIntoTypedPropertiesAndShowInTheViews()
+        {
+            PsCCS.PsCCSDravatixFile file = Parse(CcsWithSteps(
+                "     5 CONTINUE\nC: power on\nL:\nB:\nA:..\nK1_UBATT=13.5/GND[V]\n CALL A_RECHNE\nPRUEFSCHRITT=5\nPOSITION=1\nBERECHNUNG=&GV_X+1\nERGEBNIS=&GV_X\nFEHLERFLAG=0",
+                "    10 CONTINUE\nC: supply\nL:\nB:\nA:..\n CALL M_KONSTANTER\nPRUEFSCHRITT=10\nPOSITION=1\nKON_UNIT=1\nKON_MODE=hold"));
+
+            PsCCSStdFnModuleA_RECHNE calc = (PsCCSStdFnModuleA_RECHNE)file.ListTestStep[0];
+            Assert.Equal(new[] { "&GV_X+1", "&GV_X", "0", "5" }, new[] { calc.BERECHNUNG, calc.ERGEBNIS, calc.FEHLERFLAG, calc.PRUEFSCHRITT });
+            PsCCSStdFnModuleM_KONSTANTER supply = (PsCCSStdFnModuleM_KONSTANTER)file.ListTestStep[1];
+            Assert.Equal(eKON_MODE.HOLD, supply.KON_MODE);
+            Assert.Equal("1", supply.KON_UNIT);
+
+            Assert.Equal(new[] { "A_RECHNE", "M_KONSTANTER" }, file.GetDataTable().Rows.Cast<DataRow>().Select(x => x["FUNCTION"]));
+            Assert.Equal(new[] { "KON_UNIT|-||1", "KON_MODE|-||HOLD" },
+                         supply.GetDataTable(UiKMSDefineEnumGridStepPropertyState.PARAMETER).Rows.Cast<DataRow>().Select(x => string.Join("|", x.ItemArray)));
+        }
+
+        [Fact]
+        public void EveryModuleClassBuiltByNameHasADefinitionOfEachOfItsProperties()
+        {
+            PsCCSSkelDefMgr mgr = new PsCCSSkelDefMgr();
+            Type[] modules = Enum.GetNames(typeof(PsCCSDefineEnumSTDFunction))
+                .Select(x => typeof(PsCCSStdFnModuleBase).Assembly.GetType("SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModule" + x)).Where(x => x != null).ToArray();
+
+            Assert.Equal(271, modules.Length);
+            Assert.All(modules, t => Assert.Equal(t.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly).Select(x => x.Name),
+                                                  mgr.GetModuleDef(t.Name.Substring("PsCCSStdFnModule".Length)).PARAMETER_DEF.Select(x => x.ID)));
+            Assert.Equal("F_CONTROLLER", mgr.GetModuleDef("F_ANSTEUER").NAME_EN);
         }
 
         [Fact]

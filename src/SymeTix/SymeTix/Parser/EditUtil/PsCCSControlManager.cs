@@ -264,8 +264,8 @@ namespace SymeTix.Parser.CtrlMgr
                 }
                 else if (command == eVERZWEIGUNG.BEGIN)
                 {
-                    if (item.eCommand == eVERZWEIGUNG.BEGIN || 
-                        item.eCommand == eVERZWEIGUNG.EXIT)
+                    if ((item.eCommand == eVERZWEIGUNG.BEGIN || 
+                        item.eCommand == eVERZWEIGUNG.EXIT) && item.StartCondition == tmpLink) // a nested loop keeps its own EXIT
                         item.EscapeCondition = EscapeCondition;
                 }
             }
