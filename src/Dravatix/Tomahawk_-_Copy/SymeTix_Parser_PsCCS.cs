@@ -375,8 +375,8 @@ namespace SymeTix.Parser
                 {
                     CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed construct for this document.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
                     CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
+                    throw;
                 }
-                return null;
             }
 
             public void SaveFile(XDocument xDoc, XElement xRoot)
