@@ -182,6 +182,7 @@ namespace SymeTix.Parser.PsCCSArea
                             new ArrayList(MacroBlock), @" CONTINUE", nSavedFuncRoot);
                         int nBlockPosFlagEnd = PsCCSStrFlags.GetFlagLineNum(
                             new ArrayList(MacroBlock), @" CONTINUE", nBlockPosFlagStart + 1);
+                        if (nBlockPosFlagStart == -1) break;
                         if ((nBlockPosFlagStart != -1) && (nBlockPosFlagEnd == -1)) nBlockPosFlagEnd = MacroBlock.Count;
 
                         string[] arstrBlock = PsCCSStrFlags.GetTrimmedStrLines(new ArrayList(MacroBlock),
@@ -403,25 +404,25 @@ namespace SymeTix.Parser.PsCCSArea
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'CONTINUE'.", ConsoleColor.Red);
 
                     // Condition or ACTIVATE or DEACTIVE
-                    if (lstRaw[1].Contains("C:") == false && lstRaw[1].Contains("K:") == false)
+                    if (lstRaw.Count < 2 || (lstRaw[1].Contains("C:") == false && lstRaw[1].Contains("K:") == false))
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'C:'('K:').", ConsoleColor.Red);
                         lstRaw.Insert(1, "C:");
                     }
 
-                    if (lstRaw[2].Contains("L:") == false)
+                    if (lstRaw.Count < 3 || lstRaw[2].Contains("L:") == false)
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'L:'.", ConsoleColor.Red);
                         lstRaw.Insert(2, "L:");
                     }
 
-                    if (lstRaw[3].Contains("B:") == false)
+                    if (lstRaw.Count < 4 || lstRaw[3].Contains("B:") == false)
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'B:'.", ConsoleColor.Red);
                         lstRaw.Insert(3, "B:");
                     }
 
-                    if (lstRaw[4].Contains("A:") == false)
+                    if (lstRaw.Count < 5 || lstRaw[4].Contains("A:") == false)
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'A:'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PRINT_LEVEL_3_PROC_INFO);
                         lstRaw.Insert(4, "A:..");
