@@ -204,8 +204,8 @@ namespace SymeTix.Parser.PsCCSSTDFn {
                     }
                         
                     if(stdFnPrevious != null) {
-                        PsCCSStdFnModuleBase stdFnBase = (PsCCSStdFnModuleBase)(object)stdFnPrevious;
-                        strItems[2] = (stdFnBase.LstParameterWithValue.Find(x => x.Parameter == prParmValue.Parameter)).Value;
+                        PsCCSStdFnModuleBase stdFnBase = stdFnPrevious as PsCCSStdFnModuleBase;
+                        strItems[2] = stdFnBase?.LstParameterWithValue.Find(x => x.Parameter == prParmValue.Parameter).Value ?? string.Empty;
                     }
                     else {
                         strItems[2] = string.Empty;
@@ -642,7 +642,7 @@ namespace SymeTix.Parser.PsCCSSTDFn {
 
         public void SetUpValueWithParm(string strParm, string strSetValue) {
             try {
-                for (int i = 0; i < m_lstParameterWithValue.Count; i++) {
+                {
                     PsCCSStdParmValue psccsStdParamValue = new PsCCSStdParmValue(strParm, strSetValue);
 
                     m_lstParameterWithValue.Add(psccsStdParamValue);

@@ -504,7 +504,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
 
                 PsCCSStdFnMacroMsBase stdFnPrev = null;
                 if (stdFnPrevious != null)
-                    stdFnPrev = (PsCCSStdFnMacroMsBase) stdFnPrevious;
+                    stdFnPrev = stdFnPrevious as PsCCSStdFnMacroMsBase;
 
                 var dtRead = SkelMacro.GetDataTable();
                 for (var i = 0; i < dtRead.Rows.Count; i++)
