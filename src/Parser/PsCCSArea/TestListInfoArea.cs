@@ -117,7 +117,8 @@ namespace SymeTix.Parser.PsCCSArea
                         strVariant = strVariant.Replace( " ", "" );
 
                         strPartNum = strTemp.Substring( nStartErz + "Erz.:".Length );
-                        strPartNum = strPartNum.Replace( " ", "" );
+                        int nEndErz = strPartNum.IndexOf( "*" );
+                        strPartNum = ( nEndErz >= 0 ? strPartNum.Substring( 0, nEndErz ) : strPartNum ).Replace( " ", "" );
 
                         continue;
                     }
