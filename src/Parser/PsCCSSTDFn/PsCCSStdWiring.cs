@@ -239,9 +239,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
         /// <returns></returns>
         public bool Compare(PsCCSStdWiring wiringComp)
         {
-            if (m_strPinAlias == wiringComp.m_strPinAlias.ToUpper())
-                if (m_strPinPositive == wiringComp.m_strPinPositive.ToUpper())
-                    if (m_strPinNegative == wiringComp.m_strPinNegative.ToUpper())
+            if (m_strPinAlias?.ToUpper() == wiringComp.m_strPinAlias.ToUpper())
+                if (m_strPinPositive?.ToUpper() == wiringComp.m_strPinPositive.ToUpper())
+                    if (m_strPinNegative?.ToUpper() == wiringComp.m_strPinNegative.ToUpper())
                         if (m_eValueType == wiringComp.m_eValueType)
                             if (m_strVariant == wiringComp.m_strVariant)
                                 if (m_strGate == wiringComp.m_strGate)
