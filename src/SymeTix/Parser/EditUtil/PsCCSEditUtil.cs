@@ -299,7 +299,8 @@ namespace SymeTix.Parser.EditUtil
                 {
                     List<PsCCSStdWiring> vWiringNext = LatterNextStep.GetWiringForTTNR().Where(x => x.PinAlias == wiringTarget.PinAlias).ToList();
                     PsCCSStdFnBase LatterApplyStep = DesignedStepList.Count > 0 ? DesignedStepList.Last() : FormerStep;
-                    List<PsCCSStdWiring> vWiringLatter = LatterApplyStep.GetWiringForTTNR().Where(x => x.PinAlias == wiringTarget.PinAlias).ToList();
+                    List<PsCCSStdWiring> vWiringLatter = LatterApplyStep != null ? LatterApplyStep.GetWiringForTTNR().Where(x => x.PinAlias == wiringTarget.PinAlias).ToList() :
+                        new List<PsCCSStdWiring>();
                     if (vWiringNext.Count == 0)
                     {
                         foreach (PsCCSStdWiring latter in vWiringLatter)
@@ -1000,10 +1001,10 @@ namespace SymeTix.Parser.EditUtil
                     else
                     {
                         // Hex 를 binary 로 변환 
-                        long testListVariant = long.Parse(strTestListVariant, NumberStyles.HexNumber);
-                        long stdTsVariant = 0;
+                        ulong testListVariant = ulong.Parse(strTestListVariant, NumberStyles.HexNumber);
+                        ulong stdTsVariant = 0;
                         if (strStdTsVariant != string.Empty)
-                            stdTsVariant = long.Parse(strStdTsVariant, NumberStyles.HexNumber);
+                            stdTsVariant = ulong.Parse(strStdTsVariant, NumberStyles.HexNumber);
 
                         if (testListVariant == stdTsVariant)
                         {
@@ -1013,7 +1014,7 @@ namespace SymeTix.Parser.EditUtil
                         if (testListVariant > stdTsVariant)
                         {
                             // Type 03. testlist 가 1이 있다는 것은 표현해야할 Variant 가 많다는 뜻이기 때문에 testlist & stdts 가 같으면 
-                            long operation = stdTsVariant & testListVariant;
+                            ulong operation = stdTsVariant & testListVariant;
                             if (operation == stdTsVariant) rst = PsCCSDefineEnumVariantAcrivate.ACTIVATE;
                             else rst = PsCCSDefineEnumVariantAcrivate.DEACTIVATE;
                         }
