@@ -175,7 +175,7 @@ namespace SymeTix.Parser.MacroModuleSkel
         // dim이 동일할경우 unit에 의해서 변환
         public KeyValuePair<string, string> ConvertValueByUnit(string value, string selUnit)
         {
-            if (selUnit == "%")
+            if (selUnit == "%" && !string.IsNullOrEmpty(value) && value != "-")
                 return new KeyValuePair<string, string>(((Convert.ToDouble(value)) * 0.01).ToString(), selUnit);
 
             if (string.IsNullOrEmpty(selUnit) || string.IsNullOrEmpty(GetValidUnitString(selUnit)) || string.IsNullOrEmpty(value) || value == "-")
@@ -183,6 +183,7 @@ namespace SymeTix.Parser.MacroModuleSkel
 
             // CpSorfware에서 Excel 처럼 숫자 자릿수가 길어지는 문제를 방지하기위해서 double 형으로 내부에서 처리,
             //  value 이전에 미리 '-' wildcard 형식 문자열인지 체크원한다.
+            selUnit = GetCanonicalUnitString(selUnit);
             string unitType = FindMainUnitWithDim(selUnit);       // 맨처음 unit 이 속하는 dim이 무엇인지 확인
             string convertedUnit = selUnit;
 
@@ -364,7 +365,7 @@ namespace SymeTix.Parser.MacroModuleSkel
         // 10의 배수를 적용하여 main unit으로 변경
         public KeyValuePair<string, string> ConvertMainValueByUnit(string value, string selUnit)
         {
-            if (selUnit == "%")
+            if (selUnit == "%" && !string.IsNullOrEmpty(value) && value != "-")
                 return new KeyValuePair<string, string>(((Convert.ToDouble(value)) * 100.0).ToString(), selUnit);
 
             if (string.IsNullOrEmpty(selUnit) || string.IsNullOrEmpty(GetValidUnitString(selUnit)) || string.IsNullOrEmpty(value) || value == "-")
@@ -373,6 +374,7 @@ namespace SymeTix.Parser.MacroModuleSkel
 
             // CpSorfware에서 Excel 처럼 숫자 자릿수가 길어지는 문제를 방지하기위해서 double 형으로 내부에서 처리,
             //  value 이전에 미리 '-' wildcard 형식 문자열인지 체크한다.
+            selUnit = GetCanonicalUnitString(selUnit);
             string unitType = FindMainUnitWithDim(selUnit);       // 맨처음 unit 이 속하는 dim이 무엇인지 확인
 
             string convertedValue = value;
@@ -593,6 +595,17 @@ namespace SymeTix.Parser.MacroModuleSkel
 
             return string.Empty;
 
+        }
+
+        private string GetCanonicalUnitString(string unit)
+        {
+            foreach (List<string> lstDimUnit in dicFncWithUnits.Values)
+            {
+                string found = lstDimUnit.FirstOrDefault(u => u.Equals(unit, StringComparison.OrdinalIgnoreCase));
+                if (found != null)
+                    return found;
+            }
+            return unit;
         }
     }
 }
