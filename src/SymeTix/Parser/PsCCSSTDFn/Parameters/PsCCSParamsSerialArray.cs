@@ -140,8 +140,6 @@ namespace SymeTix.Parser.PsCCSSTDFn.Parameters
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + exc.ToString(), System.ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDebugPrintLogLevel3);
             }
 
-            this.Add(new KeyValuePair<string, string>(strKey, "ERROR"));
-
             return "ERROR";
         }
         #endregion
