@@ -841,9 +841,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             try
             {
-                if (m_strParmActivate == @"C:")
+                if (m_eActivate == PsCCSDefineEnumActivate.ACTIVATE)
                     return PsCCSDefineEnumActivate.ACTIVATE;
-                else if (m_strParmActivate == @"K:")
+                else if (m_eActivate == PsCCSDefineEnumActivate.DEACTIVATE)
                     return PsCCSDefineEnumActivate.DEACTIVATE;
                 else
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format(@"Error : Step # = {0}, Parameter Activate = {1}", StepNum, m_strParmActivate), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.LOG_HIERARCY_1);
