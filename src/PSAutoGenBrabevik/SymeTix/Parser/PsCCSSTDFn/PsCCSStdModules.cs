@@ -117,8 +117,8 @@ namespace SymeTix.Parser.PsCCSSTDFn {
             try {
                 PsCCSStdFnModuleBase stdFn = (PsCCSStdFnModuleBase)stdCopyingParamStep;
                 m_strDimType = stdFn.m_strDimType;
-                m_arstdPairedParmsMinMax = stdFn.PairedParmsMinMax;
-                m_lstParameterWithValue = stdFn.LstParameterWithValue;
+                m_arstdPairedParmsMinMax = new PsCCSParamsPairMinMax(stdFn.PairedParmsMinMax);
+                m_lstParameterWithValue = new List<PsCCSStdParmValue>(stdFn.LstParameterWithValue);
                 m_strReturnValue = stdFn.ReturnValue;
                 Position = stdFn.Position;
             }
