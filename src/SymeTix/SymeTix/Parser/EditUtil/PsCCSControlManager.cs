@@ -52,7 +52,7 @@ namespace SymeTix.Parser.CtrlMgr
                         eVERZWEIGUNG eCommand = 0;
                         CONDITION_LINK clCondition = new CONDITION_LINK();
 
-                        string strValue = Module.GetValueWithParm("VERZWEIGUNG");
+                        string strValue = Module?.GetValueWithParm("VERZWEIGUNG");
                         if (Enum.TryParse(strValue, out eCommand) == false)
                         {
                             continue;
@@ -264,7 +264,7 @@ namespace SymeTix.Parser.CtrlMgr
                 }
                 else if (command == eVERZWEIGUNG.BEGIN)
                 {
-                    if ((item.eCommand == eVERZWEIGUNG.BEGIN || 
+                    if ((item.eCommand == eVERZWEIGUNG.END || 
                         item.eCommand == eVERZWEIGUNG.EXIT) && item.StartCondition == tmpLink) // a nested loop keeps its own EXIT
                         item.EscapeCondition = EscapeCondition;
                 }
