@@ -25,16 +25,16 @@ namespace SymeTix.Parser.EditUtil
             else
                 nResultCmp = Int64.Parse(strVarCmp, System.Globalization.NumberStyles.HexNumber) | nResultCmp;
 
-            nResult = nResultSrc - nResultCmp;
+            nResult = nResultSrc & ~nResultCmp;
 
             if (nResult < 0)
             {
-                nVariantTemp = Int64.Parse("FFFFFFFFFFFFFFFF", System.Globalization.NumberStyles.HexNumber) - (nResultSrc - nResultCmp) + 1;
+                nVariantTemp = nResult;
                 strVariantTemp = String.Format("{0:X4}", nVariantTemp);
             }
             else if (nResult > 0)
             {
-                strVariantTemp = (nResultSrc - nResultCmp).ToString("X4");
+                strVariantTemp = nResult.ToString("X4");
             }
             else
             {
