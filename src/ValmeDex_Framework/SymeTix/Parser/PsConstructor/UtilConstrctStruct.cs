@@ -226,6 +226,11 @@ namespace SymeTix.Parser.PsConstructor
                     nIndexSTDFlag = nIndexSTDFlagCall;
                     return PsCCSDefineEnumSTDFuncType.MODULE;
                 }
+                if (nIndexSTDFlagMakro == -1)
+                {
+                    nIndexSTDFlag = -1;
+                    return PsCCSDefineEnumSTDFuncType.NONE;
+                }
                 Debug.Assert(nIndexSTDFlagMakro != -1 && nIndexSTDFlagCall == -1);
                 nIndexSTDFlag = nIndexSTDFlagMakro;
                 return PsCCSDefineEnumSTDFuncType.MACRO;
@@ -290,7 +295,7 @@ namespace SymeTix.Parser.PsConstructor
 
                 foreach (var strKeyTraceability in dicStepNumWithTraceability.Keys)
                 {
-                    lstStdFn.Find(x => x.StepNum == strKeyTraceability).SetTraceability(PsCCSDefineEnumTraceability.On);
+                    lstStdFn.Find(x => x.StepNum == strKeyTraceability)?.SetTraceability(PsCCSDefineEnumTraceability.On);
                 }
 
                 return lstStdFn;
