@@ -307,7 +307,8 @@ namespace SymeTix.Parser.MacroModuleSkel
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
 
-                File.Copy(m_strMacStdPath, Path.Combine(Path.GetDirectoryName(m_strMacStdPath), String.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strMacStdPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
+                if (File.Exists(m_strMacStdPath))
+                    File.Copy(m_strMacStdPath, Path.Combine(Path.GetDirectoryName(m_strMacStdPath), String.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strMacStdPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
 
                 MacroTemplate.MacroModuleCoreArea = m_stdMacroSkel;
 

@@ -91,7 +91,8 @@ namespace SymeTix.Parser.MacroModuleSkel
 
                 XDocument saved = new XDocument(lstmodules);
 
-                File.Copy(m_strModCtrlPath, Path.Combine(Path.GetDirectoryName(m_strModCtrlPath), string.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strModCtrlPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
+                if (File.Exists(m_strModCtrlPath))
+                    File.Copy(m_strModCtrlPath, Path.Combine(Path.GetDirectoryName(m_strModCtrlPath), string.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strModCtrlPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
                 saved.Save(m_strModCtrlPath);
 
                 watch.Stop();
@@ -181,17 +182,17 @@ namespace SymeTix.Parser.MacroModuleSkel
                         if (xnode.Attribute(ELEM_ATTRIBUTE.lang.ToString()).Value == ELEM_ATTRIBUTE_LANG.de.ToString())
                         {
                             string s = xnode.Value;
-                            s.Replace("&lt;", "<");
-                            s.Replace("&gt;", ">");
-                            s.Replace("&amp;", "&");
+                            s = s.Replace("&lt;", "<");
+                            s = s.Replace("&gt;", ">");
+                            s = s.Replace("&amp;", "&");
                             paramDefRef.DIM_DE = s;
                         }
                         else if (xnode.Attribute(ELEM_ATTRIBUTE.lang.ToString()).Value == ELEM_ATTRIBUTE_LANG.en.ToString())
                         {
                             string s = xnode.Value;
-                            s.Replace("&lt;", "<");
-                            s.Replace("&gt;", ">");
-                            s.Replace("&amp;", "&");
+                            s = s.Replace("&lt;", "<");
+                            s = s.Replace("&gt;", ">");
+                            s = s.Replace("&amp;", "&");
                             paramDefRef.DIM_EN = s;
                         }
                         else
