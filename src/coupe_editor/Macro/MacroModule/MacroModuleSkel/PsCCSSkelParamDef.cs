@@ -150,6 +150,12 @@ namespace SymeTix.Parser.MacroModuleSkel
             m_strConstCCS = skelparamModuleCopying.CONSTRAINT_CCS;
             m_strConstDE = skelparamModuleCopying.CONSTRAINT_DE;
             m_strConstEN = skelparamModuleCopying.CONSTRAINT_EN;
+            m_lststrConstCCS = new List<string>(skelparamModuleCopying.LSTCONSTRAINT_CCS);
+            m_lststrConstCCSMatching = new List<string>(skelparamModuleCopying.LSTCONSTRAINT_CCSMatching);
+            m_lststrConstDE = new List<string>(skelparamModuleCopying.LSTCONSTRAINT_DE);
+            m_lststrConstDEMatching = new List<string>(skelparamModuleCopying.LSTCONSTRAINT_DEMatching);
+            m_lststrConstEN = new List<string>(skelparamModuleCopying.LSTCONSTRAINT_EN);
+            m_lststrConstENMatching = new List<string>(skelparamModuleCopying.LSTCONSTRAINT_ENMatching);
             m_strDimDE = skelparamModuleCopying.DIM_DE;
             m_strDimEN = skelparamModuleCopying.DIM_EN;
             m_strType = skelparamModuleCopying.TYPE;
