@@ -71,6 +71,13 @@ namespace SymeTix.Parser.Tests
             Assert.Equal("01", area.Variant);
             Assert.Equal("0261S12345", area.PartNum);
             Assert.Equal("AM240D", area.SaveXmlData().Element("Interpreter").Value);
+
+            // The text after the number, as in the reader's own example line, is not part of it.
+            ArrayList arLines = Lines();
+            arLines[8] = "** Typ: 485 Var.: 01 Erz.: 0261S12345 *** WE  brabevik";
+            area = PsCCSAreaTestListInfo.ParseFromReadData(arLines);
+            area.Construct();
+            Assert.Equal("0261S12345", area.PartNum);
         }
 
         [Fact]

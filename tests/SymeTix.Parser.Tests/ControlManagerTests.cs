@@ -69,6 +69,17 @@ namespace SymeTix.Parser.Tests
         }
     
         [Fact]
+        public void EndBranchOfALoopEscapesAtItsExit()
+        {
+            PsCCS.PsCCSDravatixFile file = ParseWithSteps(string.Join("\n", new[] { "BEGIN", "END", "EXIT" }.Select((x, i) =>
+                string.Format("    {0}0 CONTINUE\nC:\nL:\nB:\nA:..\n MAKRO CONTROL\n$POSITION=1\n$P_0={1}\n$P_1=-", i + 1, x))));
+            CpControlManager manager = new CpControlManager();
+
+            Assert.True(manager.LinkConditionPhrase(file));
+            Assert.Equal(30, manager.FindCondition(20).EscapeCondition.StepNum);
+        }
+
+        [Fact]
         public void ExitWithoutBeginFailsTheLink()
         {
             PsCCS.PsCCSDravatixFile file = ParseWithSteps("    10 CONTINUE\nC:\nL:\nB:\nA:..\n MAKRO CONTROL\n$POSITION=1\n$P_0=EXIT\n$P_1=-");

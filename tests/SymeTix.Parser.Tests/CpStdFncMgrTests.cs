@@ -41,6 +41,8 @@ namespace SymeTix.Parser.Tests
         [InlineData("FF", "Hex", "255", "Dec")]
         [InlineData("OK", "String", "OK", "String")]
         [InlineData("50", "%", "0.5", "%")]
+        [InlineData("-", "%", "-", "%")]
+        [InlineData("1500", "mv", "1.5", "V")]
         public void ValueByUnitIsConvertedToTheMainUnit(string value, string unit, string mainValue, string mainUnit)
         {
             Assert.Equal(new KeyValuePair<string, string>(mainValue, mainUnit), m_mgr.ConvertValueByUnit(value, unit));
@@ -55,6 +57,7 @@ namespace SymeTix.Parser.Tests
         [InlineData("255", "Hex", "ff")]
         [InlineData("OK", "String", "OK")]
         [InlineData("0.5", "%", "50")]
+        [InlineData("-", "%", "-")]
         public void MainValueIsConvertedToTheUnit(string mainValue, string unit, string value)
         {
             Assert.Equal(new KeyValuePair<string, string>(value, unit), m_mgr.ConvertMainValueByUnit(mainValue, unit));

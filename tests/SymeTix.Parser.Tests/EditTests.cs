@@ -5,6 +5,7 @@ using System.Linq;
 using PsCommon;
 using SymeTix.Parser.EditUtil;
 using SymeTix.Parser.PsCCSSTDFn;
+using SymeTix.Parser.PsCCSSTDFn.Macro;
 using Xunit;
 using static SymeTix.Parser.EditUtil.PsCCSEditUtil;
 
@@ -249,6 +250,26 @@ namespace SymeTix.Parser.Tests
             PsCCS.PsCCSDravatixFile file = Parse();
             PsCCSUtilCopy.CopyAllCBinWiringRange(file, Step(file, nSource), Paste(file, nSource, nStepNum));
             Assert.Equal(strExpected, Rebuilt(file));
+        }
+
+        [Fact]
+        public void CopiedOrSetUpStepHasParametersOfItsOwn()
+        {
+            PsCCS.PsCCSDravatixFile file = PsCCS.PsCCSDravatixFile.PsCCSPaseDataApi(ParseTests.Sample, ParseTests.TtnrVariant1);
+            PsCCSStdFnMacroMsBase getdate = (PsCCSStdFnMacroMsBase)file.ListTestStep[0];
+            PsCCSStdFnMacroMsBase copy = new PsCCSStdFnMacroMsBase(getdate);
+            Assert.Equal(new[] { "&GV_DATE", "DDMMYYYY" }, new[] { copy.GetValueWithParm("$MP_0"), copy.GetValueWithParm("$P_0") });
+
+            copy.SetUpParameter(getdate);
+            copy.SetValueWithParm("$MP_0", "&GV_X");
+            Assert.Equal("ERROR", getdate.GetValueWithParm("$MP_9", true));   // looking up leaves the list as it is
+            Assert.Equal("[$MP_0, &GV_DATE]", string.Join(";", getdate.ArstdSerialParmsMP.ToArray()));
+
+            PsCCSStdFnModuleBase nop = (PsCCSStdFnModuleBase)file.ListTestStep[2];
+            PsCCSStdFnModuleBase other = (PsCCSStdFnModuleBase)PsCCS.PsCCSDravatixFile.PsCCSPaseDataApi(ParseTests.Sample, ParseTests.TtnrVariant1).ListTestStep[2];
+            other.SetUpParameter(nop);
+            other.SetValueWithParm("PARA_1", "X");
+            Assert.Equal("ABC", nop.GetValueWithParm("PARA_1"));
         }
 
         #endregion

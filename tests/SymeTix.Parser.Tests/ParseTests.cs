@@ -108,6 +108,22 @@ namespace SymeTix.Parser.Tests
 
             Assert.Equal(PsCCSDefineEnumActivate.DEACTIVATE, file.ListTestStep[1].Activate);
             Assert.Equal(4, file.ListTestStep[1].Position);
+            Assert.Equal(PsCCSDefineEnumActivate.ACTIVATE, macro.IsActivate());
+            Assert.Equal(PsCCSDefineEnumActivate.DEACTIVATE, file.ListTestStep[1].IsActivate());
+        }
+
+        [Fact]
+        public void BlocksThatGiveNoStepAreLeftOutAndTheOthersStay()
+        {
+            // 10 has neither MAKRO nor CALL; 20, marked for traceability (O:), calls an unknown function.
+            PsCCS.PsCCSDravatixFile file = Parse(CcsWithSteps(
+                "    10 CONTINUE\nC:\nL:\nB:\nA:..\nK1_UBATT=5/GND[V]",
+                "    20 CONTINUE\nC:\nO:\nL:\nB:\nA:..\n CALL XX_UNKNOWN\nPRUEFSCHRITT=20\nPOSITION=1",
+                "    30 CONTINUE\nC:\nO:\nL:\nB:\nA:..\n CALL M_NOP\nPRUEFSCHRITT=30\nPOSITION=2\nPARA_0=X"));
+
+            PsCCSStdFnBase step = file.ListTestStep.Single();
+            Assert.Equal(30, step.StepNum);
+            Assert.Equal(PsCCSDefineEnumTraceability.On, step.Traceability);
         }
 
         [Fact]

@@ -101,6 +101,13 @@ namespace SymeTix.Parser.Tests
                 Assert.Equal(stdMacro, File.ReadAllText(Directory.GetFiles(cfg, "StdMacro_*.xml").Single()));
                 Assert.Equal(loaded, Dump(new PsCCSSkelDefMgr()));
                 Assert.Equal("1", new PsCCSSkelDefMgr().GetParmDef("DATE_VAR").CS_Value);
+
+                // Where a file is missing it is written anew.
+                File.Delete(Path.Combine(cfg, "modglobal.xml"));
+                File.Delete(Path.Combine(cfg, "StdMacro.CpXml"));
+                Assert.True(mgr.SaveModGlobal());
+                Assert.True(mgr.SaveMacroSkel());
+                Assert.Equal(loaded, Dump(new PsCCSSkelDefMgr()));
             });
         }
 

@@ -85,6 +85,17 @@ namespace SymeTix.Parser.Tests
         {
             PsCCSDefineEnumVariantAcrivate eResult = PsCCSEditUtil.PsCCSEditUtilCheck.IsActivateStepByVariant(strStepMask, strSelected, "ALL", PsCCS.PsCCSDravatixFile.Gate1, PsCCS.PsCCSDravatixFile.Gate2);
             Assert.Equal(bActive ? PsCCSDefineEnumVariantAcrivate.ACTIVATE : PsCCSDefineEnumVariantAcrivate.DEACTIVATE, eResult);
+            Assert.Equal(eResult, PsCCSEditUtil.PsCCSEditUtilCheck.IsActivateStepByOnlyVariant(strStepMask, strSelected));   // the check without gates agrees
+        }
+
+        [Theory]
+        [InlineData("0001", "0004", "0001")]              // no variant in common
+        [InlineData("ALL", "0001", "FFFFFFFFFFFFFFFE")]   // all variants but one
+        public void VariantsLeftToAWiringOnceAnotherWiringTakesSomeOver(string strVariant, string strTakenOver, string strLeft)
+        {
+            string strResult;
+            Assert.True(PsCCSVariant.IntersectVariant(strVariant, strTakenOver, out strResult));
+            Assert.Equal(strLeft, strResult);
         }
 
         [Theory]
