@@ -78,7 +78,7 @@ namespace SymeTix.Parser.Tests
             return copy;
         }
 
-        #region Job 1: search
+        #region Search
 
         [Fact]
         public void SearchFindsTheNearestActiveStepsAndTheWiringInEffect()
@@ -115,7 +115,7 @@ namespace SymeTix.Parser.Tests
 
         #endregion
 
-        #region Job 2: delete steps
+        #region Delete steps
 
         [Fact]
         public void DeletingStepsHandsTheirWiringToTheStepAfter()
@@ -159,7 +159,7 @@ namespace SymeTix.Parser.Tests
 
         #endregion
 
-        #region Job 3: change a wiring
+        #region Change a wiring
 
         [Fact]
         public void ChangingAWiringSetsItInRangeAndRestoresTheOldOneAfter()
@@ -230,7 +230,7 @@ namespace SymeTix.Parser.Tests
 
         #endregion
 
-        #region Job 4: copy/paste steps
+        #region Copy/paste steps
 
         [Fact]
         public void PastedStepCarriesTheWiringOfItsSourceAndTheStepAfterKeepsItsOwn()

@@ -42,7 +42,7 @@ namespace SymeTix.Parser.Tests
             return strItems.Split(',').Where(x => x != string.Empty).ToList();
         }
 
-        #region Job 1: TTNR and gates
+        #region TTNR and gates
 
         [Fact]
         public void SelectingATtnrSetsTheSelectionAndTheVariantStep()
@@ -118,7 +118,7 @@ namespace SymeTix.Parser.Tests
 
         #endregion
 
-        #region Job 2: control blocks
+        #region Control blocks
 
         [Fact]
         public void ControlBlocksOfThePinAliasFollowItsWiringAndTheTtnr()
@@ -163,7 +163,7 @@ namespace SymeTix.Parser.Tests
 
         #endregion
 
-        #region Job 3: step views
+        #region Step views
 
         [Fact]
         public void DataTableHasOneRowPerStepWithTheSummaryColumns()
