@@ -1240,7 +1240,7 @@ namespace SymeTix.Parser.EditUtil
                 try
                 {
                     IEnumerable<PsCCSStdWiring> TempThing =
-                        lstAliaseInFull.Where(aliaBase => (int)aliaBase.PinAssigned != 0)
+                        lstAliaseInFull.Where(aliaBase => aliaBase.PinAssigned != PsCCSDefineEnumAliasType.NONE)
                         .SelectMany(aliaBase => aliaBase.ListAliasControls, (aliaBase, aliasCtr) => new { aliaBase, aliasCtr })
                         .Where(e => e.aliasCtr.TStepFrom <= nStepNum) 
                         .Where(e =>  nStepNum <= e.aliasCtr.TStepTo)

@@ -61,7 +61,7 @@ namespace SymeTix.Parser.MacroModuleSkel
 
         string m_strFunctionType = "MM";
 
-        long m_nVariant = (long)1;
+        long m_nVariant = 1;
 
         PsCCSDefineEnumSTDFunction m_eSTDFunc = PsCCSDefineEnumSTDFunction.NONE;
 

@@ -444,7 +444,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 foreach (XElement xParm in strMPArray.Elements())
                 {
                     string strParmName = xParm.Name.LocalName;
-                    string strParmValue = xParm.Value as string;
+                    string strParmValue = xParm.Value;
                     arstdMPArray.Add(new KeyValuePair<string, string>("$" + strParmName, strParmValue));
                 }
             }
@@ -466,7 +466,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 foreach (XElement xParm in strPArray.Elements())
                 {
                     string strParmName = xParm.Name.LocalName;
-                    string strParmValue = xParm.Value as string;
+                    string strParmValue = xParm.Value;
                     arstdPArray.Add(new KeyValuePair<string, string>("$" + strParmName, strParmValue));
                 }
             }
@@ -483,8 +483,8 @@ namespace SymeTix.Parser.PsCCSSTDFn
             try
             {
                 XElement xMinMax = xParmInfo.Element("MinMax");                
-                string strStandardMin = xMinMax.Element("Min").Value as string;
-                string strStandardMax = xMinMax.Element("Max").Value as string;
+                string strStandardMin = xMinMax.Element("Min").Value;
+                string strStandardMax = xMinMax.Element("Max").Value;
                 PsCCSParamsPairMinMax stdPairMinMax = new PsCCSParamsPairMinMax(strStandardMin, strStandardMax);
                 return stdPairMinMax;
             }

@@ -755,7 +755,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 if (VariantActivate == PsCCSDefineEnumVariantAcrivate.DEACTIVATE)
                     eIconType = PsCCSDefineEnumSTDFuncIconType.VARIANT_DEACTIVATE;
 
-                if ((object)this is PsCCSStdFnMacroCONTROL)
+                if (this is PsCCSStdFnMacroCONTROL)
                     eIconType = PsCCSDefineEnumSTDFuncIconType.MACRO_CONTROL;
     
                 return eIconType;

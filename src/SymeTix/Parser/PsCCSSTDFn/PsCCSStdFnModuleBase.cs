@@ -778,7 +778,7 @@ namespace SymeTix.Parser.PsCCSSTDFn {
                                         ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.MODE_ERROR_MSG);
 
                             SetPropertyValue(this, strParamter, 0);
-                            SetValueWithParmInLstParameter(strParamter, Enum.GetNames(tEnum)[0].ToString());
+                            SetValueWithParmInLstParameter(strParamter, Enum.GetNames(tEnum)[0]);
                         }
                         else {//3.2)defined but real value
                             object o = Enum.Parse(tEnum, strInsertRealValue);

@@ -140,7 +140,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),
                     ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LEVEL1);
             }
-            return ((PsCCSStdFnModuleM_DATENBITS)null);
+            return null;
         } //<summary>SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModuleM_DATENBITS.Construct</summary>
 
     }

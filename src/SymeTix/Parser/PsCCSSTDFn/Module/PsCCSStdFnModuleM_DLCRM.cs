@@ -148,7 +148,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),
                     ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LEVEL1);
             }
-            return ((PsCCSStdFnModuleM_DLCRM)null);
+            return null;
         } //<summary>SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModuleM_DLCRM.Construct</summary>
     }
 }

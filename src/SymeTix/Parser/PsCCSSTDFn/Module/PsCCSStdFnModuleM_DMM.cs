@@ -154,7 +154,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),
                     ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.LEVEL1);
             }
-            return ((PsCCSStdFnModuleM_DMM)null);
+            return null;
         } //<summary>SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModuleM_DMM.Construct</summary>
 
     }
