@@ -385,66 +385,42 @@ namespace SymeTix.Parser
                 {
                     Task<XElement> taskBasicArea = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = m_psBasicInfo.SaveXmlData();
-
-                        return xInside;
+                        return m_psBasicInfo.SaveXmlData();
                     });
 
                     Task<XElement> taskTestlistArea = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = m_psTestListInfo.SaveXmlData();
-
-                        return xInside;
+                        return m_psTestListInfo.SaveXmlData();
                     });
 
                     Task< XElement> taskVariantTable = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = m_psVariantTable.SaveXmlData();
-
-                        return xInside;
+                        return m_psVariantTable.SaveXmlData();
                     });
 
                     Task<XElement> taskGlobalVriable = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = m_psGlobalVariable.SaveXmlData();
-
-                        return xInside;
+                        return m_psGlobalVariable.SaveXmlData();
                     });
 
                     Task<XElement> taskAlias = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = m_psAliases.SaveXmlData();
-
-                        return xInside;
+                        return m_psAliases.SaveXmlData();
                     });
 
                     Task<XElement> taskMacroArea = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = m_psMacroModuleCoreArea.SaveXmlData();
-
-                        return xInside;
+                        return m_psMacroModuleCoreArea.SaveXmlData();
                     });
 
                     Task<XElement> taskContinueArea = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = this.SaveXmlData();
-
-                        return xInside;
+                        return this.SaveXmlData();
                     });
 
                     Task<XElement> taskFailRepeatRelation = Task<XElement>.Factory.StartNew(() =>
                     {
-                        XElement xInside;
-                        xInside = FailRepeatRelation.SaveXmlData();
-
-                        return xInside;
+                        return FailRepeatRelation.SaveXmlData();
                     });
 
                     taskBasicArea.Wait();
@@ -587,8 +563,7 @@ namespace SymeTix.Parser
 
                     SaveFile(xDoc, xRoot);
 
-                    string strFileNameWithPath = strmSaveAdress;
-                    xDoc.Save(strFileNameWithPath);
+                    xDoc.Save(strmSaveAdress);
                     sw.Stop();
 
                     string strDebugMessage = string.Format("Complete to create an XML file. Time = {0}", sw.ElapsedMilliseconds);
@@ -873,28 +848,19 @@ namespace SymeTix.Parser
 
                     Task<PsCCSAreaBasicInfo> taskBasic = Task<PsCCSAreaBasicInfo>.Factory.StartNew(() =>
                     {
-                        PsCCSAreaBasicInfo psBasicInfo = null;
-                        psBasicInfo = PsCCSAreaBasicInfo.ParseFromReadData(arstrReadData);
-
-                        return psBasicInfo;
+                        return PsCCSAreaBasicInfo.ParseFromReadData(arstrReadData);
                     });
                     PsCCSAreaBasicInfo psBasicInfo = taskBasic.Result;
 
                     Task<PsCCSAreaTestListInfo> taskTestListInfo = Task<PsCCSAreaTestListInfo>.Factory.StartNew(() =>
                     {
-                        PsCCSAreaTestListInfo psTestListInfo = null;
-
-                        psTestListInfo = PsCCSAreaTestListInfo.ParseFromReadData(arstrReadData);
-                        return psTestListInfo;
+                        return PsCCSAreaTestListInfo.ParseFromReadData(arstrReadData);
                     });
                     PsCCSAreaTestListInfo psTestListInfo = taskTestListInfo.Result;
 
                     Task<PsCCSAreaPavData> taskPavData = Task<PsCCSAreaPavData>.Factory.StartNew(() =>
                     {
-                        PsCCSAreaPavData psPavData = null;
-                        psPavData = PsCCSAreaPavData.ParseFromReadData(arstrReadData);
-               
-                        return psPavData;
+                        return PsCCSAreaPavData.ParseFromReadData(arstrReadData);
                     });
                     PsCCSAreaPavData psPavData = taskPavData.Result;
 
@@ -903,11 +869,7 @@ namespace SymeTix.Parser
                     #region 4. Variant Table
                     Task<PsCCSAreaVariantTable> taskVariantTable = Task<PsCCSAreaVariantTable>.Factory.StartNew(() =>
                     {
-                        PsCCSAreaVariantTable psVariantTable = null;
-
-                        psVariantTable = PsCCSAreaVariantTable.ParseFromReadData(arstrReadData);
-
-                        return psVariantTable;
+                        return PsCCSAreaVariantTable.ParseFromReadData(arstrReadData);
                     });
                     PsCCSAreaVariantTable psVariantTable = taskVariantTable.Result;
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("2) Loading time = {0}", sw.ElapsedMilliseconds), ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_3);
@@ -916,12 +878,7 @@ namespace SymeTix.Parser
                     #region 5. Global Variable
                     Task<PsCCSAreaGlobalVariable> taskGlobalVariable = Task<PsCCSAreaGlobalVariable>.Factory.StartNew(() =>
                     {
-                        PsCCSAreaGlobalVariable psGlobalVariable = null;
-
-                        psGlobalVariable = PsCCSAreaGlobalVariable.ParseFromReadData(arstrReadData);
-
- 
-                        return psGlobalVariable;
+                        return PsCCSAreaGlobalVariable.ParseFromReadData(arstrReadData);
                     });
                     PsCCSAreaGlobalVariable psGlobalVariable = taskGlobalVariable.Result;
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("3) Loading time = {0}", sw.ElapsedMilliseconds), ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_3);
@@ -930,11 +887,7 @@ namespace SymeTix.Parser
                     #region 6. Control Block
                     Task<PsCCSControlVariable> taskAlias = Task<PsCCSControlVariable>.Factory.StartNew(() =>
                     {
-                        PsCCSControlVariable psAliases = null;
-
-                        psAliases = PsCCSControlVariable.ParseFromReadData(arstrReadData);
-
-                        return psAliases;
+                        return PsCCSControlVariable.ParseFromReadData(arstrReadData);
                     });
                     PsCCSControlVariable psAliases = taskAlias.Result;
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("4) Loading time = {0}", sw.ElapsedMilliseconds), ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_3);
@@ -943,11 +896,7 @@ namespace SymeTix.Parser
                     #region 11. Macro Module Area
                     Task<PsCCSAreaMacroModuleSkel> taskMacroArea = Task<PsCCSAreaMacroModuleSkel>.Factory.StartNew(() =>
                     {
-                        PsCCSAreaMacroModuleSkel psMacroArea = null;
-
-                        psMacroArea = PsCCSAreaMacroModuleSkel.ParseFromReadData(arstrReadData);
-
-                        return psMacroArea;
+                        return PsCCSAreaMacroModuleSkel.ParseFromReadData(arstrReadData);
                     });
                     PsCCSAreaMacroModuleSkel psMacroArea = taskMacroArea.Result;
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("5) Loading time = {0}", sw.ElapsedMilliseconds), ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_3);
@@ -956,11 +905,7 @@ namespace SymeTix.Parser
                     #region 21. Continue Area
                     Task<PsCCSContinueArea> taskContinueArea = Task<PsCCSContinueArea>.Factory.StartNew(() =>
                     {
-                        PsCCSContinueArea psContinueArea = null;
-
-                        psContinueArea = PsCCSContinueArea.ParseFromReadData(arstrReadData);
-
-                        return psContinueArea;
+                        return PsCCSContinueArea.ParseFromReadData(arstrReadData);
                     });
                     PsCCSContinueArea psContinueArea = taskContinueArea.Result;
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("6) Loading time = {0}", sw.ElapsedMilliseconds), ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_3);
@@ -2303,9 +2248,7 @@ namespace SymeTix.Parser
                 try
                 {
                     strVariant = (strVariant == string.Empty || strVariant == "000000000000FFFF") ? this.AllVariant : strVariant;
-                    long hexVariant;
-                    hexVariant = System.Convert.ToInt64(strVariant, 16);
-                    return hexVariant;
+                    return System.Convert.ToInt64(strVariant, 16);
                 }
                 catch (Exception ex)
                 {

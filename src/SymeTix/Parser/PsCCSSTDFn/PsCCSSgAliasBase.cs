@@ -214,17 +214,12 @@ namespace SymeTix.Parser.PsCCSSTDFn
             try
             {
                 int lastStartNum = strAlias.LastIndexOf("_");
-                string temp1 = strAlias.Substring(0, lastStartNum);
-                m_strPinName = temp1;
-                string temp2 = strAlias.Substring(lastStartNum + 1);
-                m_strPinProperty = temp2;
+                m_strPinName = strAlias.Substring(0, lastStartNum);
+                m_strPinProperty = strAlias.Substring(lastStartNum + 1);
 
                 // Get the number
                 int nFirstNum = strAlias.IndexOf("_");
-                string temp3 = strAlias.Substring(1, nFirstNum - 1);
-
-                int nNumber = Convert.ToInt32(temp3);
-                m_nPinNum = nNumber;
+                m_nPinNum = Convert.ToInt32(strAlias.Substring(1, nFirstNum - 1));
             }
             catch (Exception e)
             {

@@ -912,8 +912,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
             nStepNum = -1;
 
             string strError = strParm_A = strParm_B = strParm_L = strParm_Activate = "ERROR";
-            PsCCSDefineEnumActivate eError = PsCCSDefineEnumActivate.DEACTIVATE;
-            eParmActivate = eError;
+            eParmActivate = PsCCSDefineEnumActivate.DEACTIVATE;
         }
         protected static void SetVariantWithGate(string strParmA, out string strVariant, out string strGate)
         {

@@ -174,8 +174,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 })
                 .Select(g => g.First()));
             }
-            List<PsCCSStdWiring> _lstRefinedWiring = _lstWiring;
-            return _lstRefinedWiring;
+            return _lstWiring;
         }
         public override List<string[]> GetControlBlock()
         {
@@ -305,11 +304,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 // Step Position
                 try
                 {
-                    int nReturn = 0;
                     string strPosition = CpUtilText.GetParmValueFrStringListWithDelimiter(psccsContinueBlock.LststrContinueBlock,
                                                                                           "$POSITION", "=", true);
-                    nReturn = strPosition == string.Empty ? 0 : Convert.ToInt32(strPosition);
-                    nPos = nReturn;
+                    nPos = strPosition == string.Empty ? 0 : Convert.ToInt32(strPosition);
                 }
                 catch (Exception e5)
                 {
