@@ -11,8 +11,7 @@ namespace PsCommon.PsCmDefineEnum
     /// <remarks>
     /// 0 = essential (always printed), 1 = error, 2 = warning / standard information,
     /// 3 = debug details, 4 = trace (call stack, everything).
-    /// Numbered names keep their number (LEVEL_0..3, LEVEL1, L2, TWO, LV3, Level3);
-    /// <c>(PsCmDefineEnumDebugPrintLogLevel)1</c>, used in catch blocks, is the error level.
+    /// Numbered names keep their number (LEVEL_0..3, LEVEL1, L2, TWO, LV3, Level3).
     /// </remarks>
     public enum PsCmDefineEnumDebugPrintLogLevel
     {

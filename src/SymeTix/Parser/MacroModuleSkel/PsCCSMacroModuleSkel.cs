@@ -410,8 +410,8 @@ namespace SymeTix.Parser.MacroModuleSkel
             {
                 try
                 {
-                    int nContinue = arstrSingleModuleSkelBlock[0].IndexOf("CONTINUE");
-                    string strLstStepNum = arstrSingleModuleSkelBlock[0].Substring(0, arstrSingleModuleSkelBlock[0].LastIndexOf("CONTINUE"));
+                    int nContinue = arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_STEP_NUM].IndexOf("CONTINUE");
+                    string strLstStepNum = arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_STEP_NUM].Substring(0, arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_STEP_NUM].LastIndexOf("CONTINUE"));
                     strLstStepNum = strLstStepNum.Replace(" ", "");
                     nStepNum = int.Parse(strLstStepNum);
 
@@ -420,12 +420,12 @@ namespace SymeTix.Parser.MacroModuleSkel
                     PsCCSDefineEnumActivate eActivate = PsCCSDefineEnumActivate.DEACTIVATE;
                     string strKOrC = string.Empty;
 
-                    if (arstrSingleModuleSkelBlock[1].Contains("C:"))
+                    if (arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains("C:"))
                     {
                         strKOrC = "C";
                         eActivate = PsCCSDefineEnumActivate.ACTIVATE;
                     }
-                    else if (arstrSingleModuleSkelBlock[1].Contains("K:"))
+                    else if (arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains("K:"))
                     {
                         strKOrC = "K";
                         eActivate = PsCCSDefineEnumActivate.DEACTIVATE;
@@ -433,10 +433,10 @@ namespace SymeTix.Parser.MacroModuleSkel
                     else
                         Debug.Assert(false);
 
-                    strParm_Activate = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[1], strKOrC, ":", false, false);
-                    strParm_L = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[2], "L", ":", true, true);
-                    strParm_B = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[3], "B", ":", true, true);
-                    strParm_A = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[4], "A", ":", true, true);
+                    strParm_Activate = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE], strKOrC, ":", false, false);
+                    strParm_L = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_PARM_L], "L", ":", true, true);
+                    strParm_B = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_PARM_B], "B", ":", true, true);
+                    strParm_A = CpUtilText.GetValueWithDelimiter(arstrSingleModuleSkelBlock[PsCCSDefineContinueBlock.INT_PARM_A], "A", ":", true, true);
 
 
 

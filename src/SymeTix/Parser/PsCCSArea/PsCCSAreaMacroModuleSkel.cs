@@ -400,32 +400,32 @@ namespace SymeTix.Parser.PsCCSArea
                     List<string> lstRaw = arstrModule.ToList();
 
                     // Check Rule.1, PsCCSModuleSkel should be aligned as CONTINUE, CONDITION, LANDING FLAG, BRANCH, ACTION                    
-                    if (lstRaw[0].Contains("CONTINUE") == false)
+                    if (lstRaw[PsCCSDefineContinueBlock.INT_STEP_NUM].Contains("CONTINUE") == false)
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'CONTINUE'.", ConsoleColor.Red);
 
                     // Condition or ACTIVATE or DEACTIVE
-                    if (lstRaw.Count < 2 || (lstRaw[1].Contains("C:") == false && lstRaw[1].Contains("K:") == false))
+                    if (lstRaw.Count < 2 || (lstRaw[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains("C:") == false && lstRaw[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains("K:") == false))
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'C:'('K:').", ConsoleColor.Red);
-                        lstRaw.Insert(1, "C:");
+                        lstRaw.Insert(PsCCSDefineContinueBlock.INT_PARM_ACTIVATE, "C:");
                     }
 
-                    if (lstRaw.Count < 3 || lstRaw[2].Contains("L:") == false)
+                    if (lstRaw.Count < 3 || lstRaw[PsCCSDefineContinueBlock.INT_PARM_L].Contains("L:") == false)
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'L:'.", ConsoleColor.Red);
-                        lstRaw.Insert(2, "L:");
+                        lstRaw.Insert(PsCCSDefineContinueBlock.INT_PARM_L, "L:");
                     }
 
-                    if (lstRaw.Count < 4 || lstRaw[3].Contains("B:") == false)
+                    if (lstRaw.Count < 4 || lstRaw[PsCCSDefineContinueBlock.INT_PARM_B].Contains("B:") == false)
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'B:'.", ConsoleColor.Red);
-                        lstRaw.Insert(3, "B:");
+                        lstRaw.Insert(PsCCSDefineContinueBlock.INT_PARM_B, "B:");
                     }
 
-                    if (lstRaw.Count < 5 || lstRaw[4].Contains("A:") == false)
+                    if (lstRaw.Count < 5 || lstRaw[PsCCSDefineContinueBlock.INT_PARM_A].Contains("A:") == false)
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole("Skeleton Module Rule.1 Broken By the'A:'.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PRINT_LEVEL_3_PROC_INFO);
-                        lstRaw.Insert(4, "A:..");
+                        lstRaw.Insert(PsCCSDefineContinueBlock.INT_PARM_A, "A:..");
                     }
 
                     // Construct the Module's Skeleton

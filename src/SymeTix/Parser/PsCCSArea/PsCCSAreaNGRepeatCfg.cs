@@ -47,8 +47,8 @@ namespace SymeTix.Parser.PsCCSArea
       }
       catch (Exception ex)
       {
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed load xml struct.", ConsoleColor.Red, (PsCmDefineEnumDebugPrintLogLevel)1);
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, (PsCmDefineEnumDebugPrintLogLevel)1);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed load xml struct.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
 
         return (null);
       }

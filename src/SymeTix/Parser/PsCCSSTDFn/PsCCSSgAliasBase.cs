@@ -41,12 +41,12 @@ namespace SymeTix.Parser.PsCCSSTDFn
             {
                 m_strAlias = strAlias;
                 m_ePinAssigned = ePinAssigned;
-                m_arstrControlBlock[0] = strAlias;
-                m_arstrControlBlock[1] = "-";
-                m_arstrControlBlock[2] = string.Empty;
-                m_arstrControlBlock[3] = string.Empty;
-                m_arstrControlBlock[4] = string.Empty;
-                m_arstrControlBlock[5] = string.Empty;
+                m_arstrControlBlock[(int)PsCCSDefineEnumControlBlock.VARIABLE] = strAlias;
+                m_arstrControlBlock[(int)PsCCSDefineEnumControlBlock.DIM] = "-";
+                m_arstrControlBlock[(int)PsCCSDefineEnumControlBlock.PREVIOUS] = string.Empty;
+                m_arstrControlBlock[(int)PsCCSDefineEnumControlBlock.PRE_REF_PIN] = string.Empty;
+                m_arstrControlBlock[(int)PsCCSDefineEnumControlBlock.CURRENT] = string.Empty;
+                m_arstrControlBlock[(int)PsCCSDefineEnumControlBlock.CRT_REF_PIN] = string.Empty;
             }
             catch (Exception e)
             {

@@ -102,7 +102,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
             set { m_strGate = value; }
         }
         
-        protected string[] m_arstrSummaryTestStep = new string[13];
+        protected string[] m_arstrSummaryTestStep = new string[PsCCSDefineNum.INT_ARRAY_STEP_SUMMURY_NUM];
         public string[] SummaryTestStep // Data Grid Updating
         {
             get { return m_arstrSummaryTestStep; }
@@ -773,11 +773,11 @@ namespace SymeTix.Parser.PsCCSSTDFn
             string[] summaryOutput = null;
             try
             {
-                m_arstrSummaryTestStep[0] = StepNum.ToString();
-                m_arstrSummaryTestStep[1] = Position == 0 ? string.Empty : Position.ToString();
-                m_arstrSummaryTestStep[2] = Variant;
-                m_arstrSummaryTestStep[3] = Gate;
-                m_arstrSummaryTestStep[12] = Comment;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.STEP] = StepNum.ToString();
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.POSITION] = Position == 0 ? string.Empty : Position.ToString();
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.VARIANT] = Variant;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.GATES] = Gate;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.COMMENTS] = Comment;
 
                 summaryOutput = m_arstrSummaryTestStep;
             }
@@ -875,12 +875,12 @@ namespace SymeTix.Parser.PsCCSSTDFn
                     
                     PsCCSDefineEnumActivate eActivate = PsCCSDefineEnumActivate.DEACTIVATE;
                     string strKC = string.Empty;
-                    if (psccsContinueBlock.LststrContinueBlock[1].Contains(@"C:"))
+                    if (psccsContinueBlock.LststrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains(@"C:"))
                     {
                         strKC = @"C";
                         eActivate = PsCCSDefineEnumActivate.ACTIVATE;
                     }
-                    else if (psccsContinueBlock.LststrContinueBlock[1].Contains(@"K:"))
+                    else if (psccsContinueBlock.LststrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains(@"K:"))
                     {
                         strKC = @"K";
                         eActivate = PsCCSDefineEnumActivate.DEACTIVATE;
@@ -888,10 +888,10 @@ namespace SymeTix.Parser.PsCCSSTDFn
                     else
                         Debug.Assert(false);
 
-                    strParm_Activate = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[1], strKC, @":", false, false);
-                    strParm_L = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[2], @"L", @":", true, true);
-                    strParm_B = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[3], @"B", @":", true, true);
-                    strParm_A = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[4], @"A", @":", false, true);
+                    strParm_Activate = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE], strKC, @":", false, false);
+                    strParm_L = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_L], @"L", @":", true, true);
+                    strParm_B = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_B], @"B", @":", true, true);
+                    strParm_A = PsCpUtility.CpUtilText.GetValueWithDelimiter(psccsContinueBlock.LststrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_A], @"A", @":", false, true);
                     eParmActivate = eActivate;
                     
                     return;

@@ -550,11 +550,11 @@ namespace SymeTix.Parser.PsCCSSTDFn
                         strNamePara = MacroParm;
                     }
 
-                    row[0] = strNamePara;
+                    row[(int)PsCCSDefineEnumMacroProperty.PARM] = strNamePara;
                     var dim = Macro_Definition != null ? Macro_Definition.GetDimension(strNameValue) : null;
-                    row[1] = dim != null ? dim.Dimension : "-";
-                    row[2] = strOldValue;
-                    row[3] = strValue;
+                    row[(int)PsCCSDefineEnumMacroProperty.DIM] = dim != null ? dim.Dimension : "-";
+                    row[(int)PsCCSDefineEnumMacroProperty.PREVIOUS] = strOldValue;
+                    row[(int)PsCCSDefineEnumMacroProperty.CURRENT] = strValue;
 
                     dtParameter.Rows.Add(row);
                 }
@@ -633,16 +633,16 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 base.GetTestStepSummary();
 
                 if (PsCmGlobalVariable.gLanguag == PsCmDefineEnumLanguage.ENGLISH)
-                    m_arstrSummaryTestStep[7] = STDIxdalinName;
+                    m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.FUNCTION] = STDIxdalinName;
                 else
-                    m_arstrSummaryTestStep[7] = STDBrabevikName;
-                m_arstrSummaryTestStep[4] = M0;
-                m_arstrSummaryTestStep[5] = ArstdSerialParmsMP.GetTestStepSummary();
-                m_arstrSummaryTestStep[6] = ReturnValue;
-                m_arstrSummaryTestStep[8] = ArstdSerialParmsP.GetTestStepSummary();
-                m_arstrSummaryTestStep[9] = PairedParmsMinMax.Min;
-                m_arstrSummaryTestStep[10] = PairedParmsMinMax.Max;
-                m_arstrSummaryTestStep[11] = DimType.ToString();
+                    m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.FUNCTION] = STDBrabevikName;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.MO] = M0;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.MP] = ArstdSerialParmsMP.GetTestStepSummary();
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.RETURN] = ReturnValue;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.PARAMETER] = ArstdSerialParmsP.GetTestStepSummary();
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.MIN] = PairedParmsMinMax.Min;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.MAX] = PairedParmsMinMax.Max;
+                m_arstrSummaryTestStep[(int)PsCCSDefineEnumSTDFunctionSummary.DIMENSION] = DimType.ToString();
                 return m_arstrSummaryTestStep;
             }
 

@@ -195,23 +195,23 @@ namespace SymeTix.Parser.PsCCSSTDFn {
                     PsCCSSkelParmDef skelParmDef = Module_Definition.PARAMETER_DEF.Find(x => x.ID == prParmValue.Parameter);
 
                     if (PsCmGlobalVariable.gLanguag == PsCmDefineEnumLanguage.GERMAN) {
-                        strItems[0] = skelParmDef.NAME_DE;
-                        strItems[1] = skelParmDef.DIM_DE;
+                        strItems[(int)UiKMSDefineEnumGridViewMacro.PARM] = skelParmDef.NAME_DE;
+                        strItems[(int)UiKMSDefineEnumGridViewMacro.DIM] = skelParmDef.DIM_DE;
                     }
                     else {
-                        strItems[0] = skelParmDef.NAME_EN;
-                        strItems[1] = skelParmDef.DIM_EN;
+                        strItems[(int)UiKMSDefineEnumGridViewMacro.PARM] = skelParmDef.NAME_EN;
+                        strItems[(int)UiKMSDefineEnumGridViewMacro.DIM] = skelParmDef.DIM_EN;
                     }
                         
                     if(stdFnPrevious != null) {
                         PsCCSStdFnModuleBase stdFnBase = stdFnPrevious as PsCCSStdFnModuleBase;
-                        strItems[2] = stdFnBase?.LstParameterWithValue.Find(x => x.Parameter == prParmValue.Parameter).Value ?? string.Empty;
+                        strItems[(int)UiKMSDefineEnumGridViewMacro.PREVIOUS] = stdFnBase?.LstParameterWithValue.Find(x => x.Parameter == prParmValue.Parameter).Value ?? string.Empty;
                     }
                     else {
-                        strItems[2] = string.Empty;
+                        strItems[(int)UiKMSDefineEnumGridViewMacro.PREVIOUS] = string.Empty;
                     }
 
-                    strItems[3] = prParmValue.Value;
+                    strItems[(int)UiKMSDefineEnumGridViewMacro.CURRENT] = prParmValue.Value;
                     tableData.Rows.Add(strItems);
                 }
 

@@ -43,34 +43,34 @@ namespace SymeTix.Parser.PsConstructor
 
                     List<string> lStrContinueBlock = continueBlock.LststrContinueBlock;
                     bTraceabilityFlagCheck = false;
-                    if (!lStrContinueBlock[0].Contains("CONTINUE"))
+                    if (!lStrContinueBlock[PsCCSDefineContinueBlock.INT_STEP_NUM].Contains("CONTINUE"))
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Continue Block Rule.1 Broken By the'{0}'.", "CONTINUE"), ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_SIMPLE_ERROR);
                     }
-                    if (!lStrContinueBlock[1].Contains("C:") && !lStrContinueBlock[1].Contains("K:"))
+                    if (!lStrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains("C:") && !lStrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_ACTIVATE].Contains("K:"))
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Continue Block Rule.1 Broken By the'{0} || {1}'.", "C:", "K:"), ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_SIMPLE_ERROR);
                     }
-                    if (lStrContinueBlock[2].Contains("O:"))
+                    if (lStrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_O].Contains("O:"))
                     {
                         bTraceabilityFlagCheck = true;
-                        continueBlock.LststrContinueBlock.RemoveAt(2);
+                        continueBlock.LststrContinueBlock.RemoveAt(PsCCSDefineContinueBlock.INT_PARM_O);
                     }
-                    if (!lStrContinueBlock[2].Contains("L:"))
+                    if (!lStrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_L].Contains("L:"))
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Continue Block Rule.1 Broken By the'{0}'.", "L:"), ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_SIMPLE_ERROR);
-                        lStrContinueBlock.Insert(2, "L:");
+                        lStrContinueBlock.Insert(PsCCSDefineContinueBlock.INT_PARM_L, "L:");
                     }
-                    if (!lStrContinueBlock[3].Contains("B:"))
+                    if (!lStrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_B].Contains("B:"))
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Continue Block Rule.1 Broken By the'{0}'.", "B:"), ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_SIMPLE_ERROR);
-                        lStrContinueBlock.Insert(3, "B:");
+                        lStrContinueBlock.Insert(PsCCSDefineContinueBlock.INT_PARM_B, "B:");
                     }
 
-                    if (!lStrContinueBlock[4].Contains("A:"))
+                    if (!lStrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_A].Contains("A:"))
                     {
                         CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format("Continue Block Rule.1 Broken By the'{0}'.", "A:"), ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_VERBOSE);
-                        lStrContinueBlock.Insert(4, "A:..");
+                        lStrContinueBlock.Insert(PsCCSDefineContinueBlock.INT_PARM_A, "A:..");
                     }
 
                     continueBlock.LststrContinueBlock = lStrContinueBlock;
@@ -81,7 +81,7 @@ namespace SymeTix.Parser.PsConstructor
                     #region Get Step Number
 
                     // Get mask code.
-                    var nMskCode = continueBlock.LststrContinueBlock[4];
+                    var nMskCode = continueBlock.LststrContinueBlock[PsCCSDefineContinueBlock.INT_PARM_A];
 
                     // Get function index.
                     var nFuncIndex = continueBlock.LststrContinueBlock.FindIndex(x => x.Contains("CONTINUE"));

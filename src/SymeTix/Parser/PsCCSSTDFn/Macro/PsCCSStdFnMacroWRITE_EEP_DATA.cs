@@ -52,8 +52,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
       }
       catch (Exception ex)
       {
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WRITE_EEP_DATA'.", ConsoleColor.Red,   (PsCmDefineEnumDebugPrintLogLevel)1);
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),                            ConsoleColor.Black, (PsCmDefineEnumDebugPrintLogLevel)1);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WRITE_EEP_DATA'.", ConsoleColor.Red,   PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),                            ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
       }
     }
 
@@ -65,8 +65,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
       }
       catch (Exception ex)
       {
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WRITE_EEP_DATA'.", ConsoleColor.Red,   (PsCmDefineEnumDebugPrintLogLevel)1);
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),                            ConsoleColor.Black, (PsCmDefineEnumDebugPrintLogLevel)1);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WRITE_EEP_DATA'.", ConsoleColor.Red,   PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),                            ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
       }
     }
 
@@ -82,8 +82,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
       }
       catch (Exception ex)
       {
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WRITE_EEP_DATA'.", ConsoleColor.Red,   (PsCmDefineEnumDebugPrintLogLevel)1);
-        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),                            ConsoleColor.Black, (PsCmDefineEnumDebugPrintLogLevel)1);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'WRITE_EEP_DATA'.", ConsoleColor.Red,   PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
+        CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(),                            ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
       }
 
       return (null);
