@@ -50,9 +50,9 @@ namespace SymeTix
         {
             try
             {
-                char strFileVersionLast = FileExtention[FileExtention.Length - 1];
+                char chFileType = FileExtention[FileExtention.Length - 1];
                 string strFileVersionWithoutVariant = FileExtention.Replace(".v", "").Substring(0, (FileExtention.Replace(".v", "").Length - 1));
-                string strNewFileExtention = string.Format(".CpXv{0}{1}", strFileVersionWithoutVariant, strFileVersionLast);
+                string strNewFileExtention = string.Format(".CpXv{0}{1}", strFileVersionWithoutVariant, chFileType);
 
                 m_strFileNameWithPath = m_strFileNameWithPath.Replace(m_strFileExtention, strNewFileExtention);
                 m_strFileExtention = strNewFileExtention;

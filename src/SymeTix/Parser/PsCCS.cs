@@ -314,7 +314,7 @@ namespace SymeTix.Parser
                     for (int i = 0; i < m_listTestStep.Count; i++)
                     {
                         List<PsCCSStdWiring> lstWiring = new List<PsCCSStdWiring>();
-                        lstWiring.AddRange(m_listTestStep[i].GetWiringForControlBlock().Select(blockstep => blockstep).ToList());
+                        lstWiring.AddRange(m_listTestStep[i].GetWiringForControlBlock().Select(wiring => wiring).ToList());
                         m_listTestStep[i].SetWiringForTTNR(lstWiring);
                         m_listTestStep[i].GetWiringForControlBlock().Clear();
                     }
@@ -398,7 +398,7 @@ namespace SymeTix.Parser
                         return m_psVariantTable.SaveXmlData();
                     });
 
-                    Task<XElement> taskGlobalVriable = Task<XElement>.Factory.StartNew(() =>
+                    Task<XElement> taskGlobalVariable = Task<XElement>.Factory.StartNew(() =>
                     {
                         return m_psGlobalVariable.SaveXmlData();
                     });
@@ -426,7 +426,7 @@ namespace SymeTix.Parser
                     taskBasicArea.Wait();
                     taskTestlistArea.Wait();
                     taskVariantTable.Wait();
-                    taskGlobalVriable.Wait();
+                    taskGlobalVariable.Wait();
                     taskAlias.Wait();
                     taskMacroArea.Wait();
                     taskContinueArea.Wait();
@@ -435,7 +435,7 @@ namespace SymeTix.Parser
                     xRoot.Add(taskBasicArea.Result);
                     xRoot.Add(taskTestlistArea.Result);
                     xRoot.Add(taskVariantTable.Result);
-                    xRoot.Add(taskGlobalVriable.Result);
+                    xRoot.Add(taskGlobalVariable.Result);
                     xRoot.Add(taskAlias.Result);
                     xRoot.Add(taskMacroArea.Result);
                     xRoot.Add(taskContinueArea.Result);
@@ -717,9 +717,9 @@ namespace SymeTix.Parser
                     }
                     if (lststrSelGate1 == null) lststrSelGate1 = Enum.GetNames(typeof(PsCCSDefineEnumGate1)).ToList();
                     if (lststrSelGate2 == null) lststrSelGate2 = Enum.GetNames(typeof(PsCCSDefineEnumGate2)).ToList();
-                    string exCpSkel = "";
+                    string strStdMacroNote = "";
                     if (skelDefMgr.STD_MACRO_SKEL == null)
-                        exCpSkel = " standard macro definition";
+                        strStdMacroNote = " standard macro definition";
 
                     Stopwatch sw = new Stopwatch();
                     sw.Start();
@@ -743,7 +743,7 @@ namespace SymeTix.Parser
                     {
                         ChangSkelMacro(psMacroArea, skelDefMgr, listTestStep);
 
-                        string strDebugMessage = string.Format("Complete to read data from"+ exCpSkel + " CPXml. Time = {0}", sw.ElapsedMilliseconds);
+                        string strDebugMessage = string.Format("Complete to read data from"+ strStdMacroNote + " CPXml. Time = {0}", sw.ElapsedMilliseconds);
                         CpUtilTextMessageEdit.UtilTextMsgToConsole(strDebugMessage, ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_0);
 
                         Task taskAlias = Task.Run(() =>
@@ -763,7 +763,7 @@ namespace SymeTix.Parser
 
 
 
-                        strDebugMessage = string.Format("Complete to update"+ exCpSkel + " skel data. Time = {0}", sw.ElapsedMilliseconds);
+                        strDebugMessage = string.Format("Complete to update"+ strStdMacroNote + " skel data. Time = {0}", sw.ElapsedMilliseconds);
                         CpUtilTextMessageEdit.UtilTextMsgToConsole(strDebugMessage, ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_0);
 
                         psFile = new PsCCSDravatixFile(strSelFileName, psBasicInfo, psTestListInfo, psVariantTable, psGlobalVariable, psAliases, psMacroArea, listTestStep, psFailRepeat.DataResult, keyStrSelectedVariant, lststrSelGate1, lststrSelGate2);
@@ -774,11 +774,11 @@ namespace SymeTix.Parser
                         
 
                         if (!psFile.LinkSkelWithMacroFunc(skelDefMgr))
-                            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to link between" +exCpSkel+ " macro & skel.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
+                            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to link between" +strStdMacroNote+ " macro & skel.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
 
 
                         if (!psFile.BuildControlBlocks(keyStrSelectedVariant.Value, lststrSelGate1, lststrSelGate2))
-                            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the" +exCpSkel+ " control block.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
+                            CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the" +strStdMacroNote+ " control block.", ConsoleColor.Red, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_1);
 
                         List<string> lststrGlobalVar = GlobalVarAtStep(psFile.ListTestStep).Distinct().ToList();
 
@@ -787,7 +787,7 @@ namespace SymeTix.Parser
                     }
                     sw.Stop();
 
-                    string strDebugString = string.Format("Complete to construct data from"+ exCpSkel + " CPXml. Time = {0}",
+                    string strDebugString = string.Format("Complete to construct data from"+ strStdMacroNote + " CPXml. Time = {0}",
                            sw.ElapsedMilliseconds
                             );
                     CpUtilTextMessageEdit.UtilTextMsgToConsole(strDebugString, ConsoleColor.Blue, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_LOG_PRINT_LEVEL_0);
@@ -1036,10 +1036,10 @@ namespace SymeTix.Parser
             public void DeleteSkelMacroInUnusing()
             {
                 List<string> lstrDeleteSkelMacro = new List<string>();
-                foreach (PsCCSMacroSkel skelStep in m_psMacroModuleCoreArea.LstMacroSkel)
+                foreach (PsCCSMacroSkel macroSkel in m_psMacroModuleCoreArea.LstMacroSkel)
                 {
-                    if (m_listTestStep.Exists(x => x.STDIxdalinName == skelStep.STDFunc.ToString())) continue;
-                    lstrDeleteSkelMacro.Add(skelStep.STDFunc.ToString());
+                    if (m_listTestStep.Exists(x => x.STDIxdalinName == macroSkel.STDFunc.ToString())) continue;
+                    lstrDeleteSkelMacro.Add(macroSkel.STDFunc.ToString());
                 }
 
                 foreach (string strSkel in lstrDeleteSkelMacro)
@@ -1129,17 +1129,17 @@ namespace SymeTix.Parser
 
                     for (int i = 1; i < ListTestStep.Count - 1; i++) // up to the last step that has a next one
                     {
-                        PsCCSStdFnBase fnStepUnit = ListTestStep[i - 1];
+                        PsCCSStdFnBase fnPrevStep = ListTestStep[i - 1];
                         PsCCSStdFnBase fnCurrentStep = ListTestStep[i];
-                        PsCCSStdFnBase fnStepNextUnit = ListTestStep[i + 1];
+                        PsCCSStdFnBase fnNextStep = ListTestStep[i + 1];
 
-                        if (fnStepUnit.Activate == PsCCSDefineEnumActivate.ACTIVATE && fnStepUnit.VariantActivate == PsCCSDefineEnumVariantAcrivate.ACTIVATE)
+                        if (fnPrevStep.Activate == PsCCSDefineEnumActivate.ACTIVATE && fnPrevStep.VariantActivate == PsCCSDefineEnumVariantAcrivate.ACTIVATE)
                         {
                             if (fnCurrentStep.Activate == PsCCSDefineEnumActivate.DEACTIVATE || fnCurrentStep.VariantActivate == PsCCSDefineEnumVariantAcrivate.DEACTIVATE)
                                 fnDeactiveStepFrom = fnCurrentStep;
                         }
 
-                        if (fnDeactiveStepFrom != null && fnStepNextUnit.Activate == PsCCSDefineEnumActivate.ACTIVATE && fnStepNextUnit.VariantActivate == PsCCSDefineEnumVariantAcrivate.ACTIVATE)
+                        if (fnDeactiveStepFrom != null && fnNextStep.Activate == PsCCSDefineEnumActivate.ACTIVATE && fnNextStep.VariantActivate == PsCCSDefineEnumVariantAcrivate.ACTIVATE)
                         {
                             if (fnCurrentStep.Activate == PsCCSDefineEnumActivate.DEACTIVATE || fnCurrentStep.VariantActivate == PsCCSDefineEnumVariantAcrivate.DEACTIVATE)
                             {
@@ -1362,14 +1362,14 @@ namespace SymeTix.Parser
                         int i = 0;
 
                         crtMacroMsBase.Structure = this;
-                        foreach (PsCCSMacroSkel LstSkelItem in m_psMacroModuleCoreArea.LstMacroSkel)
+                        foreach (PsCCSMacroSkel skelItem in m_psMacroModuleCoreArea.LstMacroSkel)
                         {
-                            if (LstSkelItem == null)
+                            if (skelItem == null)
                             {
                                 ++i;
                                 continue;
                             }
-                            if (LstSkelItem.STDFunc.ToString() == crtMacro.STDIxdalinName)
+                            if (skelItem.STDFunc.ToString() == crtMacro.STDIxdalinName)
                             {
                                 nIndex = i;
                                 break;
@@ -1435,14 +1435,14 @@ namespace SymeTix.Parser
 
                         int i = 0;
                         
-                        foreach (PsCCSMacroSkel LstSkelItem in m_psMacroModuleCoreArea.LstMacroSkel)
+                        foreach (PsCCSMacroSkel skelItem in m_psMacroModuleCoreArea.LstMacroSkel)
                         {
-                            if (LstSkelItem == null)
+                            if (skelItem == null)
                             {
                                 ++i;
                                 continue;
                             }
-                            if (LstSkelItem.STDFunc.ToString() == crtMacro.STDIxdalinName)
+                            if (skelItem.STDFunc.ToString() == crtMacro.STDIxdalinName)
                             {
 
                                 nIndex = i;
@@ -1542,34 +1542,34 @@ namespace SymeTix.Parser
                 PsCCSStdWiring priorWiring = null;
                 for (int i = 0; i < currentTestSteps.Count; i++)
                 {
-                    List<PsCCSStdWiring> current = currentTestSteps[i].GetWiringForTTNR();
-                    List<PsCCSStdWiring> current_current = current.Where(x => x.PinAlias == aliasBase.AliasName).ToList();
+                    List<PsCCSStdWiring> lstStepWiring = currentTestSteps[i].GetWiringForTTNR();
+                    List<PsCCSStdWiring> lstAliasWiring = lstStepWiring.Where(x => x.PinAlias == aliasBase.AliasName).ToList();
 
-                    if (current_current.Count > 1)  // Check if there are several same SG informatiion.
+                    if (lstAliasWiring.Count > 1)  // Check if there are several same SG informatiion.
                     {
-                        for (int x = 1; x < current_current.Count; x++)
-                            if (current_current[x].Variant == current_current[0].Variant && current_current[x].Gate == current_current[0].Gate) // other variants/gates are no duplicates
-                                currentTestSteps[i].GetWiringForTTNR().Remove(current_current[x]);
+                        for (int x = 1; x < lstAliasWiring.Count; x++)
+                            if (lstAliasWiring[x].Variant == lstAliasWiring[0].Variant && lstAliasWiring[x].Gate == lstAliasWiring[0].Gate) // other variants/gates are no duplicates
+                                currentTestSteps[i].GetWiringForTTNR().Remove(lstAliasWiring[x]);
                     }
 
                     if (priorWiring != null)
                     {
-                        if (PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(priorWiring, current_current[0], true))
+                        if (PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(priorWiring, lstAliasWiring[0], true))
                         {
-                            currentTestSteps[i].GetWiringForTTNR().Remove(current_current[0]);
+                            currentTestSteps[i].GetWiringForTTNR().Remove(lstAliasWiring[0]);
                         }
                         else
                         {
                             processedStatus.Clear();
                             processedStatus.Add(currentTestSteps[i]);
-                            priorWiring = current_current[0];
+                            priorWiring = lstAliasWiring[0];
                         }
                     }
                     else
                     {
                         processedStatus.Clear();
                         processedStatus.Add(currentTestSteps[i]);
-                        priorWiring = current_current[0];
+                        priorWiring = lstAliasWiring[0];
                     }
                 }
 
@@ -1606,7 +1606,7 @@ namespace SymeTix.Parser
                     List<Task> parallelList = new List<Task>();
                     foreach (PsCCSSgAliasBase sgAlias in m_psAliases.ListAliases.Where(x => x.PinAssigned != PsCCSDefineEnumAliasType.NONE))
                     {
-                        Task task = Task.Factory.StartNew(() => MakeWiringInStepByRange2(sgAlias, ListTestStep, strStdVariant, strStdGate1, strStdGate2));
+                        Task task = Task.Factory.StartNew(() => MakeTemporaryWiringInStepByRange(sgAlias, ListTestStep, strStdVariant, strStdGate1, strStdGate2));
 
                         parallelList.Add(task);
                     }
@@ -1714,14 +1714,14 @@ namespace SymeTix.Parser
                 List<PsCCSStdFnBase> tmpSeqList = lstappliedstep.Union(DeactivationStepRanges.Select(pairunit => pairunit.Key)).OrderBy(x => x.StepNum).ToList();
                 
                PsCCSStdFnBase FirstStepInTestBlock = tmpSeqList.FirstOrDefault();
-               PsCCSStdFnBase PseudoSeq = tmpSeqList.LastOrDefault();
-                PsCCSStdWiring _5vStdWiringFromUnsettingCB = new PsCCSStdWiring();
+               PsCCSStdFnBase fnLastSeqStep = tmpSeqList.LastOrDefault();
+                PsCCSStdWiring prevCtrlWiring = new PsCCSStdWiring();
 
-                if (PseudoSeq == null)
+                if (fnLastSeqStep == null)
                 {
-                    PseudoSeq = new PsCCSStdFnBase(FirstStepInTestBlock);
-                    PseudoSeq.StepNum = iMaxStepNum;
-                    lstappliedstep.Add(PseudoSeq);
+                    fnLastSeqStep = new PsCCSStdFnBase(FirstStepInTestBlock);
+                    fnLastSeqStep.StepNum = iMaxStepNum;
+                    lstappliedstep.Add(fnLastSeqStep);
                 }
                 sgAlias.ListAliasControls = new List<PsAliasControl>();
                 for (int i = 0; i < tmpSeqList.Count - 1; i++)
@@ -1730,7 +1730,7 @@ namespace SymeTix.Parser
                     PsCCSStdFnBase step = tmpSeqList[i];
                     if (DeactivationStepRanges.ContainsKey(step))
                     {
-                        newAliasControl = CreateDeactiveAliasCtrl(sgAlias.AliasName, step, DeactivationStepRanges[step], _5vStdWiringFromUnsettingCB, tmpSeqList, false);
+                        newAliasControl = CreateDeactiveAliasCtrl(sgAlias.AliasName, step, DeactivationStepRanges[step], prevCtrlWiring, tmpSeqList, false);
                         sgAlias.ListAliasControls.Add(newAliasControl);
 
                         // 유효성 검사
@@ -1738,7 +1738,7 @@ namespace SymeTix.Parser
                         int iEndStepIndex = ListTestStep.IndexOf(tmpSeqList[i + 1]);
                         if (iBeginStepIndex + 1 == iEndStepIndex)
                             continue;
-                        newAliasControl = CreateAfterDeactiveAliasCtrl(sgAlias.AliasName, ListTestStep.IndexOf(DeactivationStepRanges[step]), tmpSeqList[i + 1], _5vStdWiringFromUnsettingCB, tmpSeqList, true);
+                        newAliasControl = CreateAfterDeactiveAliasCtrl(sgAlias.AliasName, ListTestStep.IndexOf(DeactivationStepRanges[step]), tmpSeqList[i + 1], prevCtrlWiring, tmpSeqList, true);
                     }
                     else
                     {
@@ -1748,32 +1748,32 @@ namespace SymeTix.Parser
 
                     if (newAliasControl == null)
                         continue;
-                    _5vStdWiringFromUnsettingCB = newAliasControl.Wiring;
+                    prevCtrlWiring = newAliasControl.Wiring;
                     sgAlias.ListAliasControls.Add(newAliasControl);
                 }
 
-                if (PseudoSeq == null)
+                if (fnLastSeqStep == null)
                     sgAlias.ListAliasControls.Add(new PsAliasControl(1, iMaxStepNum, new PsCCSStdWiring(sgAlias.AliasName, "-", "-"), true));
                 else
                 {
                     if (sgAlias.ListAliasControls.Count > 0)
                     {
                         PsAliasControl LastAliasCtrl = sgAlias.ListAliasControls[sgAlias.ListAliasControls.Count - 1];
-                        PsCCSStdWiring WiringInSeqStep = PseudoSeq.GetWiringForControlBlock().Find(x => x.PinAlias == sgAlias.AliasName);
+                        PsCCSStdWiring WiringInSeqStep = fnLastSeqStep.GetWiringForControlBlock().Find(x => x.PinAlias == sgAlias.AliasName);
                         if ((LastAliasCtrl.TStepTo != iMaxStepNum) && (WiringInSeqStep != null))
                         {
-                            int PrvIdx = ListTestStep.FindIndex(x => x.StepNum == LastAliasCtrl.TStepTo);
-                            PsCCSStdFnBase PrevStep = ListTestStep[PrvIdx + 1];
-                            int NextIdx = ListTestStep.FindIndex(x => x.StepNum == iMaxStepNum);
-                            PsCCSStdFnBase NextStep = ListTestStep[NextIdx - 1];
+                            int nLastCtrlEndIdx = ListTestStep.FindIndex(x => x.StepNum == LastAliasCtrl.TStepTo);
+                            PsCCSStdFnBase fnGapFirstStep = ListTestStep[nLastCtrlEndIdx + 1];
+                            int nMaxStepIdx = ListTestStep.FindIndex(x => x.StepNum == iMaxStepNum);
+                            PsCCSStdFnBase fnGapLastStep = ListTestStep[nMaxStepIdx - 1];
                             if (WiringInSeqStep.PinPositive != "-")
                             {
-                                if (PrevStep.StepNum < NextStep.StepNum)
-                                    sgAlias.ListAliasControls.Add(new PsAliasControl(PrevStep.StepNum, NextStep.StepNum, new PsCCSStdWiring(sgAlias.AliasName, "-", "-"), true));
+                                if (fnGapFirstStep.StepNum < fnGapLastStep.StepNum)
+                                    sgAlias.ListAliasControls.Add(new PsAliasControl(fnGapFirstStep.StepNum, fnGapLastStep.StepNum, new PsCCSStdWiring(sgAlias.AliasName, "-", "-"), true));
                                 sgAlias.ListAliasControls.Add(new PsAliasControl(iMaxStepNum, iMaxStepNum, WiringInSeqStep, true));
                             }
                             else
-                                sgAlias.ListAliasControls.Add(new PsAliasControl(PrevStep.StepNum, iMaxStepNum, new PsCCSStdWiring(sgAlias.AliasName, "-", "-"), true));
+                                sgAlias.ListAliasControls.Add(new PsAliasControl(fnGapFirstStep.StepNum, iMaxStepNum, new PsCCSStdWiring(sgAlias.AliasName, "-", "-"), true));
 
                         }
                         else if (WiringInSeqStep == null)
@@ -1786,24 +1786,24 @@ namespace SymeTix.Parser
 
             private PsAliasControl CreateActiveAliasCtrl(string strAliasName, int nCurIdx, List<PsCCSStdFnBase> SearchingSteps, bool bInactivate)
             {
-                int iBeginStepIndex1 = ListTestStep.IndexOf(SearchingSteps[nCurIdx + 1]) - 1;
-                PsCCSStdFnBase fnStep1 = SearchingSteps[nCurIdx];
-                PsCCSStdFnBase branchedfnStep = ListTestStep[iBeginStepIndex1];
-                PsCCSStdWiring stdWiringFrom = fnStep1.GetWiringForControlBlock().Find(x => x.PinAlias == strAliasName);
+                int nEndStepIndex = ListTestStep.IndexOf(SearchingSteps[nCurIdx + 1]) - 1;
+                PsCCSStdFnBase fnStepFrom = SearchingSteps[nCurIdx];
+                PsCCSStdFnBase fnStepTo = ListTestStep[nEndStepIndex];
+                PsCCSStdWiring stdWiringFrom = fnStepFrom.GetWiringForControlBlock().Find(x => x.PinAlias == strAliasName);
 
-                PsAliasControl aliasCtrl = new PsAliasControl(fnStep1.StepNum, branchedfnStep.StepNum, stdWiringFrom, true);
+                PsAliasControl aliasCtrl = new PsAliasControl(fnStepFrom.StepNum, fnStepTo.StepNum, stdWiringFrom, true);
                 return aliasCtrl;
             }
 
             private PsAliasControl CreateAfterDeactiveAliasCtrl(string strAliasName, int nStartIndex, PsCCSStdFnBase fnNext, PsCCSStdWiring stdWiringFrom, List<PsCCSStdFnBase> SearchingSteps, bool bInactivate)
             {
                 int iBeginStepIndex1 = nStartIndex + 1;
-                int iBeginStepIndex2 = ListTestStep.IndexOf(fnNext) - 1;
+                int nEndStepIndex = ListTestStep.IndexOf(fnNext) - 1;
 
-                PsCCSStdFnBase fnStep1 = ListTestStep[iBeginStepIndex1];
-                PsCCSStdFnBase fnStep2 = ListTestStep[iBeginStepIndex2];
+                PsCCSStdFnBase fnStepFrom = ListTestStep[iBeginStepIndex1];
+                PsCCSStdFnBase fnStepTo = ListTestStep[nEndStepIndex];
 
-                PsAliasControl aliasCtrl = new PsAliasControl(fnStep1.StepNum, fnStep2.StepNum, stdWiringFrom, true);
+                PsAliasControl aliasCtrl = new PsAliasControl(fnStepFrom.StepNum, fnStepTo.StepNum, stdWiringFrom, true);
                 return aliasCtrl;
             }
 
@@ -1875,7 +1875,7 @@ namespace SymeTix.Parser
 
                         lstRmvStep.ForEach(x =>
                         {
-                            x.GetWiringForControlBlock().RemoveAll(step => step.PinAlias == strSgAlias);
+                            x.GetWiringForControlBlock().RemoveAll(wiring => wiring.PinAlias == strSgAlias);
                         });
 
                     }
@@ -1931,7 +1931,7 @@ namespace SymeTix.Parser
 
                         if (nCurStepIdx >= 0)
                         {
-                            PsCCSStdWiring tmpconfig = PsCCSEditUtil.PsCCSEditUtilCheck.GetMainWiringInfo(curTempWiring, curTTNRWiring, currentAliasCtr, variant, vstrGate1, vstrGate2, false);
+                            PsCCSStdWiring curMainWiring = PsCCSEditUtil.PsCCSEditUtilCheck.GetMainWiringInfo(curTempWiring, curTTNRWiring, currentAliasCtr, variant, vstrGate1, vstrGate2, false);
 
                         //Wiring 정보가 없다면 체크
                         PsCCSStdFnBase prvNrmCBChangedStep = vFnStepAllWiring.LastOrDefault();
@@ -1967,10 +1967,10 @@ namespace SymeTix.Parser
 
                                 Task<PsCCSStdWiring> task_ProcPrvActvCBChangedStepConfig = Task<PsCCSStdWiring>.Factory.StartNew(() =>
                                 {
-                                    List<PsCCSStdWiring> NrmTmpWiring = prvActvCBChangedStep.TemporaryWiringSet.Where(x => x.PinAlias == currentAliasCtr).ToList();
-                                    List<PsCCSStdWiring> NrmTTNRWiring = prvActvCBChangedStep.GetWiringForTTNR().Where(x => x.PinAlias == currentAliasCtr).ToList();
+                                    List<PsCCSStdWiring> actvTmpWiring = prvActvCBChangedStep.TemporaryWiringSet.Where(x => x.PinAlias == currentAliasCtr).ToList();
+                                    List<PsCCSStdWiring> actvTTNRWiring = prvActvCBChangedStep.GetWiringForTTNR().Where(x => x.PinAlias == currentAliasCtr).ToList();
 
-                                    PsCCSStdWiring ret_bfStepTempWiringData2 = PsCCSEditUtil.PsCCSEditUtilCheck.GetMainWiringInfo(NrmTmpWiring, NrmTTNRWiring, currentAliasCtr, variant, vstrGate1, vstrGate2, false);
+                                    PsCCSStdWiring ret_bfStepTempWiringData2 = PsCCSEditUtil.PsCCSEditUtilCheck.GetMainWiringInfo(actvTmpWiring, actvTTNRWiring, currentAliasCtr, variant, vstrGate1, vstrGate2, false);
 
                                     return ret_bfStepTempWiringData2;
                                 });
@@ -1984,12 +1984,12 @@ namespace SymeTix.Parser
                                 PsCCSStdWiring bfStepTempWiringData1 = taskConfigList[0].Result;
                                 PsCCSStdWiring bfStepTempWiringData2 = taskConfigList[1].Result;
 
-                                if (tmpconfig != null)
+                                if (curMainWiring != null)
                                 {
-                                    if (!PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(tmpconfig, bfStepTempWiringData2, true))
+                                    if (!PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(curMainWiring, bfStepTempWiringData2, true))
                                     {
                                         bMerged = false;
-                                        return tmpconfig;
+                                        return curMainWiring;
                                     }
                                     else
                                     {
@@ -2018,13 +2018,13 @@ namespace SymeTix.Parser
                                
                             }
                             // 만약 사전 지정된 Wiring 정보가 있다면 해당 정보로 바꿔줘야 한다.
-                            else if (tmpconfig != null)
+                            else if (curMainWiring != null)
                             {
                                 if (bMerged)
                                     return null;
 
                                 bMerged = false;
-                                return tmpconfig;
+                                return curMainWiring;
                             }
                                 
 
@@ -2039,13 +2039,13 @@ namespace SymeTix.Parser
                             // Control Block에 대하여 이전 상태를 체크한다.
                             PsCCSStdWiring bfStepWiringData = PsCCSEditUtil.PsCCSEditUtilCheck.GetMainWiringInfo(CPrvActvCBChangedStepConfig, TPrvActvCBChangedStepConfig, currentAliasCtr, variant, vstrGate1, vstrGate2, false);
 
-                            if (PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(bfStepWiringData, tmpconfig, true))
+                            if (PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(bfStepWiringData, curMainWiring, true))
                             {
                                 return null;
                             }
                             else
                             {
-                                return tmpconfig;
+                                return curMainWiring;
                             }
 
                         }
@@ -2099,7 +2099,7 @@ namespace SymeTix.Parser
                 }
             }
 
-            private static void MakeWiringInStepByRange2(PsCCSSgAliasBase sgAlias, List<PsCCSStdFnBase> vTeststeps, string variant, List<string> vstrGate1, List<string> vstrGate2)
+            private static void MakeTemporaryWiringInStepByRange(PsCCSSgAliasBase sgAlias, List<PsCCSStdFnBase> vTeststeps, string variant, List<string> vstrGate1, List<string> vstrGate2)
             {
                 try
                 {
@@ -2200,12 +2200,12 @@ namespace SymeTix.Parser
             {
                 try
                 {
-                    long priorNow = ConvertStringToHexVariant(priorWiring.Variant);
-                    long curNow = ConvertStringToHexVariant(currentWiring.Variant);
+                    long nPriorVariant = ConvertStringToHexVariant(priorWiring.Variant);
+                    long nCurVariant = ConvertStringToHexVariant(currentWiring.Variant);
 
 
                     // OverLap 되면 Skip
-                    if ((priorNow & curNow) > 0)
+                    if ((nPriorVariant & nCurVariant) > 0)
                     {
                         return true;
                     }
@@ -2226,10 +2226,10 @@ namespace SymeTix.Parser
             {
                 try
                 {
-                    long wiring1_ = ConvertStringToHexVariant(wiring1.Variant);
-                    long wiring2_ = ConvertStringToHexVariant(wiring2.Variant);
-                    long sum_variant = wiring1_ | wiring2_;
-                    string variant_in_step = MakeVarinatInStep(sum_variant);
+                    long nVariant1 = ConvertStringToHexVariant(wiring1.Variant);
+                    long nVariant2 = ConvertStringToHexVariant(wiring2.Variant);
+                    long sum_variant = nVariant1 | nVariant2;
+                    string variant_in_step = FormatVariantHex(sum_variant);
 
                     wiring1.Variant = variant_in_step;
 
@@ -2259,7 +2259,7 @@ namespace SymeTix.Parser
                 return 1111111111111111;
             }
 
-            private string MakeVarinatInStep(long number)
+            private string FormatVariantHex(long number)
             {
                 string variantCollection = number.ToString("X");
 
@@ -2373,20 +2373,20 @@ namespace SymeTix.Parser
                     }
                     else if (skelDefMgr.STD_MACRO_SKEL != null)  // 원 데이터와 일치하는지 확인
                     {
-                        foreach (PsCCSMacroSkel step in psMacroArea.LstMacroSkel)
+                        foreach (PsCCSMacroSkel macroSkel in psMacroArea.LstMacroSkel)
                         {
-                            PsCCSMacroSkel psRefMacroSkel = skelDefMgr.STD_MACRO_SKEL.LstMacroSkel.Find(x => x.STDFunc.ToString() == step.STDFunc.ToString());
+                            PsCCSMacroSkel psRefMacroSkel = skelDefMgr.STD_MACRO_SKEL.LstMacroSkel.Find(x => x.STDFunc.ToString() == macroSkel.STDFunc.ToString());
 
                             if (psRefMacroSkel == null)
                                 continue;
 
-                            if (psRefMacroSkel.IsSame(step))
+                            if (psRefMacroSkel.IsSame(macroSkel))
                             {
                                 continue;
                             }
                             else
                             {
-                                strDeleteMacroSkelList.Add(step.STDFunc.ToString());
+                                strDeleteMacroSkelList.Add(macroSkel.STDFunc.ToString());
                             }
                         }
                     }

@@ -141,7 +141,7 @@ namespace SymeTix.Parser
             {
                 int nStartIndex = 0;
 
-                ArrayList arrayByteData = new ArrayList();
+                ArrayList arBlocks = new ArrayList();
                 while (nStartIndex <= arstrData.Length - 1)
                 {
                     List<string> listData = new List<string>();
@@ -159,10 +159,10 @@ namespace SymeTix.Parser
                     }
 
                     nStartIndex = nIndex;
-                    arrayByteData.Add(listData);
+                    arBlocks.Add(listData);
                     nStartIndex++;
                 }
-                return arrayByteData;
+                return arBlocks;
             }
             catch (Exception ex)
             {

@@ -32,22 +32,22 @@ namespace SymeTix.Parser.CtrlMgr
 
             try
             {
-                List<PsCCSStdFnMacroCONTROL> StartMarco = new List<PsCCSStdFnMacroCONTROL>();
-                List<PsCCSStdFnMacroCONTROL> EndMarco = new List<PsCCSStdFnMacroCONTROL>();
+                List<PsCCSStdFnMacroCONTROL> lstBlockStartCtrl = new List<PsCCSStdFnMacroCONTROL>();
+                List<PsCCSStdFnMacroCONTROL> lstBlockEndCtrl = new List<PsCCSStdFnMacroCONTROL>();
 
                 List<PsCCSStdFnBase> listTestStep = testlistCP.ListTestStep;
 
                 CONDITION_LINK CurrentCondition = this.ConditionList;
 
-                foreach (var nItem in listTestStep)
+                foreach (var stdStep in listTestStep)
                 {
-                    if (nItem is PsCCSStdFnMacroCONTROL)
+                    if (stdStep is PsCCSStdFnMacroCONTROL)
                     {
                         //A single function (one CCL line) may hold several modules.
                         //One function with multipl Module -> First Find CONTROL Module and conduct PareInformation next find First MACRO module. if it fail, Skip this step.
 
                         //Find a control parameter -> 
-                        PsCCSStdFnModuleM_CONTROL Module = (nItem as PsCCSStdFnMacroCONTROL).GetModuleList().Where(x => x is PsCCSStdFnModuleM_CONTROL).FirstOrDefault() as PsCCSStdFnModuleM_CONTROL;
+                        PsCCSStdFnModuleM_CONTROL Module = (stdStep as PsCCSStdFnMacroCONTROL).GetModuleList().Where(x => x is PsCCSStdFnModuleM_CONTROL).FirstOrDefault() as PsCCSStdFnModuleM_CONTROL;
                         
                         eVERZWEIGUNG eCommand = 0;
                         CONDITION_LINK clCondition = new CONDITION_LINK();
@@ -59,7 +59,7 @@ namespace SymeTix.Parser.CtrlMgr
                         }
 
                         clCondition.eCommand = eCommand;
-                        clCondition.StepNum = nItem.StepNum;
+                        clCondition.StepNum = stdStep.StepNum;
 
                         switch (eCommand)
                         {
@@ -69,7 +69,7 @@ namespace SymeTix.Parser.CtrlMgr
                                 clCondition.LinkedCondition = null;
                                 CurrentCondition = clCondition;
                                 clCondition.Parent_Link.Children_Links.Add(clCondition);
-                                StartMarco.Add(nItem as PsCCSStdFnMacroCONTROL);
+                                lstBlockStartCtrl.Add(stdStep as PsCCSStdFnMacroCONTROL);
                                 break;
 
                             case eVERZWEIGUNG.END:
@@ -105,7 +105,7 @@ namespace SymeTix.Parser.CtrlMgr
 
                                     CurrentCondition = ParentCondition.Parent_Link;
                                     ParentCondition.Children_Links.Add(clCondition);
-                                    EndMarco.Add(nItem as PsCCSStdFnMacroCONTROL);
+                                    lstBlockEndCtrl.Add(stdStep as PsCCSStdFnMacroCONTROL);
                                 }
                                 break;
 
@@ -115,7 +115,7 @@ namespace SymeTix.Parser.CtrlMgr
                                 clCondition.LinkedCondition = null;
                                 CurrentCondition = clCondition;
                                 clCondition.Parent_Link.Children_Links.Add(clCondition);
-                                StartMarco.Add(nItem as PsCCSStdFnMacroCONTROL);
+                                lstBlockStartCtrl.Add(stdStep as PsCCSStdFnMacroCONTROL);
                                 break;
                             case eVERZWEIGUNG.ELSE_CONTINUE_IF_TRUE:
                                 {
@@ -151,7 +151,7 @@ namespace SymeTix.Parser.CtrlMgr
 
                                     ParentCondition.Children_Links.Add(clCondition);
                                     CurrentCondition = ParentCondition.Parent_Link;
-                                    EndMarco.Add(nItem as PsCCSStdFnMacroCONTROL);
+                                    lstBlockEndCtrl.Add(stdStep as PsCCSStdFnMacroCONTROL);
                                 }
                                 break;
 
@@ -161,17 +161,17 @@ namespace SymeTix.Parser.CtrlMgr
                                 break;
                         }
 
-                        (nItem as PsCCSStdFnMacroCONTROL).BranchType = eCommand;
+                        (stdStep as PsCCSStdFnMacroCONTROL).BranchType = eCommand;
                     }
                 }
 
-                Debug.Assert(StartMarco.Count == EndMarco.Count);
+                Debug.Assert(lstBlockStartCtrl.Count == lstBlockEndCtrl.Count);
 
                 //Set pair step number for backward. it is used for searching pair IF-ENDIF or WHIE-ENDWHILE.
-                for (int nIndex = 0; nIndex < StartMarco.Count; nIndex++)
+                for (int nIndex = 0; nIndex < lstBlockStartCtrl.Count; nIndex++)
                 {
-                    PsCCSStdFnMacroCONTROL mStart = StartMarco[nIndex];
-                    PsCCSStdFnMacroCONTROL mEnd = EndMarco.Find(x => FindCondition(x.StepNum).StartCondition.StepNum == mStart.StepNum); // the end of the same block
+                    PsCCSStdFnMacroCONTROL mStart = lstBlockStartCtrl[nIndex];
+                    PsCCSStdFnMacroCONTROL mEnd = lstBlockEndCtrl.Find(x => FindCondition(x.StepNum).StartCondition.StepNum == mStart.StepNum); // the end of the same block
 
                     mStart.PairControlFnStepNum = mEnd.StepNum;
                     mEnd.PairControlFnStepNum = mStart.StepNum;

@@ -423,11 +423,11 @@ namespace SymeTix.Parser.EditUtil
             /// <returns></returns>
             public static bool ModifyWiringInfo(PsCCSStdWiring wiringTarget, PsCCSStdFnBase fnCurStep, PsCCS.PsCCSDravatixFile dravatixData)
             {
-                var index = dravatixData.ListTestStep.IndexOf(fnCurStep);
-                var Index = dravatixData.Aliases.ListAliases.FindIndex(Aliases => Aliases.AliasName == wiringTarget.PinAlias);
-                PsCCSSgAliasBase strPinAlias = dravatixData.Aliases.ListAliases[Index];
-                PsCCSStdWiring curWiring = (PsCCSStdWiring)dravatixData.Aliases.ListAliases[Index].GetWiring(fnCurStep.StepNum, true);
-                int nFormerStepNum = index - 1;
+                var nStepIndex = dravatixData.ListTestStep.IndexOf(fnCurStep);
+                var nAliasIndex = dravatixData.Aliases.ListAliases.FindIndex(alias => alias.AliasName == wiringTarget.PinAlias);
+                PsCCSSgAliasBase strPinAlias = dravatixData.Aliases.ListAliases[nAliasIndex];
+                PsCCSStdWiring curWiring = (PsCCSStdWiring)dravatixData.Aliases.ListAliases[nAliasIndex].GetWiring(fnCurStep.StepNum, true);
+                int nFormerStepIndex = nStepIndex - 1;
 
                 PsCCSStdFnBase fnFormerStep = null;
                 PsCCSStdWiring wiringFormerStep = null;
@@ -436,10 +436,10 @@ namespace SymeTix.Parser.EditUtil
                 wiringTarget.Variant = curWiring.Variant;
                 wiringTarget = SetWiringInfo(wiringTarget);
 
-                if (nFormerStepNum >= 0) // index 0 is the first step
+                if (nFormerStepIndex >= 0) // index 0 is the first step
                 {
-                    fnFormerStep = dravatixData.ListTestStep[nFormerStepNum];
-                    wiringFormerStep = (PsCCSStdWiring)dravatixData.Aliases.ListAliases[Index].GetWiring(fnFormerStep.StepNum, true);
+                    fnFormerStep = dravatixData.ListTestStep[nFormerStepIndex];
+                    wiringFormerStep = (PsCCSStdWiring)dravatixData.Aliases.ListAliases[nAliasIndex].GetWiring(fnFormerStep.StepNum, true);
                 }
 
                 List<PsCCSStdWiring> wirings = GetContainHomogeneousWiring(fnCurStep.GetWiringForTTNR(), wiringTarget);
@@ -454,7 +454,7 @@ namespace SymeTix.Parser.EditUtil
                 }
                 else
                 {
-                    if (nFormerStepNum < 0)
+                    if (nFormerStepIndex < 0)
                         fnCurStep.GetWiringForTTNR().Add(wiringTarget);
                     else
                     {
@@ -463,10 +463,10 @@ namespace SymeTix.Parser.EditUtil
                     }
                 }
 
-                if (index < dravatixData.ListTestStep.Count - 1)
+                if (nStepIndex < dravatixData.ListTestStep.Count - 1)
                 {
-                    PsCCSStdFnBase fnNextStep = dravatixData.ListTestStep[index + 1];
-                    PsCCSStdWiring nextWiring = (PsCCSStdWiring)dravatixData.Aliases.ListAliases[Index].GetWiring(fnNextStep.StepNum, true);
+                    PsCCSStdFnBase fnNextStep = dravatixData.ListTestStep[nStepIndex + 1];
+                    PsCCSStdWiring nextWiring = (PsCCSStdWiring)dravatixData.Aliases.ListAliases[nAliasIndex].GetWiring(fnNextStep.StepNum, true);
                     InsertWiring(curWiring, fnNextStep, false);
                     RemoveWiring(wiringTarget, fnNextStep);
                 }
@@ -643,12 +643,12 @@ namespace SymeTix.Parser.EditUtil
             public static List<string> GetValidGates(string gates)
             {
                 List<string> vstrStdGates = gates.Split('|').ToList();
-                var withserctions = vstrStdGates.Where(notgate => notgate.StartsWith("!")).Select(notgate => new { notgateDef = notgate, gatetxt = notgate.Remove(0, 1) })
+                var lstNegatedGates = vstrStdGates.Where(notgate => notgate.StartsWith("!")).Select(notgate => new { notgateDef = notgate, gatetxt = notgate.Remove(0, 1) })
                             .Select(e => e.gatetxt).ToList();
 
                 List<string> vstrCBNGates = Enum.GetNames(typeof(PsCCSDefineEnumGate1)).ToList();
                 vstrCBNGates.AddRange(Enum.GetNames(typeof(PsCCSDefineEnumGate2)));
-                vstrCBNGates.RemoveAll(x => withserctions.Contains(x));
+                vstrCBNGates.RemoveAll(x => lstNegatedGates.Contains(x));
 
                 vstrStdGates.AddRange(vstrCBNGates);
                 vstrStdGates = vstrStdGates.Distinct().ToList();
@@ -678,14 +678,14 @@ namespace SymeTix.Parser.EditUtil
                 else
                 {
                     // 매칭되는 Gate 정보 찾기
-                    foreach (PsCCSStdWiring wirings in vwiringCurTTNR)
+                    foreach (PsCCSStdWiring wiring in vwiringCurTTNR)
                     {
-                        List<string> vstrStdGates = GetValidGates(wirings.Gate);
+                        List<string> vstrStdGates = GetValidGates(wiring.Gate);
                         List<string> vMatchGate1 = vstrStdGates.Intersect(vGate1).ToList();
                         List<string> vMatchGate2 = vstrStdGates.Intersect(vGate2).ToList();
                         if (vMatchGate1.Count() > 0 || vMatchGate2.Count() > 0)
                         {
-                            wiringSearched = wirings;
+                            wiringSearched = wiring;
                             break;
                         }
                     }
@@ -693,7 +693,7 @@ namespace SymeTix.Parser.EditUtil
                     if (wiringSearched == null && vwiringCurTTNR.Count > 0)
                     {
                         // ALL 또는 Gate 정보 가 없을 경우  
-                        wiringSearched = vwiringCurTTNR.Where(wirings => wirings.Gate == "ALL" || wirings.Gate == string.Empty).FirstOrDefault();
+                        wiringSearched = vwiringCurTTNR.Where(wiring => wiring.Gate == "ALL" || wiring.Gate == string.Empty).FirstOrDefault();
                     }
 
                     return wiringSearched;
@@ -795,23 +795,23 @@ namespace SymeTix.Parser.EditUtil
                     foreach (string strStepGate in vstrStepGate)
                     {
                         string strIGateRf = strStepGate;
-                        bool bSignal = false;
+                        bool bNegated = false;
                         if (strStepGate.Contains("!"))
                         {
-                            bSignal = true;
+                            bNegated = true;
                             strIGateRf = strStepGate.Remove(0, 1);
                         }
 
                         if (vstrStdTsGate.Exists(x => x == strIGateRf))
                         {
-                            if (bSignal == true)
+                            if (bNegated == true)
                                 rst = false;
                             else
                                 rst = true;
                         }
                         else
                         {
-                            if (bSignal == true)
+                            if (bNegated == true)
                                 rst = true;
                         }
                     }
@@ -1239,13 +1239,13 @@ namespace SymeTix.Parser.EditUtil
             {
                 try
                 {
-                    IEnumerable<PsCCSStdWiring> TempThing =
+                    IEnumerable<PsCCSStdWiring> wiringsInRange =
                         lstAliaseInFull.Where(aliaBase => aliaBase.PinAssigned != PsCCSDefineEnumAliasType.NONE)
                         .SelectMany(aliaBase => aliaBase.ListAliasControls, (aliaBase, aliasCtr) => new { aliaBase, aliasCtr })
                         .Where(e => e.aliasCtr.TStepFrom <= nStepNum) 
                         .Where(e =>  nStepNum <= e.aliasCtr.TStepTo)
                         .Select(e => e.aliasCtr.Wiring);
-                    return TempThing.ToList();
+                    return wiringsInRange.ToList();
                 }
                 catch (Exception exConstruct)
                 {
@@ -1347,7 +1347,7 @@ namespace SymeTix.Parser.EditUtil
                 {
                     if (DravatixFiles == null)
                         return null;
-                    var TempThing =
+                    var wiringsInRange =
                     bIncludeDisconn == false ? 
                         DravatixFiles?.Aliases.ListAliases.SelectMany(alias => alias.ListAliasControls, (alias, aliasCtr) => new { alias, aliasCtr })
                                           .Where(e => e.aliasCtr.TStepFrom <= nStepNum && !(nStepNum > e.aliasCtr.TStepTo))
@@ -1357,7 +1357,7 @@ namespace SymeTix.Parser.EditUtil
                                           .Where(e => e.aliasCtr.TStepFrom <= nStepNum && nStepNum <= e.aliasCtr.TStepTo && e.aliasCtr.Wiring.PinPositive != "-")
                                           .Select(e => e.aliasCtr.Wiring)
                                           .ToList();
-                    return TempThing;
+                    return wiringsInRange;
                 }
                 catch (Exception exConstruct)
                 {
@@ -1627,11 +1627,11 @@ namespace SymeTix.Parser.EditUtil
             {
                 try
                 {
-                    bool bEmptyWiringFormer = PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(wiringFormer, stdWiringBase, true);
-                    bool bEmptyWiringLatter = PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(wiringLatter, stdWiringBase, true);
+                    bool bFormerSameAsBase = PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(wiringFormer, stdWiringBase, true);
+                    bool bLatterSameAsBase = PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(wiringLatter, stdWiringBase, true);
                     bool bWiringLatterAndFormer = PsCCSEditUtil.PsCCSEditUtilCheck.IsSameBetweenTwoWiring(wiringFormer, wiringLatter, true);
 
-                    if (bEmptyWiringFormer == false)
+                    if (bFormerSameAsBase == false)
                     {
                         // copyFn --> Base 에 복사해줌 
                         copyFn.GetWiringForControlBlock().Add(PsCCSStdWiring.Copy(stdWiringBase));
@@ -1645,7 +1645,7 @@ namespace SymeTix.Parser.EditUtil
                         }
                     }
 
-                    if (bEmptyWiringLatter == true && wiringLatter != null)
+                    if (bLatterSameAsBase == true && wiringLatter != null)
                     {
                         // fnLatter 원본제거 
                         fnLatter.GetWiringForControlBlock().RemoveAll(x =>

@@ -87,12 +87,12 @@ namespace SymeTix.Parser.MacroModuleSkel
             {
                 List<PsCCSCpStdFncDefParms> parms = new List<PsCCSCpStdFncDefParms>();
 
-                foreach (var pair in xelem.Elements())
+                foreach (var xParm in xelem.Elements())
                 {
-                    string tempId = pair.Attribute("ID").Value;                 // parameter에 대한 ID
-                    string tempDef = pair.Attribute("Definition").Value;
-                    string tempVal = pair.Attribute("Value").Value;             // 실제 union이 포함된 값. ex) 3V
-                    string tempDim = pair.Attribute("Dim").Value;               // parameter에 대한 차원 정의 - ex) dimVoltage
+                    string tempId = xParm.Attribute("ID").Value;                 // parameter에 대한 ID
+                    string tempDef = xParm.Attribute("Definition").Value;
+                    string tempVal = xParm.Attribute("Value").Value;             // 실제 union이 포함된 값. ex) 3V
+                    string tempDim = xParm.Attribute("Dim").Value;               // parameter에 대한 차원 정의 - ex) dimVoltage
                     
                     PsCCSCpStdFncDefParms fncParm = new PsCCSCpStdFncDefParms(tempId, tempDef, tempVal, tempDim);       // 처음에는 빈칸으로 출력되지만
                                                                                                                          //  csv에서 읽은 참조 unit 값이 들어가게 됨

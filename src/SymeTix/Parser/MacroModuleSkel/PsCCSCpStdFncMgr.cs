@@ -20,7 +20,7 @@ namespace SymeTix.Parser.MacroModuleSkel
             get { return cpStdFncImported; }
         }
 
-        private Dictionary<string, List<string>> dicFncWithUnits = new Dictionary<string, List<string>>();
+        private Dictionary<string, List<string>> dicUnitsByKind = new Dictionary<string, List<string>>();
 
         /// <summary>
         /// Class 생성자 - CP Standard function을 정의 파일을 open한다.
@@ -72,36 +72,36 @@ namespace SymeTix.Parser.MacroModuleSkel
 
         private void BuildUnitWithDim()
         {
-            dicFncWithUnits.Clear();
+            dicUnitsByKind.Clear();
 
             // Dim 마다 사용할수 있는 Unit을 dictionary에 묶는다.
-            dicFncWithUnits.Add(CpStdFncUnits.VOLTAGE.ToString(), Enum.GetNames(typeof(CpSpecDimVoltage)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.CURRENT.ToString(), Enum.GetNames(typeof(CpSpecDimCurrent)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.FREQ.ToString(), Enum.GetNames(typeof(CpSpecDimFrequence)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.RESISTANCE.ToString(), Enum.GetNames(typeof(CpSpecDimResistance)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.STRING.ToString(), Enum.GetNames(typeof(CpSpecDimString)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.TIME.ToString(), Enum.GetNames(typeof(CpSpecDimTime)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.PSEUDO.ToString(), Enum.GetNames(typeof(CpSpecPseudoUnit)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.WITHOUT.ToString(), Enum.GetNames(typeof(CpSpecDimWithoutUnit)).ToList());
-            dicFncWithUnits.Add(CpStdFncUnits.SWITCH.ToString(), Enum.GetNames(typeof(CpSpecDimSwitch)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.VOLTAGE.ToString(), Enum.GetNames(typeof(CpSpecDimVoltage)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.CURRENT.ToString(), Enum.GetNames(typeof(CpSpecDimCurrent)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.FREQ.ToString(), Enum.GetNames(typeof(CpSpecDimFrequence)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.RESISTANCE.ToString(), Enum.GetNames(typeof(CpSpecDimResistance)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.STRING.ToString(), Enum.GetNames(typeof(CpSpecDimString)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.TIME.ToString(), Enum.GetNames(typeof(CpSpecDimTime)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.PSEUDO.ToString(), Enum.GetNames(typeof(CpSpecPseudoUnit)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.WITHOUT.ToString(), Enum.GetNames(typeof(CpSpecDimWithoutUnit)).ToList());
+            dicUnitsByKind.Add(CpStdFncUnits.SWITCH.ToString(), Enum.GetNames(typeof(CpSpecDimSwitch)).ToList());
         }
 
         public string FindMainUnitWithDim(string dim)
         {
-            string cpFncType = dicFncWithUnits
+            string strUnitKind = dicUnitsByKind
                                 .Where(pair => pair.Value.Contains(dim.ToUpper()))
                                 .Select(pair => pair.Key)
                                 .FirstOrDefault();
          
-            if(cpFncType == null)
+            if(strUnitKind == null)
             {
-                cpFncType = dicFncWithUnits
+                strUnitKind = dicUnitsByKind
                    .Where(pair => pair.Value.Contains(dim))
                    .Select(pair => pair.Key)
                    .FirstOrDefault();
             }
 
-            return cpFncType;
+            return strUnitKind;
         }
 
         public List<string> GetUnitListByFncUnit(string fncUnit)
@@ -562,7 +562,7 @@ namespace SymeTix.Parser.MacroModuleSkel
             string retVal = string.Empty;
 
 
-            foreach (string dim in dicFncWithUnits.Keys) // VOLTAGE, CURRENT....
+            foreach (string dim in dicUnitsByKind.Keys) // VOLTAGE, CURRENT....
             {
                 retVal = GetValidUnitString(unit, dim);
 
@@ -582,9 +582,9 @@ namespace SymeTix.Parser.MacroModuleSkel
         /// </summary>
         public string GetValidUnitString(string unit, string dim)
         {
-            if (dicFncWithUnits.ContainsKey(dim))
+            if (dicUnitsByKind.ContainsKey(dim))
             {
-                List<string> lstDimUnit = dicFncWithUnits[dim];
+                List<string> lstDimUnit = dicUnitsByKind[dim];
 
                 foreach (string checkUnit in lstDimUnit)
                 {
@@ -599,7 +599,7 @@ namespace SymeTix.Parser.MacroModuleSkel
 
         private string GetCanonicalUnitString(string unit)
         {
-            foreach (List<string> lstDimUnit in dicFncWithUnits.Values)
+            foreach (List<string> lstDimUnit in dicUnitsByKind.Values)
             {
                 string found = lstDimUnit.FirstOrDefault(u => u.Equals(unit, StringComparison.OrdinalIgnoreCase));
                 if (found != null)

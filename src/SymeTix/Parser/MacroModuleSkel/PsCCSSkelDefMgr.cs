@@ -48,7 +48,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                 foreach (string macroParameter in macroSkel.LstMacroParams)
                 {
                     string strDim = macroParameter;
-                    string strDesc = string.Empty;
+                    string strParmDim = string.Empty;
                     string strId = string.Empty;
                     string strDefault = string.Empty;
                     foreach (PsCCSModuleSkel module in macroSkel.LstModuleChildren)
@@ -58,13 +58,13 @@ namespace SymeTix.Parser.MacroModuleSkel
                             if (moduleParameter.Value == macroParameter)
                             {
                                 PsCCSSkelParmDef parmDef = m_vParmDef.Find(x => x.ID == moduleParameter.Key);
-                                strDesc = parmDef.DIM_EN;
+                                strParmDim = parmDef.DIM_EN;
                                 strId = parmDef.ID;
                                 strDefault = parmDef.DEFAULT;
                             }
                         }
                     }
-                    macroDimDef.Dimension.Add(strDim, new PsCCSSkelMacroDimParm(strDesc, strId, strDefault));
+                    macroDimDef.Dimension.Add(strDim, new PsCCSSkelMacroDimParm(strParmDim, strId, strDefault));
                 }
                 return macroDimDef;
 
@@ -89,7 +89,7 @@ namespace SymeTix.Parser.MacroModuleSkel
                 foreach (string macroParameter in macroSkel.LstMacroParams)
                 {
                     string strDim = macroParameter;
-                    string strDesc = string.Empty;
+                    string strParmDim = string.Empty;
                     string strId = string.Empty;
                     string strDefault = string.Empty;
                     foreach (PsCCSModuleSkel module in macroSkel.LstModuleChildren)
@@ -99,13 +99,13 @@ namespace SymeTix.Parser.MacroModuleSkel
                             if (moduleParameter.Value == macroParameter)
                             {
                                 PsCCSSkelParmDef parmDef = m_vParmDef.Find(x => x.ID == moduleParameter.Key);
-                                strDesc = parmDef.DIM_EN;
+                                strParmDim = parmDef.DIM_EN;
                                 strId = parmDef.ID;
                                 strDefault = parmDef.DEFAULT;
                             }
                         }
                     }
-                    macroDimDef.Dimension.Add(strDim, new PsCCSSkelMacroDimParm(strDesc, strId, strDefault));
+                    macroDimDef.Dimension.Add(strDim, new PsCCSSkelMacroDimParm(strParmDim, strId, strDefault));
                 }
                 return macroDimDef;
 

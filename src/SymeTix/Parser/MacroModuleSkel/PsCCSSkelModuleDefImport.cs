@@ -77,19 +77,19 @@ namespace SymeTix.Parser.MacroModuleSkel
                     return false;
                 m_strModCtrlPath = strPath;
 
-                XElement lstmodules = new XElement("modules");
+                XElement xModules = new XElement("modules");
                 foreach (PsCCSSkelParmDef parm in m_vParmDef)
                 {
                     XElement xparmdef = parm.SaveSkelParmDef();
-                    lstmodules.Add(xparmdef);
+                    xModules.Add(xparmdef);
                 }
                 foreach (PsCCSSkelModuleDef module in m_vModuleDef)
                 {
                     XElement xelemModuleDef = module.SaveModuleDef();
-                    lstmodules.Add(xelemModuleDef);
+                    xModules.Add(xelemModuleDef);
                 }
 
-                XDocument saved = new XDocument(lstmodules);
+                XDocument saved = new XDocument(xModules);
 
                 if (File.Exists(m_strModCtrlPath))
                     File.Copy(m_strModCtrlPath, Path.Combine(Path.GetDirectoryName(m_strModCtrlPath), string.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(m_strModCtrlPath), DateTime.Now.ToString("yyyyMMddHHmmss"))));
@@ -148,8 +148,8 @@ namespace SymeTix.Parser.MacroModuleSkel
         {
             try
             {
-                foreach (PsCCSSkelModuleDef moduleparm in m_vModuleDef)
-                    moduleparm.PARAMETER_DEF = this.GetModuleParmDefList(moduleparm.NAME_CCS);
+                foreach (PsCCSSkelModuleDef moduleDef in m_vModuleDef)
+                    moduleDef.PARAMETER_DEF = this.GetModuleParmDefList(moduleDef.NAME_CCS);
             }
             catch (Exception e)
             {

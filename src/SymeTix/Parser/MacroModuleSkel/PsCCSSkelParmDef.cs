@@ -107,8 +107,8 @@ namespace SymeTix.Parser.MacroModuleSkel
         }
         public string T_Value
         {
-            get { return m_strDValue; }
-            set { m_strDValue = value; }
+            get { return m_strTValue; }
+            set { m_strTValue = value; }
         }
         public string ANNOTATION_DE
         {
@@ -136,7 +136,7 @@ namespace SymeTix.Parser.MacroModuleSkel
         private string m_strDefault = string.Empty;
         private string m_strCSValue = string.Empty;
         private string m_strSValue = string.Empty;
-        private string m_strDValue = string.Empty;
+        private string m_strTValue = string.Empty;
         private string m_strNoteDE = string.Empty;
         private string m_strNoteEN = string.Empty;
 
@@ -162,7 +162,7 @@ namespace SymeTix.Parser.MacroModuleSkel
             m_strDefault = skelparamModuleCopying.DEFAULT;
             m_strCSValue = skelparamModuleCopying.CS_Value;
             m_strSValue = skelparamModuleCopying.S_Value;
-            m_strDValue = skelparamModuleCopying.T_Value;
+            m_strTValue = skelparamModuleCopying.T_Value;
             m_strNoteDE = skelparamModuleCopying.ANNOTATION_DE;
             m_strNoteEN = skelparamModuleCopying.ANNOTATION_EN;
             BLOCK_TYPE = DEF_TYPE.PARAMETER;

@@ -235,16 +235,16 @@ namespace SymeTix.Parser.PsCCSArea
         {
             try
             {
-                string strBingo_Start = "** DRAVATIX";
+                string strAreaStartFlag = "** DRAVATIX";
                 string strBingo_finish = "WE  brabevik";
 
-                int nBingo_Start = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_Start, 0);
+                int nAreaStartLine = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strAreaStartFlag, 0);
 
-                int nBingo_Finish = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_finish, nBingo_Start);
+                int nAreaEndLine = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_finish, nAreaStartLine);
 
-                Debug.Assert(nBingo_Start != -1 || nBingo_Finish != -1);
+                Debug.Assert(nAreaStartLine != -1 || nAreaEndLine != -1);
 
-                string[] arstrBasicInfo = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nBingo_Start, nBingo_Finish, "");
+                string[] arstrBasicInfo = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nAreaStartLine, nAreaEndLine, "");
                 if (arstrBasicInfo != null)
                 {
                     PsCCSAreaBasicInfo cRet = new PsCCSAreaBasicInfo(arstrBasicInfo);

@@ -143,28 +143,28 @@ namespace SymeTix.Parser.PsCCSArea
         {
             try
             {
-                string strBingo_Start = "** Ende Makros";
-                string strBingo_Finish = "FINAL  Continue";
+                string strAreaStartFlag = "** Ende Makros";
+                string strAreaEndFlag = "FINAL  Continue";
 
-                int nBingo_Start = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_Start, 0);
+                int nAreaStartLine = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strAreaStartFlag, 0);
 
-                int nBingo_Finish = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_Finish, nBingo_Start);
-                if(nBingo_Finish == -1)
+                int nAreaEndLine = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strAreaEndFlag, nAreaStartLine);
+                if(nAreaEndLine == -1)
                 {
                     // check this case one more
 
-                    strBingo_Finish = "32767  Continue";
-                    nBingo_Finish = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_Finish, nBingo_Start);
+                    strAreaEndFlag = "32767  Continue";
+                    nAreaEndLine = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strAreaEndFlag, nAreaStartLine);
 
                 }
 
 
-                Debug.Assert(nBingo_Start != -1 || nBingo_Finish != -1);
+                Debug.Assert(nAreaStartLine != -1 || nAreaEndLine != -1);
 
-                string[] arstrContinueArea = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nBingo_Start, nBingo_Finish, "");
+                string[] arstrContinueArea = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nAreaStartLine, nAreaEndLine, "");
                 if (arstrContinueArea != null)
                 {
-                    PsCCSContinueArea cRet = new PsCCSContinueArea(arstrContinueArea, nBingo_Start, nBingo_Finish);
+                    PsCCSContinueArea cRet = new PsCCSContinueArea(arstrContinueArea, nAreaStartLine, nAreaEndLine);
 
                     return cRet;
                 }

@@ -61,16 +61,16 @@ namespace SymeTix.Parser.PsCCSArea
 
                 IEnumerable<XElement> innerElements = xGlobalVariable.Elements("Variable");
 
-                string[] strMaking = new string[innerElements.Count()];
+                string[] arstrGlobalVariable = new string[innerElements.Count()];
                 int nPositioning = 0;
 
                 foreach (XElement xElemInner in innerElements)
                 {
-                    strMaking[nPositioning] = xElemInner.Value.ToUpper();
+                    arstrGlobalVariable[nPositioning] = xElemInner.Value.ToUpper();
                     nPositioning++;
                 }
 
-                PsCCSAreaGlobalVariable psCCSAreaGlobalVariable = new PsCCSAreaGlobalVariable(strMaking.ToList());
+                PsCCSAreaGlobalVariable psCCSAreaGlobalVariable = new PsCCSAreaGlobalVariable(arstrGlobalVariable.ToList());
 
                 return psCCSAreaGlobalVariable;
             }
@@ -119,15 +119,15 @@ namespace SymeTix.Parser.PsCCSArea
         {
             try
             {
-                string strBingo_Start = "** Globalvariablen";
+                string strAreaStartFlag = "** Globalvariablen";
                 string strBingo_finish = "** Ansteuervariablen";
 
-                int nBingo_Start = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_Start, 0);
-                int nBingo_Finish = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_finish, 0);
+                int nAreaStartLine = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strAreaStartFlag, 0);
+                int nAreaEndLine = PsCCSStrFlags.GetFlagLineNum(arstrReadData, strBingo_finish, 0);
 
-                Debug.Assert(nBingo_Start != -1 || nBingo_Finish != -1);
+                Debug.Assert(nAreaStartLine != -1 || nAreaEndLine != -1);
 
-                string[] arstrGlobalVariable = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nBingo_Start + 1, nBingo_Finish - 1, "**");
+                string[] arstrGlobalVariable = PsCCSStrFlags.GetTrimmedStrLines(arstrReadData, nAreaStartLine + 1, nAreaEndLine - 1, "**");
                 if (arstrGlobalVariable != null)
                 {
                     PsCCSAreaGlobalVariable cRet = new PsCCSAreaGlobalVariable(arstrGlobalVariable.ToList());

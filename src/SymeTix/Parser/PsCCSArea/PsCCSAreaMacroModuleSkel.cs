@@ -429,26 +429,26 @@ namespace SymeTix.Parser.PsCCSArea
                     }
 
                     // Construct the Module's Skeleton
-                    int nModNum = 0;
-                    string strCONDUC = string.Empty;
+                    int nStepNum = 0;
+                    string strComment = string.Empty;
                     string strLandingFlag = string.Empty;
                     string strBranch = string.Empty;
                     string strAction = string.Empty;
                     string strModName = string.Empty;
                     PsCCSDefineEnumActivate ActOrDeact = PsCCSDefineEnumActivate.DEACTIVATE;
-                    string strModuleCmnt = string.Empty;
-                    ArrayList vecstrAction = null;
+                    string strModuleName = string.Empty;
+                    ArrayList arModuleParms = null;
 
                     PsCCSModuleSkel.Construct(lstRaw.ToArray(),
-                        out nModNum, out strCONDUC, out strLandingFlag,
+                        out nStepNum, out strComment, out strLandingFlag,
                         out strBranch, out strAction, out ActOrDeact,
-                        out strModuleCmnt, out vecstrAction);
+                        out strModuleName, out arModuleParms);
 
-                    PsCCSModuleSkel cls = new PsCCSModuleSkel(strModuleCmnt, strModuleCmnt,
-                        nModNum, 0, strCONDUC, strLandingFlag, strBranch, strAction, ActOrDeact, vecstrAction);
+                    PsCCSModuleSkel cls = new PsCCSModuleSkel(strModuleName, strModuleName,
+                        nStepNum, 0, strComment, strLandingFlag, strBranch, strAction, ActOrDeact, arModuleParms);
 
-                    if (CpUtilText.GetIndexOfEnumeration(typeof(PsCCSDefineEnumSTDFunction), strModuleCmnt) < 0)
-                        UnidentifiedData.AddUnIDFunction(PsCCSDefineEnumSTDFuncType.MODULE, strModuleCmnt);
+                    if (CpUtilText.GetIndexOfEnumeration(typeof(PsCCSDefineEnumSTDFunction), strModuleName) < 0)
+                        UnidentifiedData.AddUnIDFunction(PsCCSDefineEnumSTDFuncType.MODULE, strModuleName);
 
                     lstSkelModule.Add(cls);
                 }

@@ -14,14 +14,14 @@ namespace SymeTix.Parser.PsCCSArea
         #endregion Constructor and Deconstructor
 
         #region Variables
-        private List<KeyValuePair<string, PsCCSDefineEnumSTDFuncType>> m_vestrUnidentifiedFuncList =
+        private List<KeyValuePair<string, PsCCSDefineEnumSTDFuncType>> m_vestrNonAccordFuncList =
             new List<KeyValuePair<string, PsCCSDefineEnumSTDFuncType>>();
         #endregion Variables
 
         #region Public Method
         public bool IsErrorDetected()
         {
-            return ((m_vestrUnidentifiedFuncList.Count > 0) ? true : false);
+            return ((m_vestrNonAccordFuncList.Count > 0) ? true : false);
         }
         #endregion Public Method
 
@@ -30,8 +30,8 @@ namespace SymeTix.Parser.PsCCSArea
         {
             try
             {
-                this.m_vestrUnidentifiedFuncList.Clear();
-                this.m_vestrUnidentifiedFuncList = null;
+                this.m_vestrNonAccordFuncList.Clear();
+                this.m_vestrNonAccordFuncList = null;
             }
             catch (Exception e)
             {
@@ -50,12 +50,12 @@ namespace SymeTix.Parser.PsCCSArea
         {
             try
             {
-                foreach (KeyValuePair<string, PsCCSDefineEnumSTDFuncType> kvFunc in this.m_vestrUnidentifiedFuncList)
+                foreach (KeyValuePair<string, PsCCSDefineEnumSTDFuncType> kvFunc in this.m_vestrNonAccordFuncList)
                 {
                     if ((kvFunc.Key == strName) && (kvFunc.Value == eType)) return; // Duplication 발견 함수 그냥 추가 안함.
                 }
 
-                this.m_vestrUnidentifiedFuncList.Add(
+                this.m_vestrNonAccordFuncList.Add(
                     new KeyValuePair<string, PsCCSDefineEnumSTDFuncType>(strName, eType));
             }
             catch (Exception e)
@@ -72,7 +72,7 @@ namespace SymeTix.Parser.PsCCSArea
             List<string> lst_names = new List<string>();
             try
             {
-                foreach (KeyValuePair<string, PsCCSDefineEnumSTDFuncType> item in this.m_vestrUnidentifiedFuncList)
+                foreach (KeyValuePair<string, PsCCSDefineEnumSTDFuncType> item in this.m_vestrNonAccordFuncList)
                 {
                     if (item.Value == PsCCSDefineEnumSTDFuncType.MACRO) lst_names.Add(item.Key);
                 }

@@ -27,18 +27,18 @@ namespace SymeTix.Parser.PsCCSSTDFn
         #region Methods
         public List<PsAliasControl> GetWiringValue(int iStepNumber)
         {
-            List<PsAliasControl> listAln = new List<PsAliasControl>();
+            List<PsAliasControl> lstAliasCtrl = new List<PsAliasControl>();
 
             foreach (var singleAlias in m_listAliases)
             {
-                PsAliasControl findAln = singleAlias.ListAliasControls.Find(x => iStepNumber >= x.TStepFrom && iStepNumber <= x.TStepTo);
-                if (findAln != null)
+                PsAliasControl aliasCtrl = singleAlias.ListAliasControls.Find(x => iStepNumber >= x.TStepFrom && iStepNumber <= x.TStepTo);
+                if (aliasCtrl != null)
                 {
-                    listAln.Add(findAln);
+                    lstAliasCtrl.Add(aliasCtrl);
                 }
             }
 
-            return listAln;
+            return lstAliasCtrl;
         }
         #endregion Methods
         #region Constructor

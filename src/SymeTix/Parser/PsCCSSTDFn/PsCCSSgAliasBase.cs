@@ -213,9 +213,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             try
             {
-                int lastStartNum = strAlias.LastIndexOf("_");
-                m_strPinName = strAlias.Substring(0, lastStartNum);
-                m_strPinProperty = strAlias.Substring(lastStartNum + 1);
+                int nLastUnderscore = strAlias.LastIndexOf("_");
+                m_strPinName = strAlias.Substring(0, nLastUnderscore);
+                m_strPinProperty = strAlias.Substring(nLastUnderscore + 1);
 
                 // Get the number
                 int nFirstNum = strAlias.IndexOf("_");

@@ -51,10 +51,10 @@ namespace SymeTix.Parser.PsCCSSTDFn
             get { return m_nPosition; }
             set { m_nPosition = value; }
         }
-        private string m_strParmActivate = string.Empty;
+        private string m_strComment = string.Empty;
         public string ParmActivate
         {
-            get { return m_strParmActivate; }
+            get { return m_strComment; }
         }
         private string m_strParmTraceability = string.Empty;
         public string ParmTraceability
@@ -64,8 +64,8 @@ namespace SymeTix.Parser.PsCCSSTDFn
 
         public string Comment
         {
-            get { return m_strParmActivate; }
-            set { m_strParmActivate = value; }
+            get { return m_strComment; }
+            set { m_strComment = value; }
         }
 
         private string m_strParm_L = string.Empty;
@@ -154,7 +154,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 m_strSTDBrabevikName = strSTDBrabevikName;
                 m_nStepNum = nStepNum;
                 m_nPosition = nPosition;
-                m_strParmActivate = strParmActivate;
+                m_strComment = strParmActivate;
                 m_strParm_L = strParm_L;
                 m_strParm_B = strParm_B; 
                 m_strParm_A = strParm_A;
@@ -184,7 +184,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 m_strFnDescription = stdFuncBase.FnDescription;
                 m_nStepNum = stdFuncBase.StepNum;
                 m_nPosition = stdFuncBase.Position;
-                m_strParmActivate = stdFuncBase.ParmActivate;
+                m_strComment = stdFuncBase.ParmActivate;
                 m_strParmTraceability = stdFuncBase.ParmTraceability;
                 m_strParm_L = stdFuncBase.Parm_L;
                 m_strParm_B = stdFuncBase.Parm_B;
@@ -215,7 +215,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 m_strSTDBrabevikName = strSTDFnBrabevikName;
                 m_nStepNum = stdFuncBase.StepNum;
                 m_nPosition = stdFuncBase.Position;
-                m_strParmActivate = stdFuncBase.ParmActivate;
+                m_strComment = stdFuncBase.ParmActivate;
                 m_strParm_L = stdFuncBase.Parm_L;
                 m_strParm_B = stdFuncBase.Parm_B;
                 m_strParm_A = stdFuncBase.Parm_A;
@@ -399,10 +399,10 @@ namespace SymeTix.Parser.PsCCSSTDFn
                     wiring.PinPositive = strPinPositive == string.Empty ? "-" : strPinPositive;
                     wiring.PinNegative = strPinNegative == string.Empty ? "-" : strPinNegative;
 
-                    CpSpecDimension endUnKnown = CpSpecDimension.UNKNOWN;
+                    CpSpecDimension eParsed = CpSpecDimension.UNKNOWN;
                     CpSpecDimension enumValueType = CpSpecDimension.UNKNOWN;
-                    if (Enum.TryParse<CpSpecDimension>(strValueType, false, out endUnKnown))
-                        enumValueType = endUnKnown;
+                    if (Enum.TryParse<CpSpecDimension>(strValueType, false, out eParsed))
+                        enumValueType = eParsed;
                     wiring.ValueType = enumValueType;
                     wiring.Variant = strVariant;
                     wiring.Gate = strGate;
@@ -440,8 +440,8 @@ namespace SymeTix.Parser.PsCCSSTDFn
             try
             {
                 string strMP = "MP";
-                XElement strMPArray = xParmInfo.Element(strMP);
-                foreach (XElement xParm in strMPArray.Elements())
+                XElement xMPArray = xParmInfo.Element(strMP);
+                foreach (XElement xParm in xMPArray.Elements())
                 {
                     string strParmName = xParm.Name.LocalName;
                     string strParmValue = xParm.Value;
@@ -462,8 +462,8 @@ namespace SymeTix.Parser.PsCCSSTDFn
             try
             {
                 string strP = "P";                
-                XElement strPArray = xParmInfo.Element(strP);
-                foreach (XElement xParm in strPArray.Elements())
+                XElement xPArray = xParmInfo.Element(strP);
+                foreach (XElement xParm in xPArray.Elements())
                 {
                     string strParmName = xParm.Name.LocalName;
                     string strParmValue = xParm.Value;
@@ -571,10 +571,10 @@ namespace SymeTix.Parser.PsCCSSTDFn
             try
             {
                 string strActualUnit = xParmInfo.Element("Unit").Value;
-                CpSpecDimension endUnKnown = CpSpecDimension.UNKNOWN;
+                CpSpecDimension eParsed = CpSpecDimension.UNKNOWN;
                 CpSpecDimension enumUnit = CpSpecDimension.UNKNOWN;
-                if (Enum.TryParse<CpSpecDimension>(strActualUnit, false, out endUnKnown))
-                    enumUnit = endUnKnown;
+                if (Enum.TryParse<CpSpecDimension>(strActualUnit, false, out eParsed))
+                    enumUnit = eParsed;
 
                 return enumUnit;
             }
@@ -846,7 +846,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 else if (m_eActivate == PsCCSDefineEnumActivate.DEACTIVATE)
                     return PsCCSDefineEnumActivate.DEACTIVATE;
                 else
-                    CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format(@"Error : Step # = {0}, Parameter Activate = {1}", StepNum, m_strParmActivate), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.LOG_HIERARCY_1);
+                    CpUtilTextMessageEdit.UtilTextMsgToConsole(string.Format(@"Error : Step # = {0}, Parameter Activate = {1}", StepNum, m_strComment), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.LOG_HIERARCY_1);
 
             }
             catch (Exception exception)
@@ -968,7 +968,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             try
             {
-                m_strParmActivate = strValue;
+                m_strComment = strValue;
             }
             catch (Exception exception)
             {

@@ -118,23 +118,23 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             try
             {
-                XElement _xelement = new XElement("SgStep");
+                XElement xSgStep = new XElement("SgStep");
 
-                XElement _xelementChild1 = base.SaveXmlData();
-                _xelement.Add(_xelementChild1);
+                XElement xFunctionBase = base.SaveXmlData();
+                xSgStep.Add(xFunctionBase);
 
-                XElement _xelementWire = new XElement("WiringList");
+                XElement xWiringList = new XElement("WiringList");
                 LstWiringTTNR = LstWiringTTNR.OrderBy(x => x.PinAlias).ToList();
                 LstWiringTTNR = RefineRedundancy(LstWiringTTNR);
-                foreach (PsCCSStdWiring Wire in LstWiringTTNR)
+                foreach (PsCCSStdWiring wiring in LstWiringTTNR)
                 {
                     //Add _xelement to _xelementMain.
-                    XElement _xelementWire1 = Wire.SaveXmlData();
-                    _xelementWire.Add(_xelementWire1);
+                    XElement xWiring = wiring.SaveXmlData();
+                    xWiringList.Add(xWiring);
                 }
-                _xelement.Add(_xelementWire);
+                xSgStep.Add(xWiringList);
 
-                return _xelement;
+                return xSgStep;
             }
             catch (Exception e)
             {
@@ -407,23 +407,23 @@ namespace SymeTix.Parser.PsCCSSTDFn
 
                 #region Find "/"
                 int nSlash = strOrgObj.IndexOf("/");
-                string strOrgWz = string.Empty;  // Original WZ string.
+                string strOrgPinPart = string.Empty;  // Original WZ string.
                 string strOrgCb = string.Empty;  // Original CB string.
                 if (nSlash == -1)
-                    strOrgWz = strOrgObj;    // Declare Wait Time part.
+                    strOrgPinPart = strOrgObj;    // Declare Wait Time part.
                 else
                 {
-                    strOrgWz = strOrgObj.Substring(0, nSlash);  // Declare Wait Time part.
+                    strOrgPinPart = strOrgObj.Substring(0, nSlash);  // Declare Wait Time part.
                     strOrgCb = strOrgObj.Substring(nSlash + "/".Length);    // Declare Control Block part. 
                 }
                 #endregion
                 #region Declare IOCellPin Part
-                int nEqual = strOrgWz.IndexOf("=");
-                string strIOCellPin = strOrgWz.Substring(0, nEqual); // ex) TIAN1
+                int nEqual = strOrgPinPart.IndexOf("=");
+                string strIOCellPin = strOrgPinPart.Substring(0, nEqual); // ex) TIAN1
                 strIOCellPin = strIOCellPin.Replace(" ", ""); // Delete all blanks.
                 // ex) 200, -, 200ts
-                string strBack = strOrgWz.Substring(nEqual + "=".Length);
-                strBack = strBack.Replace(" ", ""); // Delete all blanks.
+                string strPinPositive = strOrgPinPart.Substring(nEqual + "=".Length);
+                strPinPositive = strPinPositive.Replace(" ", ""); // Delete all blanks.
                 string strControlBlockPin = string.Empty;
                 int nCellBlockIdx = strOrgCb.IndexOf('[');
                 if (nCellBlockIdx != -1)
@@ -434,7 +434,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 CpSpecDimension unit = UtilTextSearh.GetUnitFrString(strOrgCb, "[", "]", true);              // ex) V or -
                 PsCCSStdWiring psccsStdWiring 
                     = new PsCCSStdWiring(strIOCellPin, 
-                                                          strBack == string.Empty ? "-" : strBack,
+                                                          strPinPositive == string.Empty ? "-" : strPinPositive,
                                                           strControlBlockPin == string.Empty ? "-" : strControlBlockPin,                                                       
                                                           unit);
                 return psccsStdWiring;

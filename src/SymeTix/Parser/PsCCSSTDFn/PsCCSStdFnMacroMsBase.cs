@@ -589,9 +589,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 key[0] = dtModuleStep.Columns[0];
                 dtModuleStep.PrimaryKey = key;
                 
-                foreach (var lstModuleImpl in ListModuleImpl)
+                foreach (var moduleImpl in ListModuleImpl)
                 {
-                    var strings = lstModuleImpl.GetTestStepSummary();
+                    var strings = moduleImpl.GetTestStepSummary();
                     dtModuleStep.Rows.Add(strings);
                 }
                 
@@ -675,9 +675,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
             {
                 var lstModule = new List<PsCCSStdFnBase>();
 
-                foreach (var lstModuleImpl in ListModuleImpl)
+                foreach (var moduleImpl in ListModuleImpl)
                 {
-                    lstModule.Add(lstModuleImpl);   
+                    lstModule.Add(moduleImpl);   
                 }
 
                 return lstModule;
@@ -702,28 +702,28 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 var dcModuleType = new Dictionary<string, PsCCSDefineEnumSTDFuncIconType>();
 
                 var eIconType = PsCCSDefineEnumSTDFuncIconType.MACRO_ACTIVATE;
-                foreach (var lstModuleImpl in ListModuleImpl)
+                foreach (var moduleImpl in ListModuleImpl)
                 {
-                    if (lstModuleImpl.STDFuncType == PsCCSDefineEnumSTDFuncType.MACRO)
+                    if (moduleImpl.STDFuncType == PsCCSDefineEnumSTDFuncType.MACRO)
                     {
-                        if (lstModuleImpl.Activate == PsCCSDefineEnumActivate.ACTIVATE)
+                        if (moduleImpl.Activate == PsCCSDefineEnumActivate.ACTIVATE)
                             eIconType = PsCCSDefineEnumSTDFuncIconType.MACRO_ACTIVATE;
                         else
                             eIconType = PsCCSDefineEnumSTDFuncIconType.MACRO_DEACTIVATE;
                     }
                     else
                     {
-                        if (lstModuleImpl.Activate == PsCCSDefineEnumActivate.ACTIVATE)
+                        if (moduleImpl.Activate == PsCCSDefineEnumActivate.ACTIVATE)
                             eIconType = PsCCSDefineEnumSTDFuncIconType.MODULE_ACTIVATE;
                         else
                             eIconType = PsCCSDefineEnumSTDFuncIconType.MODULE_DEACTIVATE;
                     }
-                    if (lstModuleImpl.VariantActivate == PsCCSDefineEnumVariantAcrivate.DEACTIVATE)
+                    if (moduleImpl.VariantActivate == PsCCSDefineEnumVariantAcrivate.DEACTIVATE)
                         eIconType = PsCCSDefineEnumSTDFuncIconType.VARIANT_DEACTIVATE;
-                    if ((object)lstModuleImpl is PsCCSStdFnMacroCONTROL)
+                    if ((object)moduleImpl is PsCCSStdFnMacroCONTROL)
                         eIconType = PsCCSDefineEnumSTDFuncIconType.MACRO_CONTROL;
 
-                    dcModuleType.Add(lstModuleImpl.StepNum.ToString(), eIconType);
+                    dcModuleType.Add(moduleImpl.StepNum.ToString(), eIconType);
                 }
 
                 return dcModuleType;
@@ -935,28 +935,28 @@ namespace SymeTix.Parser.PsCCSSTDFn
             {
                 SetValueWithParm(strParm, strSetValue);
 
-                int nSkelMacro = 0;
-                foreach (var skelMacro in SkelMacro.LstModuleChildren)
+                int nModuleIndex = 0;
+                foreach (var skelModule in SkelMacro.LstModuleChildren)
                 {
-                    var vparmsrc = skelMacro.PairParmValuesList;
+                    var vparmsrc = skelModule.PairParmValuesList;
                     for (var i = 0; i < vparmsrc.Count; i++)
                     {
                         var str = vparmsrc[i].Value;
                         if (strParm == str)
                         {
                             var strKeyFindValue = vparmsrc[i].Key;
-                            if (skelMacro.STDIxdalinName != ListModuleImpl[nSkelMacro].STDIxdalinName)
+                            if (skelModule.STDIxdalinName != ListModuleImpl[nModuleIndex].STDIxdalinName)
                             {
                                 CpUtilTextMessageEdit.UtilTextMsgToConsole("PsCCSModuleSkel and ListModuleImpl are different.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
                                 continue;
                             }
 
-                            ListModuleImpl[nSkelMacro].SetValueWithParm(strKeyFindValue, strSetValue);
+                            ListModuleImpl[nModuleIndex].SetValueWithParm(strKeyFindValue, strSetValue);
 
-                            SetValueWithParm(strParm, ListModuleImpl[nSkelMacro].GetValueWithParm(strKeyFindValue));
+                            SetValueWithParm(strParm, ListModuleImpl[nModuleIndex].GetValueWithParm(strKeyFindValue));
                         }
                     }
-                    nSkelMacro++;
+                    nModuleIndex++;
                 }
             }
 
@@ -1037,25 +1037,25 @@ namespace SymeTix.Parser.PsCCSSTDFn
         {
             try
             {
-                int nSkelMacro = 0;
-                foreach (var skelMacro in SkelMacro.LstModuleChildren)
+                int nModuleIndex = 0;
+                foreach (var skelModule in SkelMacro.LstModuleChildren)
                 {
-                    var vparmsrc = skelMacro.PairParmValuesList;
+                    var vparmsrc = skelModule.PairParmValuesList;
                     for (var i = 0; i < vparmsrc.Count; i++)
                     {
                         var str = vparmsrc[i].Value;
                         if ("$POSITION" == str)
                         {
-                            if (skelMacro.STDIxdalinName != ListModuleImpl[nSkelMacro].STDIxdalinName)
+                            if (skelModule.STDIxdalinName != ListModuleImpl[nModuleIndex].STDIxdalinName)
                             {
                                 CpUtilTextMessageEdit.UtilTextMsgToConsole("PsCCSModuleSkel and ListModuleImpl are different.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.LOG_ERROR);
                                 continue;
                             }
 
-                            ListModuleImpl[nSkelMacro].SetValueWithPosition(strSetValue);
+                            ListModuleImpl[nModuleIndex].SetValueWithPosition(strSetValue);
                         }
                     }
-                    nSkelMacro++;
+                    nModuleIndex++;
                 }
 
                 SetValueWithPosition(strSetValue);

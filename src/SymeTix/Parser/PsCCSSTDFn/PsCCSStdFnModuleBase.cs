@@ -416,13 +416,13 @@ namespace SymeTix.Parser.PsCCSSTDFn {
                         PsCCSStdWiring ccsStdWiring = UtilTextSearh.GetPairOfParmValueFrStringListWithDelimiters(wiring, "=", "/", true);
 
                         if ((nOffset - 1) != 4 && psccsContinueBlock.LststrContinueBlock[nOffset - 1].Substring(0, 4) == "A:..") {
-                            string strNewVariantName = psccsContinueBlock.LststrContinueBlock[nOffset - 1];
-                            string strVarGateString = string.Empty;
-                            string strVarName = string.Empty;
+                            string strVariantGateLine = psccsContinueBlock.LststrContinueBlock[nOffset - 1];
+                            string strVariant = string.Empty;
+                            string strGate = string.Empty;
 
-                            SetVariantWithGate(strNewVariantName, out strVarGateString, out strVarName);
+                            SetVariantWithGate(strVariantGateLine, out strVariant, out strGate);
 
-                            PsCCSStdWiring newCcsStdWiring = new PsCCSStdWiring(ccsStdWiring, strVarGateString, strVarName);
+                            PsCCSStdWiring newCcsStdWiring = new PsCCSStdWiring(ccsStdWiring, strVariant, strGate);
                             lstWiringForCB_InRange.Add(newCcsStdWiring);
                         }
                         else {
@@ -748,8 +748,8 @@ namespace SymeTix.Parser.PsCCSSTDFn {
         }
 
         public void InsertParameterValue(string strParamter, string strInsertValue) {
-            string strParamterDimension = m_skeldefModule.PARAMETER_DEF.Find(x => x.ID == strParamter).TYPE;//DIMENSION..
-            string strParamterType = strParamterDimension.ToLower();
+            string strParmType = m_skeldefModule.PARAMETER_DEF.Find(x => x.ID == strParamter).TYPE;//DIMENSION..
+            string strParmTypeLower = strParmType.ToLower();
             strInsertValue = strInsertValue.Trim();
 
             if (GetType().GetProperty(strParamter) == null) {
@@ -759,12 +759,12 @@ namespace SymeTix.Parser.PsCCSSTDFn {
                                                      ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.MODE_ERROR_MSG);
             }
             else {
-                if (strParamterDimension == string.Empty ||
-                    strParamterType == "string") {//1)String type and space parameter value                       
+                if (strParmType == string.Empty ||
+                    strParmTypeLower == "string") {//1)String type and space parameter value                       
                     SetPropertyValue(this, strParamter, strInsertValue);
                 }
                 else {
-                    Type tEnum = GetEnumType("PsCommon.Enum." + strParamterDimension);
+                    Type tEnum = GetEnumType("PsCommon.Enum." + strParmType);
                     strInsertValue = ConvertParameterInsertValue(strParamter, strInsertValue);
 
                     if (tEnum == null)//2)Non Enum type Parameter value

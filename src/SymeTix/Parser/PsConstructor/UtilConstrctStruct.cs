@@ -92,16 +92,16 @@ namespace SymeTix.Parser.PsConstructor
                     try
                     {
                         //Split CONTINUE and take step number.
-                        var strCountNum = continueBlock.LststrContinueBlock[nFuncIndex];
-                        strCountNum = strCountNum.Substring(0, strCountNum.LastIndexOf("CONTINUE"));
-                        strCountNum = strCountNum.Replace(" ", "");
+                        var strStepNum = continueBlock.LststrContinueBlock[nFuncIndex];
+                        strStepNum = strStepNum.Substring(0, strStepNum.LastIndexOf("CONTINUE"));
+                        strStepNum = strStepNum.Replace(" ", "");
 
                         //Convert to integer.
-                        var nCountNum = int.Parse(strCountNum);
+                        var nStepNum = int.Parse(strStepNum);
                         if (bTraceabilityFlagCheck)
-                            dicStepNumWithTraceability.Add(nCountNum, PsCCSDefineEnumSTDFuncIconTypeTraceability.TRACEABILITY);
+                            dicStepNumWithTraceability.Add(nStepNum, PsCCSDefineEnumSTDFuncIconTypeTraceability.TRACEABILITY);
 
-                        continueBlock.StepNum = nCountNum;
+                        continueBlock.StepNum = nStepNum;
                     }
                     catch (Exception e)
                     {
@@ -122,9 +122,9 @@ namespace SymeTix.Parser.PsConstructor
                         int nParmStart = nIndexSTDFlag - 4 - 1;
                         continueBlock.PropertyParms = nParmStart;
 
-                        var strMacroMask = continueBlock.LststrContinueBlock[nIndexSTDFlag];
-                        var strFunctionaName = strMacroMask.Substring(strMacroMask.LastIndexOf("MAKRO") + "MAKRO".Length);
-                        strFuncID = strFunctionaName.Replace(" ", "");
+                        var strFuncFlagLine = continueBlock.LststrContinueBlock[nIndexSTDFlag];
+                        var strFunctionName = strFuncFlagLine.Substring(strFuncFlagLine.LastIndexOf("MAKRO") + "MAKRO".Length);
+                        strFuncID = strFunctionName.Replace(" ", "");
                         continueBlock.STDFuncType = PsCCSDefineEnumSTDFuncType.MACRO;
                     }
                     else if (funcType == PsCCSDefineEnumSTDFuncType.MODULE)
@@ -132,9 +132,9 @@ namespace SymeTix.Parser.PsConstructor
                         int nParmStart = nIndexSTDFlag - 4 - 1;
                         continueBlock.PropertyParms = nParmStart;
 
-                        var strMacroMask = continueBlock.LststrContinueBlock[nIndexSTDFlag];
-                        var strFunctionaName = strMacroMask.Substring(strMacroMask.LastIndexOf("CALL") + "CALL".Length);
-                        strFuncID = strFunctionaName.Replace(" ", "");
+                        var strFuncFlagLine = continueBlock.LststrContinueBlock[nIndexSTDFlag];
+                        var strFunctionName = strFuncFlagLine.Substring(strFuncFlagLine.LastIndexOf("CALL") + "CALL".Length);
+                        strFuncID = strFunctionName.Replace(" ", "");
                         continueBlock.STDFuncType = PsCCSDefineEnumSTDFuncType.MODULE;
                     }
                     else
@@ -146,8 +146,8 @@ namespace SymeTix.Parser.PsConstructor
                     try
                     {
 
-                        PsCCSDefineEnumSTDFunction stdAD = (PsCCSDefineEnumSTDFunction)Enum.Parse(typeof(PsCCSDefineEnumSTDFunction), strFuncID);
-                        if (stdAD == PsCCSDefineEnumSTDFunction.SPECIALFUNC)
+                        PsCCSDefineEnumSTDFunction eStdFunc = (PsCCSDefineEnumSTDFunction)Enum.Parse(typeof(PsCCSDefineEnumSTDFunction), strFuncID);
+                        if (eStdFunc == PsCCSDefineEnumSTDFunction.SPECIALFUNC)
                         {
                             CpUtilTextMessageEdit.UtilTextMsgToConsole("Special Function Proessing", ConsoleColor.DarkYellow, PsCmDefineEnumDebugPrintLogLevel.LOG_SIMPLE_ERROR);
                             string strFunc = continueBlock.LststrContinueBlock.Where(x => x.Contains("$P_0")).FirstOrDefault();
@@ -160,11 +160,11 @@ namespace SymeTix.Parser.PsConstructor
                                 continueBlock.LststrContinueBlock.Add(strReplace);
                             }
                             strFunc = strFunc.Split(new char[] { '=' }).ToList()[1];
-                            stdAD = (PsCCSDefineEnumSTDFunction)Enum.Parse(typeof(PsCCSDefineEnumSTDFunction), strFunc);
+                            eStdFunc = (PsCCSDefineEnumSTDFunction)Enum.Parse(typeof(PsCCSDefineEnumSTDFunction), strFunc);
 
                         }
 
-                        continueBlock.STDFunc = stdAD;
+                        continueBlock.STDFunc = eStdFunc;
                     }
                     catch (Exception e)
                     {
@@ -293,9 +293,9 @@ namespace SymeTix.Parser.PsConstructor
                     }
                 }
 
-                foreach (var strKeyTraceability in dicStepNumWithTraceability.Keys)
+                foreach (var nTracedStepNum in dicStepNumWithTraceability.Keys)
                 {
-                    lstStdFn.Find(x => x.StepNum == strKeyTraceability)?.SetTraceability(PsCCSDefineEnumTraceability.On);
+                    lstStdFn.Find(x => x.StepNum == nTracedStepNum)?.SetTraceability(PsCCSDefineEnumTraceability.On);
                 }
 
                 return lstStdFn;
@@ -403,10 +403,10 @@ namespace SymeTix.Parser.PsConstructor
 
 
 
-                string strNameSpace = "SymeTix.Parser.PsCCSSTDFn.Macro.PsCCSStdFnMacro" + psccsContinueBlock.STDFunc.ToString();
+                string strTypeName = "SymeTix.Parser.PsCCSSTDFn.Macro.PsCCSStdFnMacro" + psccsContinueBlock.STDFunc.ToString();
                 try
                 {
-                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strNameSpace);
+                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strTypeName);
                     MethodInfo methodInfo = typeOfClassPsccsStdFnMacroXX.GetMethod("Construct", BindingFlags.Static | BindingFlags.Public);
                     object objInstance = methodInfo.Invoke(null, new object[] { psccsContinueBlock, null });
                     returnPsccsStdFn = objInstance as PsCCSStdFnMacroMsBase;
@@ -434,10 +434,10 @@ namespace SymeTix.Parser.PsConstructor
             {
                 PsCCSStdFnBase returnPsccsStdFn = null;
 
-                string strNameSpace = "SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModule" + psccsContinueBlock.STDFunc.ToString();
+                string strTypeName = "SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModule" + psccsContinueBlock.STDFunc.ToString();
                 try
                 {
-                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strNameSpace);
+                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strTypeName);
                     MethodInfo methodInfo = typeOfClassPsccsStdFnMacroXX.GetMethod("Construct", BindingFlags.Static | BindingFlags.Public);
                     object objInstance = methodInfo.Invoke(null, new object[] { psccsContinueBlock, null });
                     returnPsccsStdFn = objInstance as PsCCSStdFnModuleBase;
@@ -470,10 +470,10 @@ namespace SymeTix.Parser.PsConstructor
                         (PsCCSDefineEnumSTDFunction)Enum.Parse(typeof(PsCCSDefineEnumSTDFunction), stdFnBase.STDIxdalinName) : PsCCSDefineEnumSTDFunction.NONE;
 
                 PsCCSStdFnMacroMsBase psccsStdMacroMSBase = new PsCCSStdFnMacroMsBase(stdFnBase, lstWiringInfo, strM0, aMPs, aPs, prMinMax, eUnit, strReturn);
-                string strNameSpace = "SymeTix.Parser.PsCCSSTDFn.Macro.PsCCSStdFnMacro" + funcId.ToString();
+                string strTypeName = "SymeTix.Parser.PsCCSSTDFn.Macro.PsCCSStdFnMacro" + funcId.ToString();
                 try
                 {
-                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strNameSpace);
+                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strTypeName);
                     object objInstance = Activator.CreateInstance(typeOfClassPsccsStdFnMacroXX, new Object[] { psccsStdMacroMSBase });
                     returnPsccsStdFn = objInstance as PsCCSStdFnMacroMsBase;
 
@@ -508,10 +508,10 @@ namespace SymeTix.Parser.PsConstructor
                 PsCCSDefineEnumSTDFunction funcId = Enum.IsDefined(typeof(PsCCSDefineEnumSTDFunction), stdFnBase.STDIxdalinName) ?
                         (PsCCSDefineEnumSTDFunction)Enum.Parse(typeof(PsCCSDefineEnumSTDFunction), stdFnBase.STDIxdalinName) : PsCCSDefineEnumSTDFunction.NONE;
 
-                string strNameSpace = "SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModule" + funcId.ToString();
+                string strTypeName = "SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModule" + funcId.ToString();
                 try
                 {
-                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strNameSpace);
+                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strTypeName);
                     object objInstance = Activator.CreateInstance(typeOfClassPsccsStdFnMacroXX, new Object[] { stdFnBase, lstWiringInfo, aPVs, skel_Module });
                     returnPsccsStdFn = objInstance as PsCCSStdFnModuleBase;
 
@@ -550,10 +550,10 @@ namespace SymeTix.Parser.PsConstructor
                 childModulePsccsFn = PsCCSStdFnModuleBase.BuildChildModuleFrame(moduleSkel, macroBase);
                 childModulePsccsFn.Module_Definition = moduleSkel.Module_Definition;
 
-                string strNameSpace = "SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModule" + Ep_STDFunctionName.ToString();
+                string strTypeName = "SymeTix.Parser.PsCCSSTDFn.Module.PsCCSStdFnModule" + Ep_STDFunctionName.ToString();
                 try
                 {
-                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strNameSpace);
+                    Type typeOfClassPsccsStdFnMacroXX = Type.GetType(strTypeName);
                     object objInstance = Activator.CreateInstance(typeOfClassPsccsStdFnMacroXX, new PsCCSStdFnModuleBase[] { childModulePsccsFn });
                     returnPsccsStdFn = objInstance as PsCCSStdFnModuleBase;
 
@@ -748,7 +748,7 @@ namespace SymeTix.Parser.PsConstructor
         {
             List<PsCCSStdWiring> lstWiringForTTNR = new List<PsCCSStdWiring>();
 
-            SeperateWiring(step.GetWiringForControlBlock(), out lstWiringForTTNR); // Set Wiring Info from an 'SgStep'
+            MoveWiringToTTNR(step.GetWiringForControlBlock(), out lstWiringForTTNR); // Set Wiring Info from an 'SgStep'
             step.SetWiringForTTNR(lstWiringForTTNR);
         }
 
@@ -779,7 +779,7 @@ namespace SymeTix.Parser.PsConstructor
 
         }
 
-        private static void SeperateWiring(List<PsCCSStdWiring> lstWiring, out List<PsCCSStdWiring> lstTTNRWiring)
+        private static void MoveWiringToTTNR(List<PsCCSStdWiring> lstWiring, out List<PsCCSStdWiring> lstTTNRWiring)
         {
             lstTTNRWiring = new List<PsCCSStdWiring>();
 

@@ -80,12 +80,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_TRANSMIT_SPI Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase newModule;
-            PsCCSStdFnModuleP_TRANSMIT_SPI psccsMacroModuleBase;
+            PsCCSStdFnModuleBase stdFuncBase;
+            PsCCSStdFnModuleP_TRANSMIT_SPI retModule;
             try
             {
-                newModule = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsMacroModuleBase = new PsCCSStdFnModuleP_TRANSMIT_SPI(newModule);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_TRANSMIT_SPI(stdFuncBase);
             }
             catch (Exception e)
             {
@@ -93,7 +93,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDebugPrintLogLevelStdOut);
                 return null;
             }
-            return psccsMacroModuleBase;
+            return retModule;
         }
 
     }

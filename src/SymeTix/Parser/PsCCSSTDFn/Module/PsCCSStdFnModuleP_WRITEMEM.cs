@@ -82,12 +82,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_WRITEMEM Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleP_WRITEMEM psccsStdFnModuleP_TAUSCHE = null;
+            PsCCSStdFnModuleP_WRITEMEM retModule = null;
 
             try
             {
-                var paramBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsStdFnModuleP_TAUSCHE = new PsCCSStdFnModuleP_WRITEMEM(paramBase);
+                var stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_WRITEMEM(stdFuncBase);
             }
             catch (Exception ex)
             {
@@ -95,7 +95,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_PRINT_LOG_LEVEL_INFO);
             }
 
-            return psccsStdFnModuleP_TAUSCHE;
+            return retModule;
         }
     }
 

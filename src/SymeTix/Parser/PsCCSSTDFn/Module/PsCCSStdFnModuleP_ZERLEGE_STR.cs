@@ -82,12 +82,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_ZERLEGE_STR Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleP_ZERLEGE_STR psccsStdFnModuleP_TAUSCHE = null;
+            PsCCSStdFnModuleP_ZERLEGE_STR retModule = null;
 
             try
             {
-                var paramBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsStdFnModuleP_TAUSCHE = new PsCCSStdFnModuleP_ZERLEGE_STR(paramBase);
+                var stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_ZERLEGE_STR(stdFuncBase);
             }
             catch (Exception ex)
             {
@@ -95,7 +95,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 PsCpUtility.CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.DEBUG_PRINT_LOG_LEVEL_INFO);
             }
 
-            return psccsStdFnModuleP_TAUSCHE;
+            return retModule;
         }
     }
 

@@ -56,8 +56,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                var paramBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsStdFnModuleQ_AUFTRAG = new PsCCSStdFnModuleQ_AUFTRAG(paramBase);
+                var stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                psccsStdFnModuleQ_AUFTRAG = new PsCCSStdFnModuleQ_AUFTRAG(stdFuncBase);
             }
             catch (Exception ex)
             {

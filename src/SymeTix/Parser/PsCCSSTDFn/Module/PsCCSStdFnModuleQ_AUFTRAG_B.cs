@@ -56,8 +56,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                var paramBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsStdFnModuleQ_AUFTRAG_B = new PsCCSStdFnModuleQ_AUFTRAG_B(paramBase);
+                var stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                psccsStdFnModuleQ_AUFTRAG_B = new PsCCSStdFnModuleQ_AUFTRAG_B(stdFuncBase);
             }
             catch (Exception ex)
             {

@@ -56,8 +56,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                var paramBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsStdFnModuleQ_CANSTD = new PsCCSStdFnModuleQ_CANSTD(paramBase);
+                var stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                psccsStdFnModuleQ_CANSTD = new PsCCSStdFnModuleQ_CANSTD(stdFuncBase);
             }
             catch (Exception ex)
             {

@@ -56,8 +56,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                var paramBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsStdFnModuleQ_KUNDDAT = new PsCCSStdFnModuleQ_KUNDDAT(paramBase);
+                var stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                psccsStdFnModuleQ_KUNDDAT = new PsCCSStdFnModuleQ_KUNDDAT(stdFuncBase);
             }
             catch (Exception ex)
             {

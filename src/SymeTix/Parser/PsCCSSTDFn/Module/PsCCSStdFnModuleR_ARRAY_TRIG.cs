@@ -122,8 +122,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                PsCCSStdFnModuleBase retStdCpuPowerOnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retVal = new PsCCSStdFnModuleR_ARRAY_TRIG(retStdCpuPowerOnBase);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retVal = new PsCCSStdFnModuleR_ARRAY_TRIG(stdFuncBase);
             }
             catch (Exception e)
             {

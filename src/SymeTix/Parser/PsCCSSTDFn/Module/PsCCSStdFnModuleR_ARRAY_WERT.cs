@@ -119,8 +119,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                PsCCSStdFnModuleBase retStdCpuPowerOnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retVal = new PsCCSStdFnModuleR_ARRAY_WERT(retStdCpuPowerOnBase);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retVal = new PsCCSStdFnModuleR_ARRAY_WERT(stdFuncBase);
             }
             catch (Exception e)
             {

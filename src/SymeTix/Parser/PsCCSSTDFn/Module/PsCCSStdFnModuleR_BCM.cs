@@ -123,8 +123,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                PsCCSStdFnModuleBase retStdCpuPowerOnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retVal = new PsCCSStdFnModuleR_BCM(retStdCpuPowerOnBase);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retVal = new PsCCSStdFnModuleR_BCM(stdFuncBase);
             }
             catch (Exception e)
             {

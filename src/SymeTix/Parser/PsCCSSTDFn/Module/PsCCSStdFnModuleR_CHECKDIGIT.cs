@@ -109,8 +109,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                PsCCSStdFnModuleBase retStdCpuPowerOnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retVal = new PsCCSStdFnModuleR_CHECKDIGIT(retStdCpuPowerOnBase);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retVal = new PsCCSStdFnModuleR_CHECKDIGIT(stdFuncBase);
             }
             catch (Exception e)
             {

@@ -130,8 +130,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
             try
             {
-                PsCCSStdFnModuleBase retStdCpuPowerOnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retVal = new PsCCSStdFnModuleR_CHECKSUM(retStdCpuPowerOnBase);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retVal = new PsCCSStdFnModuleR_CHECKSUM(stdFuncBase);
             }
             catch (Exception e)
             {

@@ -81,12 +81,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleR_CONVERTTYPE Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase newModule;
-            PsCCSStdFnModuleR_CONVERTTYPE psccsMacroModuleBase;
+            PsCCSStdFnModuleBase stdFuncBase;
+            PsCCSStdFnModuleR_CONVERTTYPE retModule;
             try
             {
-                newModule = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsMacroModuleBase = new PsCCSStdFnModuleR_CONVERTTYPE(newModule);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleR_CONVERTTYPE(stdFuncBase);
             }
             catch (Exception e)
             {
@@ -94,7 +94,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDebugPrintLogLevelStdOut);
                 return null;
             }
-            return psccsMacroModuleBase;
+            return retModule;
         }
 
     }

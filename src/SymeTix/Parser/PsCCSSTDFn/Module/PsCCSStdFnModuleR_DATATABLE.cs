@@ -78,8 +78,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         {
             try
             {
-                PsCCSStdFnModuleBase baseParam = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_DATATABLE(baseParam);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_DATATABLE(stdFuncBase);
             }
             catch (Exception e)
             {

@@ -77,8 +77,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         {
             try
             {
-                PsCCSStdFnModuleBase baseParam = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_DATATABLE1(baseParam);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_DATATABLE1(stdFuncBase);
             }
             catch (Exception e)
             {

@@ -56,8 +56,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         {
             try
             {
-                PsCCSStdFnModuleBase baseParam = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_FAULTMEM(baseParam);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_FAULTMEM(stdFuncBase);
             }
             catch (Exception e)
             {

@@ -56,8 +56,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         {
             try
             {
-                PsCCSStdFnModuleBase baseParam = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_FAULTMEM2(baseParam);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_FAULTMEM2(stdFuncBase);
             }
             catch (Exception e)
             {

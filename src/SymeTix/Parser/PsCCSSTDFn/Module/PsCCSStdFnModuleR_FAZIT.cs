@@ -64,8 +64,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         {
             try
             {
-                PsCCSStdFnModuleBase baseParam = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_FAZIT(baseParam);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_FAZIT(stdFuncBase);
             }
             catch (Exception e)
             {

@@ -78,12 +78,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleR_TESTER_VAR Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase newModule;
-            PsCCSStdFnModuleR_TESTER_VAR psccsMacroModuleBase;
+            PsCCSStdFnModuleBase stdFuncBase;
+            PsCCSStdFnModuleR_TESTER_VAR retModule;
             try
             {
-                newModule = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsMacroModuleBase = new PsCCSStdFnModuleR_TESTER_VAR(newModule);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleR_TESTER_VAR(stdFuncBase);
             }
             catch (Exception e)
             {
@@ -91,7 +91,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDebugPrintLogLevelStdOut);
                 return null;
             }
-            return psccsMacroModuleBase;
+            return retModule;
         }
 
     }

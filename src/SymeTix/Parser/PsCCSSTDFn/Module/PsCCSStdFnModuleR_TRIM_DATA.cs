@@ -80,12 +80,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleR_TRIM_DATA Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase newModule;
-            PsCCSStdFnModuleR_TRIM_DATA psccsMacroModuleBase;
+            PsCCSStdFnModuleBase stdFuncBase;
+            PsCCSStdFnModuleR_TRIM_DATA retModule;
             try
             {
-                newModule = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                psccsMacroModuleBase = new PsCCSStdFnModuleR_TRIM_DATA(newModule);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleR_TRIM_DATA(stdFuncBase);
             }
             catch (Exception e)
             {
@@ -93,7 +93,7 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + e.ToString(), ConsoleColor.Black, PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.PsCmDebugPrintLogLevelStdOut);
                 return null;
             }
-            return psccsMacroModuleBase;
+            return retModule;
         }
 
     }

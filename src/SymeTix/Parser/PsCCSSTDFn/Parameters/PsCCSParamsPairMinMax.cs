@@ -82,15 +82,15 @@ namespace SymeTix.Parser.PsCCSSTDFn.Parameters
             try
             {
                 // Construct a document.            
-                XElement XmlContinueBlock = new XElement("MinMax");
+                XElement xMinMax = new XElement("MinMax");
 
                 XElement oXelem_min = new XElement("Min", m_strMin);
-                XmlContinueBlock.Add(oXelem_min);
+                xMinMax.Add(oXelem_min);
 
                 XElement oXelem_max = new XElement("Max", m_strMax);
-                XmlContinueBlock.Add(oXelem_max);
+                xMinMax.Add(oXelem_max);
 
-                return XmlContinueBlock;
+                return xMinMax;
             }
             catch (Exception exc)
             {

@@ -99,16 +99,16 @@ namespace SymeTix.Parser.PsCCSSTDFn.Parameters
             try
             {
                 // Construct a document.            
-                XElement oXElemContinueBlock = new XElement(strName);
+                XElement oXElemParms = new XElement(strName);
                 int nCount = 0;
                 foreach (KeyValuePair<string, string> pair in this)
                 {
                     XElement oXElemParm = new XElement(pair.Key.Replace("$", ""), pair.Value); // the key as read ($P_1 -> P_1), not the running index
-                    oXElemContinueBlock.Add(oXElemParm);
+                    oXElemParms.Add(oXElemParm);
                     nCount++;
                 }
 
-                return oXElemContinueBlock;
+                return oXElemParms;
             }
             catch (Exception exc)
             {
