@@ -36,9 +36,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroBERECHNEN ao_stdFuncBERECHNEN = new PsCCSStdFnMacroBERECHNEN(ao_stdFuncMsBase);
-                return ao_stdFuncBERECHNEN;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroBERECHNEN retMacro = new PsCCSStdFnMacroBERECHNEN(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -36,9 +36,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroBITOP ao_stdFuncBITOP = new PsCCSStdFnMacroBITOP(ao_stdFuncMsBase);
-                return ao_stdFuncBITOP;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroBITOP retMacro = new PsCCSStdFnMacroBITOP(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

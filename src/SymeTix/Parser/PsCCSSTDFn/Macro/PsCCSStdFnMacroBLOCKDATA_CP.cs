@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroBLOCKDATA_CP stdFact = new PsCCSStdFnMacroBLOCKDATA_CP(stdFuncMsBase);
+                PsCCSStdFnMacroBLOCKDATA_CP retMacro = new PsCCSStdFnMacroBLOCKDATA_CP(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -36,9 +36,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroBLOCKINT ao_stdFuncBLOCKINT = new PsCCSStdFnMacroBLOCKINT(ao_stdFuncMsBase);
-                return ao_stdFuncBLOCKINT;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroBLOCKINT retMacro = new PsCCSStdFnMacroBLOCKINT(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

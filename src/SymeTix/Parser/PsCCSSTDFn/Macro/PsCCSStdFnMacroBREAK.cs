@@ -36,9 +36,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroBREAK ao_stdFuncBREAK = new PsCCSStdFnMacroBREAK(ao_stdFuncMsBase);
-                return ao_stdFuncBREAK;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroBREAK retMacro = new PsCCSStdFnMacroBREAK(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

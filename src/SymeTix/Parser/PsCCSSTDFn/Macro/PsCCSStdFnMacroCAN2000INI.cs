@@ -36,9 +36,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroCAN2000INI ao_stdFuncCAN2000INI = new PsCCSStdFnMacroCAN2000INI(ao_stdFuncMsBase);
-                return ao_stdFuncCAN2000INI;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroCAN2000INI retMacro = new PsCCSStdFnMacroCAN2000INI(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -36,9 +36,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroCANBLOCK ao_stdFuncCANBLOCK = new PsCCSStdFnMacroCANBLOCK(ao_stdFuncMsBase);
-                return ao_stdFuncCANBLOCK;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroCANBLOCK retMacro = new PsCCSStdFnMacroCANBLOCK(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

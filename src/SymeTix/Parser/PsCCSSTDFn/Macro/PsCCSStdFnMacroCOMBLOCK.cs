@@ -42,9 +42,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroCOMBLOCK ao_stdFuncCOMBLOCK = new PsCCSStdFnMacroCOMBLOCK(ao_stdFuncMsBase);
-                return ao_stdFuncCOMBLOCK;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroCOMBLOCK retMacro = new PsCCSStdFnMacroCOMBLOCK(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroCOMBLOCK_CP stdFact = new PsCCSStdFnMacroCOMBLOCK_CP(stdFuncMsBase);
+                PsCCSStdFnMacroCOMBLOCK_CP retMacro = new PsCCSStdFnMacroCOMBLOCK_CP(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

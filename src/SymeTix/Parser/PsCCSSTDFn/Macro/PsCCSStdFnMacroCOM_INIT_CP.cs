@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroCOM_INIT_CP stdFact = new PsCCSStdFnMacroCOM_INIT_CP(stdFuncMsBase);
+                PsCCSStdFnMacroCOM_INIT_CP retMacro = new PsCCSStdFnMacroCOM_INIT_CP(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroCONVERT_TYPE stdFact = new PsCCSStdFnMacroCONVERT_TYPE(stdFuncMsBase);
+                PsCCSStdFnMacroCONVERT_TYPE retMacro = new PsCCSStdFnMacroCONVERT_TYPE(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroGETDATA_FD psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroGETDATA_FD(stdFuncMsBase);
+				PsCCSStdFnMacroGETDATA_FD retMacro = new PsCCSStdFnMacroGETDATA_FD(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroGETDATA_LCR psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroGETDATA_LCR(stdFuncMsBase);
+				PsCCSStdFnMacroGETDATA_LCR retMacro = new PsCCSStdFnMacroGETDATA_LCR(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroGETDATA_PULSE psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroGETDATA_PULSE(stdFuncMsBase);
+				PsCCSStdFnMacroGETDATA_PULSE retMacro = new PsCCSStdFnMacroGETDATA_PULSE(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroGETDATA_RPM psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroGETDATA_RPM(stdFuncMsBase);
+				PsCCSStdFnMacroGETDATA_RPM retMacro = new PsCCSStdFnMacroGETDATA_RPM(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

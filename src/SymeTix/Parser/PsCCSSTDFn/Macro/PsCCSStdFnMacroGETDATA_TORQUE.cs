@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroGETDATA_TORQUE psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroGETDATA_TORQUE(stdFuncMsBase);
+				PsCCSStdFnMacroGETDATA_TORQUE retMacro = new PsCCSStdFnMacroGETDATA_TORQUE(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroGETDATE psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroGETDATE(stdFuncMsBase);
+				PsCCSStdFnMacroGETDATE retMacro = new PsCCSStdFnMacroGETDATE(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

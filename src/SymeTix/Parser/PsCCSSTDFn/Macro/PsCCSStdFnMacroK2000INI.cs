@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroK2000INI psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroK2000INI(stdFuncMsBase);
+				PsCCSStdFnMacroK2000INI retMacro = new PsCCSStdFnMacroK2000INI(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

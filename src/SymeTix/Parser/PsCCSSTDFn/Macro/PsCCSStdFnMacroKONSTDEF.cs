@@ -36,9 +36,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase ao_stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroKONSTDEF ao_stdFuncCONSTDEF = new PsCCSStdFnMacroKONSTDEF(ao_stdFuncMsBase);
-                return ao_stdFuncCONSTDEF;
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroKONSTDEF retMacro = new PsCCSStdFnMacroKONSTDEF(stdFuncMsBase);
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -68,9 +68,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
 			{
 				PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
 
-				PsCCSStdFnMacroKUNDENDAT psccsStdFnMacroUserFnLABLDown = new PsCCSStdFnMacroKUNDENDAT(stdFuncMsBase);
+				PsCCSStdFnMacroKUNDENDAT retMacro = new PsCCSStdFnMacroKUNDENDAT(stdFuncMsBase);
 
-				return psccsStdFnMacroUserFnLABLDown;
+				return retMacro;
 
 
 			}

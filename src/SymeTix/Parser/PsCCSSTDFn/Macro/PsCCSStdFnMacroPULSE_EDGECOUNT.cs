@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroPULSE_EDGECOUNT stdFact = new PsCCSStdFnMacroPULSE_EDGECOUNT(stdFuncMsBase);
+                PsCCSStdFnMacroPULSE_EDGECOUNT retMacro = new PsCCSStdFnMacroPULSE_EDGECOUNT(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroPULSE_PROCESS stdFact = new PsCCSStdFnMacroPULSE_PROCESS(stdFuncMsBase);
+                PsCCSStdFnMacroPULSE_PROCESS retMacro = new PsCCSStdFnMacroPULSE_PROCESS(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroRANDOM1 here.
-                PsCCSStdFnMacroRANDOM1 hStdFuncMetis = new PsCCSStdFnMacroRANDOM1(hStdFuncMsBase);
+                PsCCSStdFnMacroRANDOM1 retMacro = new PsCCSStdFnMacroRANDOM1(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroRDCVTRG_2 here.
-                PsCCSStdFnMacroRDCVTRG_2 hStdFuncMetis = new PsCCSStdFnMacroRDCVTRG_2(hStdFuncMsBase);
+                PsCCSStdFnMacroRDCVTRG_2 retMacro = new PsCCSStdFnMacroRDCVTRG_2(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroREAD_DATA here.
-                PsCCSStdFnMacroREAD_DATA hStdFuncMetis = new PsCCSStdFnMacroREAD_DATA(hStdFuncMsBase);
+                PsCCSStdFnMacroREAD_DATA retMacro = new PsCCSStdFnMacroREAD_DATA(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroREAD_EEP_DATA here.
-                PsCCSStdFnMacroREAD_EEP_DATA hStdFuncMetis = new PsCCSStdFnMacroREAD_EEP_DATA(hStdFuncMsBase);
+                PsCCSStdFnMacroREAD_EEP_DATA retMacro = new PsCCSStdFnMacroREAD_EEP_DATA(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroRTIMEAB here.
-                PsCCSStdFnMacroRTIMEAB hStdFuncMetis = new PsCCSStdFnMacroRTIMEAB(hStdFuncMsBase);
+                PsCCSStdFnMacroRTIMEAB retMacro = new PsCCSStdFnMacroRTIMEAB(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroSEEDKEY here.
-                PsCCSStdFnMacroSEEDKEY hStdFuncMetis = new PsCCSStdFnMacroSEEDKEY(hStdFuncMsBase);
+                PsCCSStdFnMacroSEEDKEY retMacro = new PsCCSStdFnMacroSEEDKEY(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroSPLITSTR stdFact = new PsCCSStdFnMacroSPLITSTR(stdFuncMsBase);
+                PsCCSStdFnMacroSPLITSTR retMacro = new PsCCSStdFnMacroSPLITSTR(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -72,9 +72,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 //--- These methods are not modification. ---
                 PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroSTRING_EDITOR stdFact = new PsCCSStdFnMacroSTRING_EDITOR(stdFuncMsBase);
+                PsCCSStdFnMacroSTRING_EDITOR retMacro = new PsCCSStdFnMacroSTRING_EDITOR(stdFuncMsBase);
 
-                return stdFact;
+                return retMacro;
             }
             catch (System.Exception e)
             {

@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroSTRTOHEXSTRING here.
-                PsCCSStdFnMacroSTRTOHEXSTRING hStdFuncMetis = new PsCCSStdFnMacroSTRTOHEXSTRING(hStdFuncMsBase);
+                PsCCSStdFnMacroSTRTOHEXSTRING retMacro = new PsCCSStdFnMacroSTRTOHEXSTRING(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

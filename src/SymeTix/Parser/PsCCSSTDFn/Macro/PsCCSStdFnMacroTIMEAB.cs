@@ -66,10 +66,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
             {
                 PsCCSStdFnMacroMsBase hStdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
                 // Construct PsCCSStdFnMacroTIMEAB here.
-                PsCCSStdFnMacroTIMEAB hStdFuncMetis = new PsCCSStdFnMacroTIMEAB(hStdFuncMsBase);
+                PsCCSStdFnMacroTIMEAB retMacro = new PsCCSStdFnMacroTIMEAB(hStdFuncMsBase);
 
                 // Return
-                return hStdFuncMetis;
+                return retMacro;
             }
             catch (Exception hException)
             {

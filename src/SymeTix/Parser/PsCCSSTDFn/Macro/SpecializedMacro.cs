@@ -40,8 +40,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {            
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroDCI standardFnSpecialized = new PsCCSStdFnMacroDCI(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroDCI standardFnSpecialized = new PsCCSStdFnMacroDCI(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }
@@ -87,8 +87,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroDCIS standardFnSpecialized = new PsCCSStdFnMacroDCIS(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroDCIS standardFnSpecialized = new PsCCSStdFnMacroDCIS(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }
@@ -134,8 +134,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroDCITRG standardFnSpecialized = new PsCCSStdFnMacroDCITRG(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroDCITRG standardFnSpecialized = new PsCCSStdFnMacroDCITRG(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }
@@ -181,8 +181,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroDCV standardFnSpecialized = new PsCCSStdFnMacroDCV(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroDCV standardFnSpecialized = new PsCCSStdFnMacroDCV(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }
@@ -228,8 +228,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroDCVTRG standardFnSpecialized = new PsCCSStdFnMacroDCVTRG(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroDCVTRG standardFnSpecialized = new PsCCSStdFnMacroDCVTRG(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }
@@ -275,8 +275,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroRDCITRG standardFnSpecialized = new PsCCSStdFnMacroRDCITRG(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroRDCITRG standardFnSpecialized = new PsCCSStdFnMacroRDCITRG(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }
@@ -322,8 +322,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroRDCVTRG standardFnSpecialized = new PsCCSStdFnMacroRDCVTRG(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroRDCVTRG standardFnSpecialized = new PsCCSStdFnMacroRDCVTRG(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }
@@ -369,8 +369,8 @@ namespace SymeTix.Parser.PsCCSSTDFn.Macro
         {
             try
             {
-                PsCCSStdFnMacroMsBase baseConstructor = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
-                PsCCSStdFnMacroRTIMEA standardFnSpecialized = new PsCCSStdFnMacroRTIMEA(baseConstructor);
+                PsCCSStdFnMacroMsBase stdFuncMsBase = PsCCSStdFnMacroMsBase.Construct(psccsContinueBlock);
+                PsCCSStdFnMacroRTIMEA standardFnSpecialized = new PsCCSStdFnMacroRTIMEA(stdFuncMsBase);
 
                 return standardFnSpecialized;
             }

@@ -111,9 +111,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 PsCCSStdFnModuleBase stdFuncBase            = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                PsCCSStdFnModuleA_DATUM buildTest    = new PsCCSStdFnModuleA_DATUM(stdFuncBase);
+                PsCCSStdFnModuleA_DATUM retModule    = new PsCCSStdFnModuleA_DATUM(stdFuncBase);
 
-                return buildTest;
+                return retModule;
             }
             catch(Exception e)
             {

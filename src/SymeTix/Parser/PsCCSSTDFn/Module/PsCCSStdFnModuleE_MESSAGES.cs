@@ -175,11 +175,11 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
       try
       {
         // Construct : Attribute Infomation
-        PsCCSStdFnModuleBase myScriptStdFnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+        PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-        PsCCSStdFnModuleE_MESSAGES myScriptStdFn_1 = new PsCCSStdFnModuleE_MESSAGES(myScriptStdFnBase);
+        PsCCSStdFnModuleE_MESSAGES retModule = new PsCCSStdFnModuleE_MESSAGES(stdFuncBase);
 
-        return myScriptStdFn_1;
+        return retModule;
       }
       catch (Exception ex)
       {

@@ -172,11 +172,11 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
       try
       {
         // Construct : Attribute Infomation
-        PsCCSStdFnModuleBase myScriptStdFnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+        PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-        PsCCSStdFnModuleE_MESSAGES_CS myScriptStdFn_1 = new PsCCSStdFnModuleE_MESSAGES_CS(myScriptStdFnBase);
+        PsCCSStdFnModuleE_MESSAGES_CS retModule = new PsCCSStdFnModuleE_MESSAGES_CS(stdFuncBase);
 
-        return myScriptStdFn_1;
+        return retModule;
       }
       catch (Exception ex)
       {

@@ -115,11 +115,11 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
       try
       {
         // Construct : Attribute Infomation
-        PsCCSStdFnModuleBase myScriptStdFnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+        PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-        PsCCSStdFnModuleE_OBPHS myScriptStdFn_1 = new PsCCSStdFnModuleE_OBPHS(myScriptStdFnBase);
+        PsCCSStdFnModuleE_OBPHS retModule = new PsCCSStdFnModuleE_OBPHS(stdFuncBase);
 
-        return myScriptStdFn_1;
+        return retModule;
       }
       catch (Exception ex)
       {

@@ -124,11 +124,11 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
       try
       {
         // Construct : Attribute Infomation
-        PsCCSStdFnModuleBase myScriptStdFnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+        PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-        PsCCSStdFnModuleE_OBPINIT myScriptStdFn_1 = new PsCCSStdFnModuleE_OBPINIT(myScriptStdFnBase);
+        PsCCSStdFnModuleE_OBPINIT retModule = new PsCCSStdFnModuleE_OBPINIT(stdFuncBase);
 
-        return myScriptStdFn_1;
+        return retModule;
       }
       catch (Exception ex)
       {

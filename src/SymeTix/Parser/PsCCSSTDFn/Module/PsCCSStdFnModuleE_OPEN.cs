@@ -115,11 +115,11 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
       try
       {
         // Construct : Attribute Infomation
-        PsCCSStdFnModuleBase myScriptStdFnBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+        PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-        PsCCSStdFnModuleE_OPEN myScriptStdFn_1 = new PsCCSStdFnModuleE_OPEN(myScriptStdFnBase);
+        PsCCSStdFnModuleE_OPEN retModule = new PsCCSStdFnModuleE_OPEN(stdFuncBase);
 
-        return myScriptStdFn_1;
+        return retModule;
       }
       catch (Exception ex)
       {

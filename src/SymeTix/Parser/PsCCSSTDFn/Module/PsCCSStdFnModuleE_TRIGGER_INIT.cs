@@ -130,9 +130,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                var e_TRIGGER_INIT = new PsCCSStdFnModuleE_TRIGGER_INIT(stdFuncBase);
+                var retModule = new PsCCSStdFnModuleE_TRIGGER_INIT(stdFuncBase);
 
-                return e_TRIGGER_INIT;
+                return retModule;
             }
             catch (Exception e)
             {

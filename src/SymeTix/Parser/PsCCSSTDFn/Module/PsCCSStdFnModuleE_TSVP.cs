@@ -121,9 +121,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                var e_TSVP = new PsCCSStdFnModuleE_TSVP(stdFuncBase);
+                var retModule = new PsCCSStdFnModuleE_TSVP(stdFuncBase);
 
-                return e_TSVP;
+                return retModule;
             }
             catch (Exception e)
             {

@@ -104,9 +104,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                var e_ULBC_COM = new PsCCSStdFnModuleE_ULBC_COM(stdFuncBase);
+                var retModule = new PsCCSStdFnModuleE_ULBC_COM(stdFuncBase);
 
-                return e_ULBC_COM;
+                return retModule;
             }
             catch (Exception e)
             {

@@ -104,9 +104,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                var e_ULBC_CTR = new PsCCSStdFnModuleE_ULBC_CTR(stdFuncBase);
+                var retModule = new PsCCSStdFnModuleE_ULBC_CTR(stdFuncBase);
 
-                return e_ULBC_CTR;
+                return retModule;
             }
             catch (Exception e)
             {

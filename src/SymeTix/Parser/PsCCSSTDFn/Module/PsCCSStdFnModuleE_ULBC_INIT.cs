@@ -106,9 +106,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                var e_ULBC_INIT = new PsCCSStdFnModuleE_ULBC_INIT(stdFuncBase);
+                var retModule = new PsCCSStdFnModuleE_ULBC_INIT(stdFuncBase);
 
-                return e_ULBC_INIT;
+                return retModule;
             }
             catch (Exception e)
             {

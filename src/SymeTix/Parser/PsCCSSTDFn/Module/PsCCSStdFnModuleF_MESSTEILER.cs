@@ -83,9 +83,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase psccsStdFunc = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleF_MESSTEILER psccsStdFnModuleF_X = new PsCCSStdFnModuleF_MESSTEILER(psccsStdFunc);
+                PsCCSStdFnModuleF_MESSTEILER retModule = new PsCCSStdFnModuleF_MESSTEILER(psccsStdFunc);
 
-                return psccsStdFnModuleF_X;
+                return retModule;
             }
             catch (Exception ex)
             {

@@ -89,9 +89,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase psccsStdFunc = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleF_POWER psccsStdFnModuleF_X = new PsCCSStdFnModuleF_POWER(psccsStdFunc);
+                PsCCSStdFnModuleF_POWER retModule = new PsCCSStdFnModuleF_POWER(psccsStdFunc);
 
-                return psccsStdFnModuleF_X;
+                return retModule;
             }
             catch (Exception ex)
             {

@@ -81,9 +81,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase psccsStdFunc = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleF_RDEK_ZUSATZ psccsStdFnModuleF_X = new PsCCSStdFnModuleF_RDEK_ZUSATZ(psccsStdFunc);
+                PsCCSStdFnModuleF_RDEK_ZUSATZ retModule = new PsCCSStdFnModuleF_RDEK_ZUSATZ(psccsStdFunc);
 
-                return psccsStdFnModuleF_X;
+                return retModule;
             }
             catch (Exception ex)
             {

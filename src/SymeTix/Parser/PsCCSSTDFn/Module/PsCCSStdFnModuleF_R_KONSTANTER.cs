@@ -73,9 +73,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase psccsStdFunc = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleF_R_KONSTANTER psccsStdFnModuleF_X = new PsCCSStdFnModuleF_R_KONSTANTER(psccsStdFunc);
+                PsCCSStdFnModuleF_R_KONSTANTER retModule = new PsCCSStdFnModuleF_R_KONSTANTER(psccsStdFunc);
 
-                return psccsStdFnModuleF_X;
+                return retModule;
             }
             catch (Exception ex)
             {

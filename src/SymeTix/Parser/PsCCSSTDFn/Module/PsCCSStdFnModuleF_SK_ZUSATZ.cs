@@ -85,9 +85,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase psccsStdFunc = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleF_SK_ZUSATZ psccsStdFnModuleF_X = new PsCCSStdFnModuleF_SK_ZUSATZ(psccsStdFunc);
+                PsCCSStdFnModuleF_SK_ZUSATZ retModule = new PsCCSStdFnModuleF_SK_ZUSATZ(psccsStdFunc);
 
-                return psccsStdFnModuleF_X;
+                return retModule;
             }
             catch (Exception ex)
             {

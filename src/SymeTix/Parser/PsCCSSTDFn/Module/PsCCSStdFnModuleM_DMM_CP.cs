@@ -129,10 +129,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 // Construct as StdFnModuleBase first
-                PsCCSStdFnModuleBase stdFuncMsM_DMM_CP = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
                 // Then construct to M_DMM_CP
-                PsCCSStdFnModuleM_DMM_CP res = new PsCCSStdFnModuleM_DMM_CP(stdFuncMsM_DMM_CP);
+                PsCCSStdFnModuleM_DMM_CP res = new PsCCSStdFnModuleM_DMM_CP(stdFuncBase);
                 return res;
             }
             catch (System.Exception e)

@@ -127,10 +127,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 // Construct as StdFnModuleBase first
-                PsCCSStdFnModuleBase stdFuncMsM_ELECTR_LOAD = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
                 // Then construct to M_ELECTR_LOAD
-                PsCCSStdFnModuleM_ELECTR_LOAD res = new PsCCSStdFnModuleM_ELECTR_LOAD(stdFuncMsM_ELECTR_LOAD);
+                PsCCSStdFnModuleM_ELECTR_LOAD res = new PsCCSStdFnModuleM_ELECTR_LOAD(stdFuncBase);
                 return res;
             }
             catch (System.Exception e)

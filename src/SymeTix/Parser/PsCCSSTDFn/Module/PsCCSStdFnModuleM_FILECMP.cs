@@ -120,10 +120,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 // Construct as StdFnModuleBase first
-                PsCCSStdFnModuleBase stdFuncMsM_FILECMP = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
                 // Then construct to M_FILECMP
-                PsCCSStdFnModuleM_FILECMP res = new PsCCSStdFnModuleM_FILECMP(stdFuncMsM_FILECMP);
+                PsCCSStdFnModuleM_FILECMP res = new PsCCSStdFnModuleM_FILECMP(stdFuncBase);
                 return res;
             }
             catch (System.Exception e)

@@ -120,10 +120,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 // Construct as StdFnModuleBase first
-                PsCCSStdFnModuleBase stdFuncMsM_FMH9 = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
                 // Then construct to M_FMH9
-                PsCCSStdFnModuleM_FMH9 res = new PsCCSStdFnModuleM_FMH9(stdFuncMsM_FMH9);
+                PsCCSStdFnModuleM_FMH9 res = new PsCCSStdFnModuleM_FMH9(stdFuncBase);
                 return res;
             }
             catch (System.Exception e)

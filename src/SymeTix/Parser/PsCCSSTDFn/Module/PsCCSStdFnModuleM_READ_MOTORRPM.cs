@@ -88,9 +88,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleM_READ_MOTORRPM m_READ_MOTORRPM = new PsCCSStdFnModuleM_READ_MOTORRPM(stdFuncBase);
+                PsCCSStdFnModuleM_READ_MOTORRPM retModule = new PsCCSStdFnModuleM_READ_MOTORRPM(stdFuncBase);
 
-                return m_READ_MOTORRPM;
+                return retModule;
             }
             catch(Exception ex)
             {

@@ -90,9 +90,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleM_READ_TORQUE m_READ_TORQUE = new PsCCSStdFnModuleM_READ_TORQUE(stdFuncBase);
+                PsCCSStdFnModuleM_READ_TORQUE retModule = new PsCCSStdFnModuleM_READ_TORQUE(stdFuncBase);
 
-                return m_READ_TORQUE;
+                return retModule;
             }
             catch(Exception ex)
             {

@@ -90,9 +90,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleM_SCANNER m_SCANNER = new PsCCSStdFnModuleM_SCANNER(stdFuncBase);
+                PsCCSStdFnModuleM_SCANNER retModule = new PsCCSStdFnModuleM_SCANNER(stdFuncBase);
 
-                return m_SCANNER;
+                return retModule;
             }
             catch(Exception ex)
             {

@@ -89,9 +89,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleM_SENSOR_READ m_SENSOR_READ = new PsCCSStdFnModuleM_SENSOR_READ(stdFuncBase);
+                PsCCSStdFnModuleM_SENSOR_READ retModule = new PsCCSStdFnModuleM_SENSOR_READ(stdFuncBase);
 
-                return m_SENSOR_READ;
+                return retModule;
             }
             catch(Exception ex)
             {

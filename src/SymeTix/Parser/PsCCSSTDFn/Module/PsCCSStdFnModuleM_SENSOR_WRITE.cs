@@ -89,9 +89,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleM_SENSOR_WRITE m_SENSOR_WRITE = new PsCCSStdFnModuleM_SENSOR_WRITE(stdFuncBase);
+                PsCCSStdFnModuleM_SENSOR_WRITE retModule = new PsCCSStdFnModuleM_SENSOR_WRITE(stdFuncBase);
 
-                return m_SENSOR_WRITE;
+                return retModule;
             }
             catch(Exception ex)
             {

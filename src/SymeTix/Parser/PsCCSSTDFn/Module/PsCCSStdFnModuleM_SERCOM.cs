@@ -75,9 +75,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             {
                 PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
-                PsCCSStdFnModuleM_SERCOM m_SERCOM = new PsCCSStdFnModuleM_SERCOM(stdFuncBase);
+                PsCCSStdFnModuleM_SERCOM retModule = new PsCCSStdFnModuleM_SERCOM(stdFuncBase);
 
-                return m_SERCOM;
+                return retModule;
             }
             catch(Exception ex)
             {

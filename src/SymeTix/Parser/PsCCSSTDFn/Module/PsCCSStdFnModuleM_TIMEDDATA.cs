@@ -127,10 +127,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 // Construct as StdFnModuleBase first
-                PsCCSStdFnModuleBase stdFuncMsM_TIMEDDATA = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                PsCCSStdFnModuleBase stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
 
                 // Then construct to M_TIMEDDATA
-                PsCCSStdFnModuleM_TIMEDDATA res = new PsCCSStdFnModuleM_TIMEDDATA(stdFuncMsM_TIMEDDATA);
+                PsCCSStdFnModuleM_TIMEDDATA res = new PsCCSStdFnModuleM_TIMEDDATA(stdFuncBase);
                 return res;
             }
             catch (System.Exception e)

@@ -155,9 +155,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 PsCCSStdFnModuleBase stdFuncBase        = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                PsCCSStdFnModuleP_ETHERNET_TX buildTest = new PsCCSStdFnModuleP_ETHERNET_TX(stdFuncBase);
+                PsCCSStdFnModuleP_ETHERNET_TX retModule = new PsCCSStdFnModuleP_ETHERNET_TX(stdFuncBase);
 
-                return buildTest;
+                return retModule;
             }
             catch(Exception e)
             {

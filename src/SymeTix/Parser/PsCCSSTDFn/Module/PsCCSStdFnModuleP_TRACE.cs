@@ -99,12 +99,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_TRACE Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase parserCommon;
+            PsCCSStdFnModuleBase stdFuncBase;
             PsCCSStdFnModuleP_TRACE retModule = null;
             try
             {
-                parserCommon = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retModule = new PsCCSStdFnModuleP_TRACE(parserCommon);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_TRACE(stdFuncBase);
             }
             catch (Exception ex)
             {

@@ -127,9 +127,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 PsCCSStdFnModuleBase stdFuncBase            = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                PsCCSStdFnModuleP_TRANSMIT_CAN buildTest    = new PsCCSStdFnModuleP_TRANSMIT_CAN(stdFuncBase);
+                PsCCSStdFnModuleP_TRANSMIT_CAN retModule    = new PsCCSStdFnModuleP_TRANSMIT_CAN(stdFuncBase);
 
-                return buildTest;
+                return retModule;
             }
             catch(Exception e)
             {

@@ -98,12 +98,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_TRANSMIT_CP Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase parserCommon;
+            PsCCSStdFnModuleBase stdFuncBase;
             PsCCSStdFnModuleP_TRANSMIT_CP retModule = null;
             try
             {
-                parserCommon = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retModule = new PsCCSStdFnModuleP_TRANSMIT_CP(parserCommon);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_TRANSMIT_CP(stdFuncBase);
             }
             catch (Exception ex)
             {

@@ -126,12 +126,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_VERFOLGUNG Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase parserCommon;
+            PsCCSStdFnModuleBase stdFuncBase;
             PsCCSStdFnModuleP_VERFOLGUNG retModule = null;
             try
             {
-                parserCommon = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retModule = new PsCCSStdFnModuleP_VERFOLGUNG(parserCommon);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_VERFOLGUNG(stdFuncBase);
             }
             catch (Exception ex)
             {

@@ -96,12 +96,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_WRITEDATA Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase parserCommon;
+            PsCCSStdFnModuleBase stdFuncBase;
             PsCCSStdFnModuleP_WRITEDATA retModule = null;
             try
             {
-                parserCommon = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retModule = new PsCCSStdFnModuleP_WRITEDATA(parserCommon);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_WRITEDATA(stdFuncBase);
             }
             catch (Exception ex)
             {

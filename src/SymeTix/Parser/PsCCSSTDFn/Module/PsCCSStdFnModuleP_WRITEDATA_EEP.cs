@@ -105,12 +105,12 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
 
         public static PsCCSStdFnModuleP_WRITEDATA_EEP Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase parserCommon;
+            PsCCSStdFnModuleBase stdFuncBase;
             PsCCSStdFnModuleP_WRITEDATA_EEP retModule = null;
             try
             {
-                parserCommon = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                retModule = new PsCCSStdFnModuleP_WRITEDATA_EEP(parserCommon);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                retModule = new PsCCSStdFnModuleP_WRITEDATA_EEP(stdFuncBase);
             }
             catch (Exception ex)
             {

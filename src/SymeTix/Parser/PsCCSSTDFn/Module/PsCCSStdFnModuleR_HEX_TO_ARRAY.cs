@@ -85,10 +85,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_HEX_TO_ARRAY'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -103,10 +103,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = stdFuncBase.Module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_HEX_TO_ARRAY'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -123,10 +123,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_HEX_TO_ARRAY'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -136,16 +136,16 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         /// <returns></returns>
         public new static PsCCSStdFnModuleR_HEX_TO_ARRAY Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase base2;
+            PsCCSStdFnModuleBase stdFuncBase;
             try
             {
-                base2 = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_HEX_TO_ARRAY(base2);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_HEX_TO_ARRAY(stdFuncBase);
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_HEX_TO_ARRAY'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
             return null;
         }

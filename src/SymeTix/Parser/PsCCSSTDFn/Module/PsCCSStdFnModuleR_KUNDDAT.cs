@@ -81,10 +81,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_KUNDDAT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -99,10 +99,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = stdFuncBase.Module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_KUNDDAT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -119,10 +119,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_KUNDDAT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -132,16 +132,16 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         /// <returns></returns>
         public new static PsCCSStdFnModuleR_KUNDDAT Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase base2;
+            PsCCSStdFnModuleBase stdFuncBase;
             try
             {
-                base2 = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_KUNDDAT(base2);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_KUNDDAT(stdFuncBase);
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_KUNDDAT'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
             return null;
         }

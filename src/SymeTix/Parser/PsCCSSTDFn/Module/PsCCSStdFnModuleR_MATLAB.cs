@@ -29,10 +29,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_MATLAB'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -47,10 +47,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = stdFuncBase.Module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_MATLAB'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -67,10 +67,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_MATLAB'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -80,16 +80,16 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         /// <returns></returns>
         public new static PsCCSStdFnModuleR_MATLAB Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase base2;
+            PsCCSStdFnModuleBase stdFuncBase;
             try
             {
-                base2 = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_MATLAB(base2);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_MATLAB(stdFuncBase);
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_MATLAB'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
             return null;
         }

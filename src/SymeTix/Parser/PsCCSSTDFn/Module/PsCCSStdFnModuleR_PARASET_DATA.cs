@@ -77,10 +77,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARASET_DATA'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -95,10 +95,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = stdFuncBase.Module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARASET_DATA'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -115,10 +115,10 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
                     base.Module_Definition = module_Definition;
                     this.InsertParameterValues();
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARASET_DATA'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
         }
 
@@ -128,16 +128,16 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
         /// <returns></returns>
         public new static PsCCSStdFnModuleR_PARASET_DATA Construct(PsCCSContinueBlock psccsContinueBlock, object objParm = null)
         {
-            PsCCSStdFnModuleBase base2;
+            PsCCSStdFnModuleBase stdFuncBase;
             try
             {
-                base2 = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                return new PsCCSStdFnModuleR_PARASET_DATA(base2);
+                stdFuncBase = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
+                return new PsCCSStdFnModuleR_PARASET_DATA(stdFuncBase);
             }
-            catch (Exception fame)
+            catch (Exception ex)
             {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to construct the standard function 'R_PARASET_DATA'.", ConsoleColor.Red, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
-                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + fame.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
+                CpUtilTextMessageEdit.UtilTextMsgToConsole("\t- Reason : " + ex.ToString(), ConsoleColor.Black, PsCmDefineEnumDebugPrintLogLevel.PsCmDefineEnumShowExceptionErrors);
             }
             return null;
         }

@@ -116,9 +116,9 @@ namespace SymeTix.Parser.PsCCSSTDFn.Module
             try
             {
                 PsCCSStdFnModuleBase stdFuncBase            = PsCCSStdFnModuleBase.Construct(psccsContinueBlock);
-                PsCCSStdFnModuleR_PARSEMESSAGE buildTest    = new PsCCSStdFnModuleR_PARSEMESSAGE(stdFuncBase);
+                PsCCSStdFnModuleR_PARSEMESSAGE retModule    = new PsCCSStdFnModuleR_PARSEMESSAGE(stdFuncBase);
 
-                return buildTest;
+                return retModule;
             }
             catch(Exception e)
             {
