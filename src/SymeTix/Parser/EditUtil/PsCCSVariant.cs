@@ -7,7 +7,7 @@ namespace SymeTix.Parser.EditUtil
         public static bool IntersectVariant(String strVariantSrc, String strVariantCmp, out String strVariantSrcResult)
         {
             long nResultSrc = 0, nResultCmp = 0, nResult = 0;
-            long nMaxVriant = (Int64.Parse("FFFFFFFFFFFFFFFF", System.Globalization.NumberStyles.HexNumber)), nVariantTemp = 0;
+            long nMaxVriant = (Int64.Parse("FFFFFFFFFFFFFFFF", System.Globalization.NumberStyles.HexNumber));
             string strVariantTemp = string.Empty;
 
             string strVarSrc = strVariantSrc;
@@ -27,12 +27,7 @@ namespace SymeTix.Parser.EditUtil
 
             nResult = nResultSrc & ~nResultCmp;
 
-            if (nResult < 0)
-            {
-                nVariantTemp = nResult;
-                strVariantTemp = String.Format("{0:X4}", nVariantTemp);
-            }
-            else if (nResult > 0)
+            if (nResult != 0)
             {
                 strVariantTemp = nResult.ToString("X4");
             }

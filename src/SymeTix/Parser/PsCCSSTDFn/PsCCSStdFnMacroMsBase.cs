@@ -180,9 +180,9 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 SkelMacro = new PsCCSMacroSkel(stdFuncMsBase.SkelMacro);
                 ListModuleImpl = new List<PsCCSStdFnModuleBase>(stdFuncMsBase.ListModuleImpl);
                 m_strM0 = stdFuncMsBase.M0;
-                foreach (var pair in stdFuncMsBase.ArstdSerialParmsMP.ToArray()) m_arstdSerialParmsMP.Add(pair);
-                foreach (var pair in stdFuncMsBase.ArstdSerialParmsP.ToArray()) m_arstdSerialParmsP.Add(pair);
-                foreach (var pair in stdFuncMsBase.ArpairRemainderParm.ToArray()) m_arpairRemainderParm.Add(pair);
+                m_arstdSerialParmsMP = new PsCCSParamsSerialArray(stdFuncMsBase.ArstdSerialParmsMP);
+                m_arstdSerialParmsP = new PsCCSParamsSerialArray(stdFuncMsBase.ArstdSerialParmsP);
+                m_arpairRemainderParm.AddRange(stdFuncMsBase.ArpairRemainderParm);
                 m_eDimType = stdFuncMsBase.DimType;
                 m_defMacro = new PsCCSSkelMacroDimDef(stdFuncMsBase.Macro_Definition);
             }
@@ -345,13 +345,11 @@ namespace SymeTix.Parser.PsCCSSTDFn
 
                 m_strM0 = stdMacro.GetMO();
                 m_eDimType = stdMacro.GetDimension();
-                m_arstdPairedParmsMinMax = new PsCCSParamsPairMinMax(stdMacro.PairedParmsMinMax.Min, stdMacro.PairedParmsMinMax.Max);
-                m_arstdSerialParmsMP = new PsCCSParamsSerialArray();
-                foreach (var pair in stdMacro.ArstdSerialParmsMP.ToArray()) m_arstdSerialParmsMP.Add(pair);
-                m_arstdSerialParmsP = new PsCCSParamsSerialArray();
-                foreach (var pair in stdMacro.ArstdSerialParmsP.ToArray()) m_arstdSerialParmsP.Add(pair);
+                m_arstdPairedParmsMinMax = new PsCCSParamsPairMinMax(stdMacro.PairedParmsMinMax);
+                m_arstdSerialParmsMP = new PsCCSParamsSerialArray(stdMacro.ArstdSerialParmsMP);
+                m_arstdSerialParmsP = new PsCCSParamsSerialArray(stdMacro.ArstdSerialParmsP);
                 m_arpairRemainderParm = new PsCCSParamWithValueArray();
-                foreach (var pair in stdMacro.ArpairRemainderParm.ToArray()) m_arpairRemainderParm.Add(pair);
+                m_arpairRemainderParm.AddRange(stdMacro.ArpairRemainderParm);
                 Position = stdMacro.Position;
             }
             catch (Exception ex)

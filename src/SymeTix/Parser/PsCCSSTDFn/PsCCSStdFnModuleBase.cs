@@ -642,13 +642,11 @@ namespace SymeTix.Parser.PsCCSSTDFn {
 
         public void SetUpValueWithParm(string strParm, string strSetValue) {
             try {
-                {
-                    PsCCSStdParmValue psccsStdParamValue = new PsCCSStdParmValue(strParm, strSetValue);
+                PsCCSStdParmValue psccsStdParamValue = new PsCCSStdParmValue(strParm, strSetValue);
 
-                    m_lstParameterWithValue.Add(psccsStdParamValue);
+                m_lstParameterWithValue.Add(psccsStdParamValue);
 
-                    InsertConstParamValue(strParm, strSetValue);
-                }
+                InsertConstParamValue(strParm, strSetValue);
             }
             catch (Exception e) {
                 CpUtilTextMessageEdit.UtilTextMsgToConsole("Failed to set the value by the parameter.", ConsoleColor.Red, PsCommon.PsCmDefineEnum.PsCmDefineEnumDebugPrintLogLevel.MODE_ERROR_MSG);
