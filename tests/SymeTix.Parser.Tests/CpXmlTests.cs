@@ -135,6 +135,9 @@ namespace SymeTix.Parser.Tests
             }
             Assert.Equal(PsCCSDefineEnumVariantAcrivate.DEACTIVATE, loaded[0].ListTestStep[1].VariantActivate);
             Assert.Equal(PsCCSDefineEnumVariantAcrivate.ACTIVATE, Load(Temp("sample.CpXml"), "0261S12346").ListTestStep[1].VariantActivate);
+            // a module step loaded alone, through the overload that is given no definitions
+            PsCCSStdFnModuleM_NOP module = Assert.IsType<PsCCSStdFnModuleM_NOP>(PsCCSStdFnBase.LoadXmlData(file.ListTestStep[2].SaveXmlData()));
+            Assert.Equal("&GV_DATE", module.PARA_0);
 
             Assert.True(loaded[0].SaveXmlDocument(Temp("again.CpXml"), "sample"));
             Assert.True(XNode.DeepEquals(XDocument.Load(Temp("sample.CpXml")), XDocument.Load(Temp("again.CpXml"))));

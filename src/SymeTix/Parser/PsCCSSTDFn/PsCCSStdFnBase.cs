@@ -365,7 +365,7 @@ namespace SymeTix.Parser.PsCCSSTDFn
                 {
                     List<PsCCSStdParmValue> arstdModuleParmArray = LoadXMLModuleParmArray(xParmsArray);
                     return UtilConstrctStruct.LoadStdModuleFunction(stdFnBase, arstdWiring, arstdModuleParmArray, 
-                        skel_Definition.GetModuleDef(stdFnBase.STDIxdalinName));
+                        (skel_Definition ?? new PsCCSSkelDefMgr()).GetModuleDef(stdFnBase.STDIxdalinName));
                 }
                 else
                 {
