@@ -112,6 +112,27 @@ namespace SymeTix.Parser.Tests
         }
 
         [Fact]
+        public void CodeGeneratedFromTheDefinitionsIsWrittenToTheFilesNamed()
+        {
+            var mgr = new PsCCSSkelDefMgr();
+            string temp = Path.Combine(Path.GetTempPath(), "codegen_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(temp);
+            try
+            {
+                Type codeGen = typeof(PsCCSSkelDefMgr).Assembly.GetType("SymeTix.Parser.MacroModuleSkel.PsCCSSkelStdDefCodeGen");
+                Activator.CreateInstance(codeGen, mgr.STD_MACRO_SKEL, mgr.GetlstModuleDef(), mgr.GetAllParmDef(),
+                    Path.Combine(temp, "enums.cs"), Path.Combine(temp, "vars.cs"));
+                Assert.True(File.Exists(Path.Combine(temp, "enums.cs")));
+                Assert.Contains(" //M_KONSTANTER", File.ReadAllLines(Path.Combine(temp, "vars.cs")));
+                Assert.Contains(" public eKON_MODE KON_MODE { get; set; }", File.ReadAllLines(Path.Combine(temp, "vars.cs")));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
         public void ParamDefWithoutLangIsLoadedAsNull()
         {
             InCfgCopy("modglobal_nolang.xml", cfg =>

@@ -18,7 +18,7 @@ namespace SymeTix.Parser.MacroModuleSkel
         List<PsCCSSkelModuleDef> m_vModuleDef = null;
         List<PsCCSSkelParmDef> m_vParmDef = null;       
         List<char> vcDelimiter = new List<char>();
-        public PsCCSSkelStdDefCodeGen(PsCCSAreaMacroModuleSkel stdMacroSkel, List<PsCCSSkelModuleDef> vModuleDef, List<PsCCSSkelParmDef> vParmDef)
+        public PsCCSSkelStdDefCodeGen(PsCCSAreaMacroModuleSkel stdMacroSkel, List<PsCCSSkelModuleDef> vModuleDef, List<PsCCSSkelParmDef> vParmDef, string strTypeEnumPath, string strParmVarsPath)
         {
             m_stdMacroSkel = stdMacroSkel;
             m_vModuleDef = vModuleDef;
@@ -27,8 +27,8 @@ namespace SymeTix.Parser.MacroModuleSkel
             this.vcDelimiter.Add('/');
             this.vcDelimiter.Add(':');
 
-            GenerateTypeEnum(@"D:\TEST.cs");
-            GenerateParmVars(@"D:\TEST_d.cs");
+            GenerateTypeEnum(strTypeEnumPath);
+            GenerateParmVars(strParmVarsPath);
         }
 
         #region - Generator      : Generate
