@@ -123,8 +123,9 @@ namespace SymeTix.Parser.Tests
                 Activator.CreateInstance(codeGen, mgr.STD_MACRO_SKEL, mgr.GetlstModuleDef(), mgr.GetAllParmDef(),
                     Path.Combine(temp, "enums.cs"), Path.Combine(temp, "vars.cs"));
                 Assert.True(File.Exists(Path.Combine(temp, "enums.cs")));
-                Assert.Contains(" //M_KONSTANTER", File.ReadAllLines(Path.Combine(temp, "vars.cs")));
-                Assert.Contains(" public eKON_MODE KON_MODE { get; set; }", File.ReadAllLines(Path.Combine(temp, "vars.cs")));
+                string[] vars = File.ReadAllLines(Path.Combine(temp, "vars.cs"));
+                Assert.Contains(" //M_KONSTANTER", vars);
+                Assert.Contains(" public eKON_MODE KON_MODE { get; set; }", vars);
             }
             finally
             {
